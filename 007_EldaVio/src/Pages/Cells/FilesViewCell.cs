@@ -1,0 +1,61 @@
+using Autofac;
+using EldaVio.Shared.Globals;
+using EldaVio.Shared.Services;
+using System;
+using Xamarin.Forms;
+
+namespace EldaVio.Pages.Cells
+{
+    /// <summary>
+    /// Cell that shows the files attached to a site as document icons in a carousel.
+    /// </summary>
+    class FilesViewCell : ViewCell
+    {
+        readonly IPoisService _poisService;
+        private readonly Label _label1;
+        private readonly Label _label2;
+
+        public FilesViewCell()
+        {
+            // The service comes from the global Autofac container because the list creates cells
+            // without constructor arguments.
+            _poisService = Globals.IOCContainer.Container.Resolve<IPoisService>();
+
+            _label2.SetBinding(Label.TextProperty, "Item2");
+
+            // The text must be a valid Guid, because new Guid throws on null or badly formatted
+            // input.
+            var list = _poisService.GetPoiFiles(new Guid(_label2.Text));
+            var cv = new CarouselView
+            {
+                ItemsSource = list,
+                ItemTemplate = new DataTemplate(() => {
+                    // Every file gets the same document icon, and its label has no binding.
+                    var viewCell = new ViewCell();
+
+                    viewCell.View = new StackLayout
+                    {
+                        Children =
+                        {
+                            new Image
+                            {
+                                Source = StyleKit.Icons.Document
+                            },
+                            new Label()
+                        }
+                    };
+
+                    return viewCell;
+                })
+            };
+
+            View = new Frame
+            {
+                HasShadow = false,
+                Padding = new Thickness(5, 0, 5, 2), // slight gap between cells
+                BackgroundColor = Color.Blue,
+                Content = cv
+            };
+        }
+    }
+}
