@@ -5,6 +5,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
+using Java.Interop;
 namespace Com.Lorbevel.Documentreader.Api {
 	/// <java-name>
 	/// com/lorbevel/documentreader/api/CaptureActivity3
@@ -40,7 +41,6 @@ namespace Com.Lorbevel.Documentreader.Api {
 			get { return _members.ManagedPeerType; }
 		}
 
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		protected CaptureActivity3 (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 

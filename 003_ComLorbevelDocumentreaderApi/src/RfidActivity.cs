@@ -454,7 +454,7 @@ namespace Com.Lorbevel.Documentreader.Api
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.lorbevel.documentreader.api']/class[@name='RfidActivity']/constructor[@name='RfidActivity' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public RfidActivity () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RfidActivity () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Android creates activities itself. When the runtime then builds the managed peer for
 			// that Java object, Handle is already set, and this constructor must not create a

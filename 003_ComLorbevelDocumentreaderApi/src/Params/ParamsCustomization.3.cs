@@ -403,11 +403,6 @@ namespace Com.Lorbevel.Documentreader.Api.Params {
                 }
             }
 
-            /// <summary>
-            /// Cache for the delegate registered with the runtime; it holds the delegate so it
-            /// stays reachable while Java may still call through it.
-            /// </summary>
-            static Delegate cb_setMultipageAnimationBackImageMatrix_Landroid_graphics_Matrix_;
             static Delegate GetSetMultipageAnimationBackImageMatrix_Landroid_graphics_Matrix_Handler ()
             {
                 if (cb_setMultipageAnimationBackImageMatrix_Landroid_graphics_Matrix_ == null)
@@ -444,10 +439,6 @@ namespace Com.Lorbevel.Documentreader.Api.Params {
                 }
             }
 
-            /// <summary>
-            /// Holds the cached delegate for the back-image scale type callback.
-            /// </summary>
-            static Delegate cb_setMultipageAnimationBackImageScaleType_Landroid_widget_ImageView_ScaleType_;
             static Delegate GetSetMultipageAnimationBackImageScaleType_Landroid_widget_ImageView_ScaleType_Handler ()
             {
                 if (cb_setMultipageAnimationBackImageScaleType_Landroid_widget_ImageView_ScaleType_ == null)

@@ -237,7 +237,7 @@ namespace Com.Lorbevel.Documentreader.Api.Params {
 		/// Comes from the isLogEnable Java method, not from the logs field, so its result may
 		/// differ from Logs.
 		/// </summary>
-		public virtual bool IsLogEnable {
+		public virtual unsafe bool IsLogEnable {
 			[Register ("isLogEnable", "()Z", "GetIsLogEnableHandler")]
 			get {
 				const string __id = "isLogEnable.()Z";
@@ -262,7 +262,7 @@ namespace Com.Lorbevel.Documentreader.Api.Params {
 	}
 #pragma warning restore 0169
 
-		public virtual bool IsManualCropAvailable {
+		public virtual unsafe bool IsManualCropAvailable {
 			[Register ("isManualCropAvailable", "()Z", "GetIsManualCropAvailableHandler")]
 			get {
 				const string __id = "isManualCropAvailable.()Z";
@@ -287,7 +287,7 @@ namespace Com.Lorbevel.Documentreader.Api.Params {
 	}
 #pragma warning restore 0169
 
-		public virtual string RfidCoreJson {
+		public virtual unsafe string RfidCoreJson {
 			// Same pattern as CoreJson: each read calls the Java method and yields a new managed
 			// string.
 			[Register ("getRfidCoreJson", "()Ljava/lang/String;", "GetGetRfidCoreJsonHandler")]

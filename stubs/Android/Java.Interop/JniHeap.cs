@@ -176,11 +176,14 @@ namespace Java.Interop {
 
 		public static JavaClass Class (string name)
 		{
+			JavaClass c;
 			lock (gate) {
-				if (!classes.TryGetValue (name, out var c))
-					classes [name] = c = new JavaClass (name);
-				return c;
+				if (classes.TryGetValue (name, out c))
+					return c;
+				classes [name] = c = new JavaClass (name);
 			}
+			JavaSide.Define (c);
+			return c;
 		}
 
 		public static string RegisteredName (Type type)
@@ -471,28 +474,40 @@ namespace Java.Interop {
 
 		static object CallManaged (JavaInstance i, string name, string signature, object [] args)
 		{
-			var handler = FindHandler (i.Peer.GetType (), name, signature);
-			if (handler == null)
+			var method = FindRegistered (i.Peer.GetType (), name, signature, out var handler);
+			if (method == null)
 				return Default (Signature.Return (signature));
+			if (handler == null) {
+				// No native entry point: the registered managed method is called as Java would.
+				var ps = method.GetParameters ();
+				var call = new object [ps.Length];
+				for (int k = 0; k < call.Length; k++)
+					call [k] = ToManaged (k < args.Length ? args [k] : null, ps [k].ParameterType);
+				try {
+					return ToJava (method.Invoke (i.Peer, call));
+				} catch (TargetInvocationException e) {
+					throw e.InnerException;
+				}
+			}
 			var self = NewRef (i);
 			var locals = new List<IntPtr> { self };
 			try {
-				var ps = handler.Method.GetParameters ();
-				var call = new object [ps.Length];
-				call [0] = IntPtr.Zero;
-				call [1] = self;
-				for (int k = 0; k < args.Length && k + 2 < call.Length; k++) {
-					var pt = ps [k + 2].ParameterType;
+				var hs = handler.Method.GetParameters ();
+				var native = new object [hs.Length];
+				native [0] = IntPtr.Zero;
+				native [1] = self;
+				for (int k = 0; k < args.Length && k + 2 < native.Length; k++) {
+					var pt = hs [k + 2].ParameterType;
 					if (pt == typeof (IntPtr)) {
 						var h = NewRef (args [k]);
 						locals.Add (h);
-						call [k + 2] = h;
+						native [k + 2] = h;
 					} else
-						call [k + 2] = args [k] == null ? Activator.CreateInstance (pt) : Convert.ChangeType (args [k], pt);
+						native [k + 2] = args [k] == null ? Activator.CreateInstance (pt) : Convert.ChangeType (args [k], pt);
 				}
 				object ret;
 				try {
-					ret = handler.DynamicInvoke (call);
+					ret = handler.DynamicInvoke (native);
 				} catch (TargetInvocationException e) {
 					throw e.InnerException;
 				}
@@ -508,8 +523,11 @@ namespace Java.Interop {
 			}
 		}
 
-		static Delegate FindHandler (Type type, string name, string signature)
+		// The managed method registered under a Java name and signature, with the native entry
+		// point its connector names, if it names one.
+		static MethodInfo FindRegistered (Type type, string name, string signature, out Delegate handler)
 		{
+			handler = null;
 			var types = new List<Type> ();
 			for (var t = type; t != null; t = t.BaseType)
 				types.Add (t);
@@ -517,13 +535,16 @@ namespace Java.Interop {
 			foreach (var t in types) {
 				foreach (var m in t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					var reg = m.GetCustomAttribute<RegisterAttribute> (false);
-					if (reg == null || reg.Name != name || reg.Signature != signature || string.IsNullOrEmpty (reg.Connector))
+					if (reg == null || reg.Name != name || reg.Signature != signature)
 						continue;
-					var parts = reg.Connector.Split (new [] { ':' }, 2);
-					var owner = parts.Length > 1 ? (t.Assembly.GetType (parts [1].Split (',') [0].Trim ()) ?? Type.GetType (parts [1])) : t;
-					var getter = owner?.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-					if (getter != null)
-						return (Delegate) getter.Invoke (null, null);
+					if (!string.IsNullOrEmpty (reg.Connector)) {
+						var parts = reg.Connector.Split (new [] { ':' }, 2);
+						var owner = parts.Length > 1 ? (t.Assembly.GetType (parts [1].Split (',') [0].Trim ()) ?? Type.GetType (parts [1])) : t;
+						var getter = owner?.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+						if (getter != null)
+							handler = (Delegate) getter.Invoke (null, null);
+					}
+					return m;
 				}
 			}
 			return null;

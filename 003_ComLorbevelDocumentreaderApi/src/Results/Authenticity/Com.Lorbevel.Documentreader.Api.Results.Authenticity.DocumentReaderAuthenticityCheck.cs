@@ -38,7 +38,7 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 			get {
 				// Wraps the Java List held in the field, with items typed as object, so callers
 				// cast each one. A null Java field gives null despite the non-nullable type.
-				return global::Android.Runtime.JavaList.FromJniHandle (_members.InstanceFields.GetObjectValue ("elements.Ljava/util/List;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Android.Runtime.JavaList.FromJniHandle (_members.InstanceFields.GetObjectValue ("elements.Ljava/util/List;", this).Handle, JniHandleOwnership.TransferLocalRef)!;
 			}
 
 			set {
@@ -46,7 +46,7 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 				// afterwards because the field keeps its own reference.
 				IntPtr native_value = global::Android.Runtime.JavaList.ToLocalJniHandle (value);
 				try {
-					_members.InstanceFields.SetValue ("elements.Ljava/util/List;", this.PeerReference, new JniObjectReference (native_value));
+					_members.InstanceFields.SetValue ("elements.Ljava/util/List;", this, new JniObjectReference (native_value));
 				} finally {
 					JNIEnv.DeleteLocalRef (native_value);
 				}
@@ -65,12 +65,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 			get {
 				// Field keys are "name.descriptor" and must match the Java field exactly; "I" is a
 				// 32-bit int.
-				int __ret = _members.InstanceFields.GetInt32Value ("pageIndex.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("pageIndex.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("pageIndex.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("pageIndex.I", this, value);
 			}
 		}
 
@@ -84,12 +84,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 
 		public int Type {
 			get {
-				int __ret = _members.InstanceFields.GetInt32Value ("type.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("type.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("type.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("type.I", this, value);
 			}
 		}
 

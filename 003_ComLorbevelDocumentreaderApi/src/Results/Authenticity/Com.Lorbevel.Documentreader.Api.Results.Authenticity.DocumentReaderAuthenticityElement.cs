@@ -36,13 +36,13 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 			get {
 				// Only the raw int is held here. Its readable form comes from
 				// GetElementDiagnoseName.
-				int __ret = _members.InstanceFields.GetInt32Value ("elementDiagnose.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("elementDiagnose.I", this);
 				return __ret;
 			}
 
 			set {
 				// Writes the Java field directly, with no range check on this side.
-				_members.InstanceFields.SetValue ("elementDiagnose.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("elementDiagnose.I", this, value);
 			}
 		}
 
@@ -58,12 +58,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 			get {
 				// Keys are "name.descriptor" and must match the Java field exactly; "I" is a
 				// 32-bit int. The readable form comes from GetElementTypeName.
-				int __ret = _members.InstanceFields.GetInt32Value ("elementType.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("elementType.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("elementType.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("elementType.I", this, value);
 			}
 		}
 
@@ -79,12 +79,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Authenticity {
 			get {
 				// Here status is a writable 32-bit int field. On the authenticity check it is a
 				// read-only getStatus method instead.
-				int __ret = _members.InstanceFields.GetInt32Value ("status.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("status.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("status.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("status.I", this, value);
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 				// Every access reads the Java field, and nothing is cached on the managed side.
 				// TransferLocalRef frees the JNI local ref once the string is converted. A null
 				// Java field comes back as null even though the type is non-nullable.
-				return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("data.Ljava/lang/String;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef)!;
+				return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("data.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef)!;
 			}
 
 			set {
@@ -40,7 +40,7 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 				// JNI local reference table.
 				IntPtr native_value = JNIEnv.NewString (value);
 				try {
-					_members.InstanceFields.SetValue ("data.Ljava/lang/String;", this.PeerReference, new JniObjectReference (native_value));
+					_members.InstanceFields.SetValue ("data.Ljava/lang/String;", this, new JniObjectReference (native_value));
 				} finally {
 					JNIEnv.DeleteLocalRef (native_value);
 				}
@@ -57,13 +57,13 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 
 		public string Format {
 			get {
-				return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("format.Ljava/lang/String;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef)!;
+				return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("format.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef)!;
 			}
 
 			set {
 				IntPtr native_value = JNIEnv.NewString (value);
 				try {
-					_members.InstanceFields.SetValue ("format.Ljava/lang/String;", this.PeerReference, new JniObjectReference (native_value));
+					_members.InstanceFields.SetValue ("format.Ljava/lang/String;", this, new JniObjectReference (native_value));
 				} finally {
 					JNIEnv.DeleteLocalRef (native_value);
 				}
@@ -82,12 +82,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 			get {
 				// The key is "name.descriptor" and must match the Java field exactly; "I" is a
 				// 32-bit int. A mismatch fails the field lookup at runtime.
-				int __ret = _members.InstanceFields.GetInt32Value ("length.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("length.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("length.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("length.I", this, value);
 			}
 		}
 
@@ -100,12 +100,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 			get {
 				// "J" means a 64-bit long, unlike the int status of an authenticity element, so
 				// the C# type has to stay long.
-				long __ret = _members.InstanceFields.GetInt64Value ("status.J", this.PeerReference);
+				long __ret = _members.InstanceFields.GetInt64Value ("status.J", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("status.J", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("status.J", this, value);
 			}
 		}
 
@@ -119,12 +119,12 @@ namespace Com.Lorbevel.Documentreader.Api.Results.Rfid {
 
 		public int Type {
 			get {
-				int __ret = _members.InstanceFields.GetInt32Value ("type.I", this.PeerReference);
+				int __ret = _members.InstanceFields.GetInt32Value ("type.I", this);
 				return __ret;
 			}
 
 			set {
-				_members.InstanceFields.SetValue ("type.I", this.PeerReference, value);
+				_members.InstanceFields.SetValue ("type.I", this, value);
 			}
 		}
 

@@ -1,0 +1,42 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Lorbevel.Documentreader.Api.Params {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.lorbevel.documentreader.api.params']/class[@name='FaceMetaData']"
+	[global::Android.Runtime.Register ("com/lorbevel/documentreader/api/params/FaceMetaData", DoNotGenerateAcw=true)]
+	public class FaceMetaData : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/lorbevel/documentreader/api/params/FaceMetaData", typeof (FaceMetaData));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// The runtime wraps the elements of ProcessParam.FaceMetaData through this constructor.
+		/// </summary>
+		protected FaceMetaData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
