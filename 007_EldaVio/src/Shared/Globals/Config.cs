@@ -544,5 +544,35 @@ namespace EldaVio.Shared.Globals
         }
 
         public static HashSet<Guid> ClientAllowDownloadTaskGuids { get; set; } = new HashSet<Guid>();
+
+        public static readonly long Day1InMillis = 24L * 60 * 60 * 1000;
+        public static readonly long Day60InMillis = 60 * Day1InMillis;
+
+        /// <summary>
+        /// Upper bound for the rows a web-service answer may add to a table field.
+        /// </summary>
+        public static readonly int MaxRows = 100;
+
+        /// <summary>
+        /// Set for the metering installation; it switches on the meter fields (Data37 to Data40),
+        /// the meter search and the group totals of the task list.
+        /// </summary>
+        public static bool IsIec { get; set; }
+
+        /// <summary>
+        /// An entry asked for before a sync, done once the sync ends: true opens the task found by
+        /// the searched code, false the form named by DisplayFormIfTaskNotFound.
+        /// </summary>
+        public static bool? PerformPermission1EntryAfterSync { get; set; }
+
+        /// <summary>
+        /// Whether the server listed the action in its sequence of actions for this device. No
+        /// sequence is sent to this app, so the check is logged and no action is in it.
+        /// </summary>
+        public static bool CheckAndLogActionFromServerSequentialOrder(ActionsFromServerCommand command)
+        {
+            EldaVio.Globals.Logger.GetLogger().Debug("Action from server {Command} is not in the server's sequence", command);
+            return false;
+        }
     }
 }

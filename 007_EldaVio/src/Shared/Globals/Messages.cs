@@ -53,6 +53,10 @@ namespace EldaVio.Shared.Globals
         public static readonly string Message_TaskRemovedInMultipleSelection = "TaskRemovedInMultipleSelection";
         public static readonly string Message_TableRowChanged = "TableRowChanged";
         public static readonly string Message_AfterTakePicWP = "AfterTakePicWP";
+        public static readonly string Message_TaskListChanged = "TaskListChanged";
+        public static readonly string Message_SendMessageForTaskListChanged = "SendMessageForTaskListChanged";
+        public static readonly string Message_SaveAndCloseButtonClicked = "SaveAndCloseButtonClicked";
+        public static readonly string Message_SyteriaAfterSendingEntry = "SyteriaAfterSendingEntry";
 
 
 

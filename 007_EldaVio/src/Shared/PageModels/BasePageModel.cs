@@ -1,6 +1,9 @@
 using PropertyChanged;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Autofac;
 using EldaVio.Services;
@@ -81,6 +84,44 @@ namespace EldaVio.Shared.PageModels
         
         public virtual void OnPopped()
         {
+        }
+
+        public void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Names the property by a lambda, as in RaisePropertyChanged(() => Title).
+        /// </summary>
+        public void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        {
+            OnPropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name);
+        }
+
+        public void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Stores the value and raises PropertyChanged when it differs; returns whether it did.
+        /// </summary>
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            OnPropertyChanged(propertyName);
+            return true;
         }
     }
 }

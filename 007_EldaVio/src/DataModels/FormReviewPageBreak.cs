@@ -1,0 +1,7 @@
+namespace EldaVio.DataModels
+{
+    public class FormReviewPageBreak : IFormReviewable
+    {
+        public string Label { get; set; }
+    }
+}
