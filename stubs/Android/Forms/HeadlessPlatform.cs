@@ -1,0 +1,225 @@
+// Stand-in for Xamarin.Forms.Platform.Android's renderer: keeps track of the page on screen and the open dialogs, draws nothing.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    /// <summary>
+    /// Shows an Application: every page on its stacks counts as rendered (IsPlatformEnabled), the
+    /// page on top gets Appearing and the one it covers Disappearing, and alerts, action sheets and
+    /// prompts wait in Dialogs until they are answered.
+    /// </summary>
+    public class HeadlessPlatform
+    {
+        private Page _shownRoot;
+        private Page _shownLeaf;
+        private readonly List<Dialog> _dialogs = new List<Dialog>();
+
+        private HeadlessPlatform(Application application)
+        {
+            Application = application;
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
+            Queue.AfterWork += Update;
+        }
+
+        public static MainThreadQueue Queue { get; private set; }
+
+        public static AndroidPlatformServices Services { get; private set; }
+
+        /// <summary>
+        /// The platform of the application loaded last.
+        /// </summary>
+        public static HeadlessPlatform Current { get; private set; }
+
+        public Application Application { get; }
+
+        /// <summary>
+        /// The page the user sees: the top modal page or the main page, followed down through
+        /// navigation, tabbed and flyout pages.
+        /// </summary>
+        public Page VisiblePage => _shownLeaf;
+
+        /// <summary>
+        /// Open alerts, action sheets and prompts, oldest first.
+        /// </summary>
+        public List<Dialog> Dialogs
+        {
+            get
+            {
+                _dialogs.RemoveAll(dialog => dialog.IsAnswered);
+                return _dialogs;
+            }
+        }
+
+        /// <summary>
+        /// What Forms.Init does: the platform services on a main-thread queue of the calling thread,
+        /// the device, the idiom, and the system resources and property store.
+        /// </summary>
+        public static void Init()
+        {
+            if (Queue == null || !Queue.IsMainThread)
+            {
+                Queue = new MainThreadQueue();
+                Services = new AndroidPlatformServices(Queue);
+            }
+            SynchronizationContext.SetSynchronizationContext(Queue.Context);
+            Device.PlatformServices = Services;
+            Device.Info = new AndroidDeviceInfo(1080, 1920, 3);
+            Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            DependencyService.Register<IDeserializer, Deserializer>();
+        }
+
+        /// <summary>
+        /// Takes the application in place of the one shown before; its page shows at the next
+        /// Update.
+        /// </summary>
+        public static HeadlessPlatform Load(Application application)
+        {
+            if (Queue == null)
+                throw new InvalidOperationException("Forms.Init has not been called");
+            if (Current != null)
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(Current, Page.AlertSignalName);
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(Current, Page.ActionSheetSignalName);
+                MessagingCenter.Unsubscribe<Page, PromptArguments>(Current, Page.PromptSignalName);
+                Queue.AfterWork -= Current.Update;
+                Current._shownRoot?.SendDisappearing();
+            }
+            Current = new HeadlessPlatform(application);
+            return Current;
+        }
+
+        /// <summary>
+        /// Brings the screen up to date with the application's pages; runs after each piece of
+        /// main-thread work.
+        /// </summary>
+        public void Update()
+        {
+            var root = Application.NavigationProxy.ModalStack.LastOrDefault() ?? Application.MainPage;
+
+            foreach (var page in new[] { Application.MainPage }.Concat(Application.NavigationProxy.ModalStack).SelectMany(Pages).ToList())
+            {
+                if (!page.IsPlatformEnabled)
+                    page.IsPlatformEnabled = true;
+            }
+
+            var leaf = root;
+            for (var inner = Inner(leaf); inner != null; inner = Inner(leaf))
+                leaf = inner;
+
+            if (root != _shownRoot)
+            {
+                var oldRoot = _shownRoot;
+                _shownRoot = root;
+                _shownLeaf = leaf;
+                oldRoot?.SendDisappearing();
+                root?.SendAppearing();
+            }
+            else if (leaf != _shownLeaf)
+            {
+                var oldLeaf = _shownLeaf;
+                _shownLeaf = leaf;
+                oldLeaf?.SendDisappearing();
+                leaf?.SendAppearing();
+            }
+        }
+
+        /// <summary>
+        /// The Android back key: the top modal page or the main page may handle it; a modal page
+        /// that does not is closed. False when nothing handled it (the app would go to the
+        /// background).
+        /// </summary>
+        public bool SendBackButtonPressed()
+        {
+            var modals = Application.NavigationProxy.ModalStack;
+            if (modals.Count > 0)
+            {
+                var top = modals[modals.Count - 1];
+                if (!top.SendBackButtonPressed())
+                    Application.MainPage.Navigation.PopModalAsync();
+                return true;
+            }
+            return Application.MainPage != null && Application.MainPage.SendBackButtonPressed();
+        }
+
+        private static Page Inner(Page page)
+        {
+            switch (page)
+            {
+                case FlyoutPage flyout:
+                    return flyout.IsPresented ? flyout.Flyout : flyout.Detail;
+                case IPageContainer<Page> container:
+                    return container.CurrentPage;
+                default:
+                    return null;
+            }
+        }
+
+        private static IEnumerable<Page> Pages(Page page)
+        {
+            if (page == null)
+                yield break;
+            yield return page;
+            IEnumerable<Page> children;
+            switch (page)
+            {
+                case NavigationPage navigation:
+                    children = navigation.Pages;
+                    break;
+                case FlyoutPage flyout:
+                    children = new[] { flyout.Flyout, flyout.Detail };
+                    break;
+                case MultiPage<Page> multi:
+                    children = multi.Children;
+                    break;
+                default:
+                    children = Enumerable.Empty<Page>();
+                    break;
+            }
+            foreach (var child in children.ToList())
+            foreach (var inner in Pages(child))
+                yield return inner;
+        }
+
+        /// <summary>
+        /// An alert (AlertArguments), action sheet (ActionSheetArguments) or prompt
+        /// (PromptArguments) sent by a page.
+        /// </summary>
+        public class Dialog
+        {
+            public Dialog(Page page, object arguments)
+            {
+                Page = page;
+                Arguments = arguments;
+            }
+
+            public Page Page { get; }
+
+            public object Arguments { get; }
+
+            public bool IsAnswered
+            {
+                get
+                {
+                    switch (Arguments)
+                    {
+                        case AlertArguments alert:
+                            return alert.Result.Task.IsCompleted;
+                        case ActionSheetArguments sheet:
+                            return sheet.Result.Task.IsCompleted;
+                        case PromptArguments prompt:
+                            return prompt.Result.Task.IsCompleted;
+                        default:
+                            return true;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,113 @@
+// Stand-in for the Android device: starts the app's MainActivity and plays the user from typed commands.
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
+using Xamarin.Forms.Platform.Android;
+
+namespace DeviceHost
+{
+    public static class Program
+    {
+        /// <summary>
+        /// How long the app may go without main-thread work before the page is printed, and the
+        /// longest wait for a command's work to end.
+        /// </summary>
+        private static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(400);
+        private static readonly TimeSpan Settle = TimeSpan.FromSeconds(10);
+
+        public static int Main(string[] args)
+        {
+            string data = null;
+            string open = null;
+            for (var i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--data" && i + 1 < args.Length)
+                    data = args[++i];
+                else if (args[i] == "--open" && i + 1 < args.Length)
+                    open = args[++i];
+                else
+                {
+                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                    return 2;
+                }
+            }
+            if (data == null)
+            {
+                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                return 2;
+            }
+
+            var phone = Phone.Start(data, open);
+            HeadlessPlatform.Queue.Error += ex => Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
+            Print(null);
+
+            var lines = new BlockingCollection<string>();
+            var reader = new Thread(() =>
+            {
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                    lines.Add(line);
+                lines.CompleteAdding();
+            }) { IsBackground = true };
+            reader.Start();
+
+            while (true)
+            {
+                string line = null;
+                // The app keeps running (timers, replies) while the user thinks.
+                HeadlessPlatform.Queue.RunUntil(() => lines.TryTake(out line) || lines.IsCompleted, Timeout.InfiniteTimeSpan);
+                if (line == null)
+                    break;
+                var words = Commands.Words(line);
+                if (words.Count == 0)
+                    continue;
+                var verb = words[0].ToLowerInvariant();
+                words.RemoveAt(0);
+                Console.WriteLine("> " + line.Trim());
+
+                string said;
+                try
+                {
+                    if (verb == "quit")
+                        break;
+                    if (verb == "wait")
+                    {
+                        if (words.Count != 1 || !Commands.TryNumber(words[0], out var seconds))
+                            said = "usage: wait <seconds>";
+                        else
+                        {
+                            HeadlessPlatform.Queue.RunFor(TimeSpan.FromSeconds(seconds));
+                            said = null;
+                        }
+                    }
+                    else if (verb == "help")
+                        said = Commands.Help;
+                    else
+                        said = phone.Event(verb, words) ?? Commands.Run(verb, words);
+                }
+                catch (Exception ex)
+                {
+                    said = "!! " + ex.GetType().Name + ": " + ex.Message;
+                }
+                Print(said);
+                if (HeadlessPlatform.Services.QuitRequested)
+                    break;
+            }
+
+            phone.Stop();
+            return 0;
+        }
+
+        private static void Print(string said)
+        {
+            // A command's own work ran outside the queue; let the screen catch up with it first.
+            HeadlessPlatform.Current.Update();
+            HeadlessPlatform.Queue.RunUntilIdle(Quiet, Settle, () => HeadlessPlatform.Current?.Dialogs.Count > 0);
+            if (!string.IsNullOrEmpty(said))
+                Console.WriteLine(said);
+            Console.WriteLine(Screen.Describe());
+            Console.Out.Flush();
+        }
+    }
+}
