@@ -6,7 +6,6 @@ namespace EldaVio.Droid {
     ///  Each resource is represented as a field with its resource id as value.
     ///  This class is auto-generated and shouldn't be edited manually.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
     public partial class Resource {
         
         public partial class Drawable {

@@ -18,6 +18,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using File = Java.IO.File;
 
+[assembly: Xamarin.Forms.Dependency(typeof(EldaVio.Droid.Dependencies.AppHandler))]
 namespace EldaVio.Droid.Dependencies
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using EldaVio.Globals;
 using Android.Media;
 
+[assembly: Xamarin.Forms.Dependency(typeof(EldaVio.Droid.Dependencies.BeepSound))]
 namespace EldaVio.Droid.Dependencies
 {
     public class BeepSound : IBeepSound

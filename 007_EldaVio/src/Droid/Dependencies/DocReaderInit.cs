@@ -19,6 +19,7 @@ using EldaVio.DataModels.DatabaseTables.Forms;
 using EldaVio.Globals;
 using Org.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(EldaVio.Droid.Dependencies.DocReaderInit))]
 namespace EldaVio.Droid.Dependencies
 {
     /// <summary>
