@@ -24,13 +24,6 @@ namespace EldaVio.Droid {
 			
 			/// <summary>Layout resource</summary>
 			public const int Toolbar = 2131492896;
-			
-			static Layout() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Layout() {
-			}
 		}
 		
 		public partial class Style {
@@ -43,13 +36,6 @@ namespace EldaVio.Droid {
 			
 			/// <summary>Xml resource</summary>
 			public const int usb_device_filter = 2132017152;
-			
-			static Xml() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Xml() {
-			}
 		}
 	}
 }
