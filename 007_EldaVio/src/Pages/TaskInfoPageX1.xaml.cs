@@ -309,11 +309,11 @@ namespace EldaVio.Pages
 
             PageModel.StartJob();
 
-            // Only a separated task list tracks live status here, and only while the task was
+            // Only the own task list tracks live status here, and only while the task was
             // still open when the page was created; otherwise the next-status image is cleared.
             if (_task != null
                 && _tasksPageModelX1 != null
-                && _tasksPageModelX1.PageModelType == Shared.PageModels.PageModelType.TasksPageModelSeparated
+                && _tasksPageModelX1.PageModelType == Shared.Enums.TasksPageModelType.Tasks
                 && _tasksPageModelX1.IsClosedAndNotDone == false
                 && _initialTaskStatus != TaskStatus.Closed && _initialTaskStatus != TaskStatus.NotDone && _initialTaskStatus != TaskStatus.Decline)
             {

@@ -228,6 +228,7 @@ namespace EldaVio.Pages
             {
                 switch (_pageModelType)
                 {
+                    case TasksPageModelType.Tasks:
                     case TasksPageModelType.Editable:
                         // While entries are being sent, change notifications are ignored for the
                         // editable list.

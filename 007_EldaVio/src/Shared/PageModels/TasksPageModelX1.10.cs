@@ -341,6 +341,7 @@ namespace EldaVio.Shared.PageModels
                 });
 
                 OpenScanner();
+                OnTasksListRefreshed(hideLoading, configFilterTasksByStatusParameter, tasks, openTasks, isDisplayMessage);
             }
         }
     }

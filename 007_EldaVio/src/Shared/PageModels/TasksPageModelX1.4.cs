@@ -228,7 +228,7 @@ namespace EldaVio.Shared.PageModels
 		/// </summary>
 		private async System.Threading.Tasks.Task DataSync()
 		{
-			await MyUtils.ExecuteAsyncTaskWithProgressDialogAsync(nameof(DataSync) + " in " + nameof(TasksPageModel), async () =>
+			await MyUtils.ExecuteAsyncTaskWithProgressDialogAsync(nameof(DataSync) + " in " + nameof(TasksPageModelX1), async () =>
 			{
 				await _transactionsService.GetTransactionsAsync();
 				if (Config.IsTaskListChangedInTransactions)
@@ -427,7 +427,7 @@ namespace EldaVio.Shared.PageModels
 
 		public async System.Threading.Tasks.Task RefreshClosedAndNotDoneTasksList()
 		{
-			await MyUtils.ExecuteAsyncTaskWithProgressDialogAsync(nameof(RefreshClosedAndNotDoneTasksList) + " " + nameof(TasksPageModel), async () =>
+			await MyUtils.ExecuteAsyncTaskWithProgressDialogAsync(nameof(RefreshClosedAndNotDoneTasksList) + " " + nameof(TasksPageModelX1), async () =>
 			{
 				// With status filtering on, only Closed tasks are requested. With it off, a null
 				// status is passed.

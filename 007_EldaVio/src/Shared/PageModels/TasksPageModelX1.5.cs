@@ -332,7 +332,7 @@ namespace EldaVio.Shared.PageModels
                 var entryType = EntryType.TaskFormFill;
                 var task = t.Item1;
                 var formsOutboxItem = t.Item2;
-                var formsPage = new FormsPageX1(entryType, task: task, formsOutboxItem: formsOutboxItem);
+                var formsPage = new FormsPageX1(entryType, task: task, outboxItem: formsOutboxItem);
 
                 Device.BeginInvokeOnMainThread(async () =>
                 {

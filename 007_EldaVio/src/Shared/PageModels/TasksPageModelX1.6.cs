@@ -25,9 +25,8 @@ namespace EldaVio.Shared.PageModels
         /// </summary>
         void addTaskMenuItem(EldaVio.Shared.DataModels.DatabaseTables.TaskFile tf)
         {
-            // The tap passes a null task and hands the file through taskFile, so the document
-            // command acts on the file rather than the current task.
-            taskMenuItems.Add(new EldaVio.Shared.DataModels.MyMenuItem(Path.GetFileNameWithoutExtension(tf.Name), (string)EldaVio.Shared.Globals.StyleKit.Icons.Document, async () => await OnCommandTapped(Shared.Enums.TaskCommands.TaskDocumentTapped, null, taskFile: tf), false));
+            // The tap downloads and opens the file of the current task.
+            taskMenuItems.Add(new EldaVio.Shared.DataModels.MyMenuItem(Path.GetFileNameWithoutExtension(tf.Name), (string)EldaVio.Shared.Globals.StyleKit.Icons.Document, async () => await OnTaskFileClick(task.Guid, tf), false));
         }
 
         async void menuJob_Tapped()

@@ -76,10 +76,10 @@ namespace EldaVio.Shared.PageModels
 				SortByPriorityAndDistance();
 			}
 
-			TodaysCompTasksCount = PageModelType == TaskPageModelType.Completed ? MyUtils.GetValidTodaysClosedTaskDayCount().Item2 : 0;
-			// Completed page filtered to closed tasks reports the open-task list to the dashboard;
+			TodaysCompTasksCount = PageModelType == TasksPageModelType.Tasks ? MyUtils.GetValidTodaysClosedTaskDayCount().Item2 : 0;
+			// The own task list filtered to closed tasks reports the open-task list to the dashboard;
 			// every other case uses the full task list.
-			UpdateDashboardOpenTasks(PageModelType != TaskPageModelType.Completed || configFilterTasksByStatusParameter != TaskStatus.Closed ? tasks : openTasks);
+			UpdateDashboardOpenTasks(PageModelType != TasksPageModelType.Tasks || configFilterTasksByStatusParameter != TaskStatus.Closed ? tasks : openTasks);
 			SetTitle(Tasks.Count, tasks.Count, configFilterTasksByStatusParameter);
 
 			if (Config.IsIec && IsGrouped && ReversedSubGroups != null && ReversedSubGroups.Any())
