@@ -1,13 +1,33 @@
-// Stands in for Mono.Android's Android.Graphics.Bitmap.
+// Stands in for Mono.Android's Android.Graphics.Bitmap and BitmapFactory: pixels decoded with SkiaSharp.
 using System;
 using Android.Runtime;
+using SkiaSharp;
 
 namespace Android.Graphics {
 
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
 	public sealed class Bitmap : Java.Lang.Object {
+		readonly SKBitmap pixels;
+
 		internal Bitmap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
+		}
+
+		internal Bitmap (SKBitmap pixels)
+		{
+			this.pixels = pixels;
+		}
+
+		public int Width => pixels?.Width ?? 0;
+
+		public int Height => pixels?.Height ?? 0;
+
+		// The colour as Android packs it: alpha, red, green, blue from the high byte down.
+		public int GetPixel (int x, int y)
+		{
+			if (pixels == null || x < 0 || y < 0 || x >= Width || y >= Height)
+				throw new Java.Lang.IllegalArgumentException ("x and y must be within the bitmap");
+			return (int) (uint) pixels.GetPixel (x, y);
 		}
 
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
@@ -16,5 +36,28 @@ namespace Android.Graphics {
 			{
 			}
 		}
+	}
+
+	public static class BitmapFactory {
+		// Null when the bytes are no image it can read.
+		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
+		{
+			var bitmap = SKBitmap.Decode (new ReadOnlySpan<byte> (data, offset, length));
+			return bitmap == null ? null : new Bitmap (bitmap);
+		}
+	}
+
+	public struct Color {
+		readonly int argb;
+
+		public Color (int argb)
+		{
+			this.argb = argb;
+		}
+
+		public byte A => (byte) (argb >> 24);
+		public byte R => (byte) (argb >> 16);
+		public byte G => (byte) (argb >> 8);
+		public byte B => (byte) argb;
 	}
 }

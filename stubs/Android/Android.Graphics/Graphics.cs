@@ -1,4 +1,4 @@
-// Stands in for Mono.Android's Android.Graphics types the bindings name: Point, Rect, Matrix, Typeface, Paint and Format.
+// Stands in for Mono.Android's Android.Graphics types the project names: Point, Rect, Matrix, Typeface (a SkiaSharp typeface), Paint and Format.
 using System;
 using Android.Runtime;
 
@@ -30,6 +30,32 @@ namespace Android.Graphics {
 		protected Typeface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		Typeface (SkiaSharp.SKTypeface skia)
+		{
+			Skia = skia;
+		}
+
+		internal SkiaSharp.SKTypeface Skia { get; }
+
+		public static Typeface Default { get; } = new Typeface (SkiaSharp.SKTypeface.Default);
+
+		// The font family installed on this machine, or the default one when it has none of that
+		// name.
+		public static Typeface Create (string familyName, [GeneratedEnum] TypefaceStyle style)
+		{
+			var weight = (style & TypefaceStyle.Bold) != 0 ? SkiaSharp.SKFontStyleWeight.Bold : SkiaSharp.SKFontStyleWeight.Normal;
+			var slant = (style & TypefaceStyle.Italic) != 0 ? SkiaSharp.SKFontStyleSlant.Italic : SkiaSharp.SKFontStyleSlant.Upright;
+			return new Typeface (SkiaSharp.SKTypeface.FromFamilyName (familyName, weight, SkiaSharp.SKFontStyleWidth.Normal, slant) ?? SkiaSharp.SKTypeface.Default);
+		}
+	}
+
+	[Flags]
+	public enum TypefaceStyle {
+		Normal = 0,
+		Bold = 1,
+		Italic = 2,
+		BoldItalic = 3,
 	}
 
 	[Register ("android/graphics/Paint", DoNotGenerateAcw = true)]

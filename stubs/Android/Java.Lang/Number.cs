@@ -56,5 +56,6 @@ namespace Java.Lang {
 		internal Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public bool BooleanValue () => (bool) JniHeap.Instance (this).Payload;
 		public static explicit operator bool (Boolean value) => value.BooleanValue ();
+		public override string ToString () => BooleanValue () ? "true" : "false";
 	}
 }

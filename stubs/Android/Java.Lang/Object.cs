@@ -67,7 +67,10 @@ namespace Java.Lang {
 
 		public override string ToString ()
 		{
-			var s = handle == IntPtr.Zero ? null : JniHeap.Call (JniHeap.Target (handle), "toString", "()Ljava/lang/String;", new object [0]) as string;
+			var target = handle == IntPtr.Zero ? null : JniHeap.Target (handle);
+			if (target is string text)
+				return text;
+			var s = target == null ? null : JniHeap.Call (target, "toString", "()Ljava/lang/String;", new object [0]) as string;
 			return s ?? JniHeap.ClassNameOf (JniHeap.Target (handle)) + "@" + GetHashCode ().ToString ("x");
 		}
 	}

@@ -79,4 +79,10 @@ namespace Java.Lang {
 		public NullPointerException (string message) : base (message) { }
 		public NullPointerException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException {
+		public IllegalArgumentException (string message) : base (message) { }
+		public IllegalArgumentException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
 }
