@@ -3,7 +3,6 @@ using EldaVio.Globals;
 using EldaVio.PageModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static Xamarin.Forms.PlatformConfiguration.AndroidSpecific.AppCompat.NavigationBarPosition;
 
 namespace EldaVio.Pages
 {

@@ -26,7 +26,7 @@ namespace EldaVio.Pages.Cells
             // The text must be a valid Guid, because new Guid throws on null or badly formatted
             // input.
             var list = _poisService.GetPoiFiles(new Guid(_label2.Text));
-            var cv = new CarouselView
+            var cv = new Xamarin.Forms.CarouselView
             {
                 ItemsSource = list,
                 ItemTemplate = new DataTemplate(() => {

@@ -31,7 +31,6 @@ using Application = Xamarin.Forms.Application;
 using Color = Xamarin.Forms.Color;
 using Device = Xamarin.Forms.Device;
 using EldaVio.Shared.Specifications;
-using NetworkConnection = Xamarin.Essentials.NetworkConnection;
 using EldaVio.DataModels;
 using ZXing;
 using BarcodeFormat = ZXing.BarcodeFormat;

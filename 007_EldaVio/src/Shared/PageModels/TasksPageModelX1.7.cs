@@ -31,7 +31,6 @@ using EldaVio.Shared.Globals;
 using EldaVio.Shared.Constants;
 using Syncfusion.Data.Extensions;
 using EldaVio.Forms.DataListViewModel;
-using BarcodeReader.Abstraction;
 using EldaVio.Helpers.TaskExtensionMethods;
 using EldaVio.Services.BackgroundTaskService.Abstraction;
 using EldaVio.Services;
