@@ -56,7 +56,7 @@ namespace Syncfusion.Pdf.Parsing
         {
             Document = PdfReader.Open(new MemoryStream(file), PdfDocumentOpenMode.Modify);
             Pages = Document.Pages.Cast<PdfPage>().Select(p => new PdfLoadedPage(p)).ToList();
-            if (Document.AcroForm != null)
+            if (Document.Internals.Catalog.Elements.ContainsKey("/AcroForm"))
                 Form = new PdfLoadedForm(this);
         }
 

@@ -39,6 +39,7 @@ namespace Acr.UserDialogs
         Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default, CancellationToken? cancelToken = null);
         void ShowLoading(string title = null);
         void HideLoading();
+        IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true);
         IProgressDialog Progress(string title = null, Action onCancel = null, string cancelText = null, bool show = true);
         IDisposable Toast(string title, TimeSpan? dismissTimer = null);
     }
@@ -75,6 +76,9 @@ namespace Acr.UserDialogs
         public void ShowLoading(string title = null) => Console.WriteLine("loading: " + title);
 
         public void HideLoading() => Console.WriteLine("loading done");
+
+        public IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true) =>
+            Progress(title, onCancel, cancelText, show);
 
         public IProgressDialog Progress(string title = null, Action onCancel = null, string cancelText = null, bool show = true)
         {
