@@ -11,6 +11,27 @@ namespace UniversalBeacon.Library.Core.Interfaces
     }
 }
 
+namespace UniversalBeacon.Library
+{
+    using UniversalBeacon.Library.Core.Interfaces;
+
+    /// <summary>The Android Bluetooth LE scanner; the device has no Bluetooth, so it reports no packets.</summary>
+    public class AndroidBluetoothPacketProvider : IBluetoothPacketProvider
+    {
+        public AndroidBluetoothPacketProvider(Android.Content.Context context)
+        {
+        }
+
+        public void Start()
+        {
+        }
+
+        public void Stop()
+        {
+        }
+    }
+}
+
 namespace UniversalBeacon.Library.Core.Entities
 {
     using UniversalBeacon.Library.Core.Interfaces;

@@ -102,6 +102,17 @@ namespace Xamarin.Forms.Maps
     }
 }
 
+namespace Xamarin
+{
+    public static class FormsMaps
+    {
+        /// <summary>The maps draw nothing here, so there is nothing to set up.</summary>
+        public static void Init(global::Android.App.Activity activity, global::Android.OS.Bundle bundle)
+        {
+        }
+    }
+}
+
 namespace Xamarin.Forms.Maps.Android
 {
     // Named in the app's using directives only.

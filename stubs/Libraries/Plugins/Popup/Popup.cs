@@ -1,6 +1,17 @@
 // Stands in for Rg.Plugins.Popup: a PopupPage is a ContentPage the app shows with the normal modal navigation.
 using Xamarin.Forms;
 
+namespace Rg.Plugins.Popup
+{
+    public static class Popup
+    {
+        /// <summary>Popup pages are shown with the Forms navigation, so there is nothing to set up.</summary>
+        public static void Init(Android.Content.Context context)
+        {
+        }
+    }
+}
+
 namespace Rg.Plugins.Popup.Enums
 {
     public enum MoveAnimationOptions { Center, Left, Top, Right, Bottom }

@@ -47,6 +47,11 @@ namespace Acr.UserDialogs
     public static class UserDialogs
     {
         public static IUserDialogs Instance { get; set; } = new UserDialogsImplementation();
+
+        /// <summary>The dialogs show over the Forms pages, so the activity is not needed.</summary>
+        public static void Init(Android.App.Activity activity)
+        {
+        }
     }
 
     sealed class UserDialogsImplementation : IUserDialogs

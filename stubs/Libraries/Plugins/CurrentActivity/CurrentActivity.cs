@@ -1,0 +1,29 @@
+// Stands in for Plugin.CurrentActivity: holds the activity the app registered at start.
+using Android.App;
+using Android.Content;
+using Android.OS;
+
+namespace Plugin.CurrentActivity
+{
+    public interface ICurrentActivity
+    {
+        Activity Activity { get; set; }
+        Context AppContext { get; }
+        void Init(Activity activity, Bundle bundle);
+    }
+
+    public static class CrossCurrentActivity
+    {
+        public static ICurrentActivity Current { get; } = new CurrentActivityImplementation();
+    }
+
+    sealed class CurrentActivityImplementation : ICurrentActivity
+    {
+        public Activity Activity { get; set; }
+
+        /// <summary>The application's context: the activity's, as there is one application.</summary>
+        public Context AppContext => Activity;
+
+        public void Init(Activity activity, Bundle bundle) => Activity = activity;
+    }
+}
