@@ -85,7 +85,6 @@ namespace EldaVio.Droid
 
             Plugin.CurrentActivity.CrossCurrentActivity.Current.Init(this, bundle);
 
-            Xamarin.Essentials.Platform.Init(this, bundle);
             Xamarin.Forms.Forms.Init(this, bundle);
             
 
@@ -296,7 +295,6 @@ namespace EldaVio.Droid
                 }
             }
             
-            Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
             for (var i = 0; i < permissions.Length; i++)
             {
