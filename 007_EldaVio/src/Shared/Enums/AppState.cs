@@ -7,5 +7,12 @@ namespace EldaVio.Shared.Enums
     {
         Off = 0,
         On = 1,
+        /// <summary>
+        /// Start and Stop are the values config gives On and Off; Foreground is the app shown on
+        /// screen.
+        /// </summary>
+        Start = On,
+        Stop = Off,
+        Foreground = 2,
     }
 }

@@ -9,5 +9,6 @@ namespace EldaVio.Shared.Enums
         Free = 1,
         Busy = 2,
         OutOfOffice = 3,
+        NotBusy = Free,
     }
 }

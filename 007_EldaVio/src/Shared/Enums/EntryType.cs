@@ -117,5 +117,49 @@ namespace EldaVio.Shared.Enums
         /// 300 is the only code here above 254.
         /// </summary>
         TurnMobileAppOnWithoutLocation = 300,
+        /// <summary>
+        /// The codes below follow the order of the entry types in the server's success rules
+        /// (NetworkConnectionService) and fill the free codes beside their neighbours; the bid
+        /// replies continue after ConditionallyAcceptBid (74).
+        /// </summary>
+        Unknown = -1,
+        LocationRequest = 2,
+        AccountNotRegistered = 4,
+        GsmNumber = 7,
+        VersionMismatch = 10,
+        CreateTaskEntry = 13,
+        RequestTemplateFormEntry = 14,
+        CreateNatureFormEntry = 15,
+        RequestCreateTaskForm = 16,
+        RequestTaskViewForm = 17,
+        Location = 18,
+        Po = 51,
+        JobCanceled = 75,
+        ShareAccepted = 76,
+        ShareRejected = 77,
+        BidBid = 78,
+        BidRejected = 79,
+        BidRegular = 80,
+        BidMaterialList = 81,
+        UpdateMissingData = 201,
+        PerformBackup = 202,
+        AddTemporaryFileChunkWithOffsetCompressed = 208,
+        RequestLoadableVehiclesMap = 211,
+        RequestDemandPanel = 212,
+        RequestFormPoiCategoryList = 213,
+        RequestPoiListWithinRadius = 214,
+        SaveOptimizedTaskRoute = 215,
+        RequestRouteOptimizeQueue = 216,
+        RemoveTaskOptimizeQueue = 217,
+        DownloadTransactions = 218,
+        DownloadFull = 219,
+        RequestPoiListWithinRadius2 = 223,
+        RequestPoiListWithinRadiusByCustomer = 224,
+        AssignUnassignLoadableVehicle = 225,
+        ActiveDevices4Col = 226,
+        ActiveDevices = 227,
+        RequestOpenTasks = 237,
+        AddTemporaryFileChunkCompressed = 242,
+        AddTemporaryFileChunkWithOffsetCompressedSplit = 251,
     }
 }

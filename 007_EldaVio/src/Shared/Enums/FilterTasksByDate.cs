@@ -11,5 +11,6 @@ namespace EldaVio.Shared.Enums
         Tomorrow = 3,
         ThisWeek = 4,
         ThisMonth = 5,
+        None = All,
     }
 }

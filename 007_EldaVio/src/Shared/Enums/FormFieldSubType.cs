@@ -48,5 +48,24 @@ namespace EldaVio.Shared.Enums
         SummaryTableColumn_KeyColumn = 0,
         SummaryTableColumn_ValueColumnInteger = 1,
         SummaryTableColumn_ValueColumnDecimal = 2,
+        /// <summary>
+        /// The names below share numbers the same way. DateTimeSubType_* read like the
+        /// CalendarSubType_* values and CreditCardSubType_CCV like the credit card type without
+        /// extra fields. A combo box switch lists TextboxSubType_DigitsOnly (2) beside
+        /// ComboBoxSubType_Queries and ComboBoxSubType_Employees, so those two take free numbers.
+        /// </summary>
+        TextboxSubType_Any = 0,
+        TextboxSubType_Expression = 3,
+        TextboxSubType_EmailVerification = 4,
+        NumberSubType_Number = 1,
+        DateTimeSubType_DateTime = 0,
+        DateTimeSubType_Date = 1,
+        DateTimeSubType_Time = 2,
+        ComboBoxSubType_Normal = 0,
+        ComboBoxSubType_Queries = 4,
+        ComboBoxSubType_Tasks = 8,
+        ComboBoxSubType_NotRememberValue = 11,
+        ComboBoxSubType_Employees = 12,
+        CreditCardSubType_CCV = 0,
     }
 }

@@ -43,5 +43,10 @@ namespace EldaVio.Shared.Enums
         /// leaves it out.
         /// </summary>
         Button = 1000,
+        /// <summary>
+        /// Other names of TextBox and RadioButtons.
+        /// </summary>
+        Text = TextBox,
+        RadioList = RadioButtons,
     }
 }

@@ -13,5 +13,6 @@ namespace EldaVio.Shared.Enums
         Attendance = 4,
         Form = 5,
         Bid = 6,
+        Unknown = None,
     }
 }

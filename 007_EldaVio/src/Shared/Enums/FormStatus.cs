@@ -12,5 +12,11 @@ namespace EldaVio.Shared.Enums
         UnPublished = 1,
         Published = 2,
         PreDeleted = 4,
+        /// <summary>
+        /// CreateTest is the unpublished status of a form under test; Disabled forms are never
+        /// shown.
+        /// </summary>
+        CreateTest = UnPublished,
+        Disabled = 8,
     }
 }

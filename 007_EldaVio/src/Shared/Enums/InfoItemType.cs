@@ -11,5 +11,6 @@ namespace EldaVio.Shared.Enums
         PhoneNumber = 3,
         Address = 4,
         PoiFiles = 5,
+        BlankCell = 6,
     }
 }

@@ -9,5 +9,9 @@ namespace EldaVio.Shared.Enums
         GPS = 1,
         ServingCellLocation = 2,
         SameCell = 3,
+        Cell = 4,
+        HoneywellCell = 5,
+        Network = 6,
+        IP = 7,
     }
 }

@@ -8,5 +8,6 @@ namespace EldaVio.Shared.Enums
         WholeCompany = 0,
         Group = 1,
         Employee = 2,
+        Unknown = -1,
     }
 }

@@ -14,5 +14,8 @@ namespace EldaVio.Shared.Enums
         Polygon = 4,
         DistributionCenter = 8,
         DistributionArea = 16,
+        PointOfInterest = POI,
+        Client = Customer,
+        PoiClient = POI | Customer,
     }
 }

@@ -13,5 +13,7 @@ namespace EldaVio.Shared.Enums
         Bids = 5,
         Map = 6,
         Distribution = 7,
+        MainMenuPage = MainMenu,
+        TasksUnassigned = UnassignedTasks,
     }
 }

@@ -13,5 +13,6 @@ namespace EldaVio.Shared.Enums
         UrlProxiedThroughServer = 2,
         File = 3,
         UrlOpenInBrowser = 4,
+        Unknown = None,
     }
 }

@@ -15,5 +15,6 @@ namespace EldaVio.Shared.Enums
         QuantityOnlyFormShowOnlyCatalogNumber = 32,
         NotAllowedSendEntryByCluster = 128,
         AllowMobileToDownloadLatestEntriesAndContinueEditingThem = 256,
+        RequireClosingQuantityOnlyFormSN = 512,
     }
 }

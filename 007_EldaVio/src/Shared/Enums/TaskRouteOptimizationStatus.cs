@@ -10,5 +10,6 @@ namespace EldaVio.Shared.Enums
         Calculating = 2,
         Complete = 3,
         Aborted = 4,
+        Completed = Complete,
     }
 }

@@ -30,5 +30,10 @@ namespace EldaVio.Shared.Enums
         Custom2 = 131072,
         Custom3 = 262144,
         Custom4 = 524288,
+        /// <summary>
+        /// NotSent is the status of a task before anything was sent for it.
+        /// </summary>
+        NotSent = None,
+        PendingApproval = 1048576,
     }
 }

@@ -17,5 +17,6 @@ namespace EldaVio.Shared.Enums
         RequireSendingFormWithEntry = 256,
         AddCatalogItemsToEntriesInQuantityOnlyScreen = 512,
         AllowDeletingCatalogItemsInQuantityOnlyListFromWholeList = 1024,
+        RequireClosingQuantityOnlyFormSN = 2048,
     }
 }

@@ -17,5 +17,7 @@ namespace EldaVio.Shared.Enums
         Canceled = 32,
         NotDone = 64,
         EnRoute = 128,
+        None = NotSet,
+        CreatedByOffice = 256,
     }
 }

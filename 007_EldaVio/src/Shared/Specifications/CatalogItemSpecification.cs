@@ -1,5 +1,7 @@
 using EldaVio.Shared.DataModels.DatabaseTables;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 
 namespace EldaVio.Shared.Specifications
@@ -75,6 +77,22 @@ namespace EldaVio.Shared.Specifications
                                       catalogItem.Description.ToLower().Contains(strToSearch) ||
                                       catalogItem.CatalogNumber.ToLower().Contains(strToSearch) ||
                                       catalogItem.Notes.ToLower().Contains(strToSearch));
+        }
+
+        /// <summary>
+        /// Filters CatalogItems whose guid is one of guids.
+        /// </summary>
+        public static Expression<Func<CatalogItem, bool>> GuidIn(IEnumerable<Guid> guids)
+        {
+            return catalogItem => guids.Contains(catalogItem.Guid);
+        }
+
+        /// <summary>
+        /// Filters CatalogItems whose catalog number is one of catalogNumbers, matched exactly.
+        /// </summary>
+        public static Expression<Func<CatalogItem, bool>> CatalogNumberIn(IEnumerable<string> catalogNumbers)
+        {
+            return catalogItem => catalogNumbers.Contains(catalogItem.CatalogNumber);
         }
     }
 }

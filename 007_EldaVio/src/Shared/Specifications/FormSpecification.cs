@@ -2,6 +2,7 @@ using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.DataModels.DatabaseTables.Forms;
 using EldaVio.Shared.Enums;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 
@@ -92,6 +93,15 @@ namespace EldaVio.Shared.Specifications
         {
             // Has no status condition, so deleted and unpublished forms match too.
             return form => code.Equals(form.Code);
+        }
+
+        /// <summary>
+        /// Forms offered for a plain form entry: those with a link of type Form. FormLinks must be
+        /// loaded, so this runs in memory.
+        /// </summary>
+        public static Expression<Func<Form, bool>> FormsForFormEntry()
+        {
+            return form => form.FormLinks != null && form.FormLinks.Any(formLink => formLink.Type == FormLinkType.Form);
         }
     }
 }

@@ -1,5 +1,6 @@
 using EldaVio.Shared.DataModels.DatabaseTables;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -99,6 +100,14 @@ namespace EldaVio.Shared.Specifications
                               poi.Address.Contains(stringToSearch) ||
                               poi.Telephone1.Contains(stringToSearch) ||
                               poi.Telephone2.Contains(stringToSearch));
+        }
+
+        /// <summary>
+        /// Filters Pois whose guid is one of guids.
+        /// </summary>
+        public static Expression<Func<Poi, bool>> GuidIn(IEnumerable<Guid> guids)
+        {
+            return poi => guids.Contains(poi.Guid);
         }
     }
 }

@@ -1,0 +1,8 @@
+using EldaVio.Shared.DataModels.DatabaseTables.Forms;
+
+namespace EldaVio.Shared.Services.Database
+{
+    public interface IFormsRepository : IDBRepository<Form>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using EldaVio.DataModels.DatabaseTables.Workflows;
+
+namespace EldaVio.Shared.Services.Database
+{
+    public interface ITaskWorkflowStepRepository : IDBRepository<TaskWorkflowStep>
+    {
+    }
+}
