@@ -15,7 +15,6 @@ using EldaVio.Globals;
 using EldaVio.Pages;
 using EldaVio.Shared.DataModels;
 using EldaVio.Shared.DataModels.DatabaseTables.Forms;
-using EldaVio.Shared.DataModels.ServerTables.Forms;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services;
