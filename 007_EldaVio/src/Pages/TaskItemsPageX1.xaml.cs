@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
+using Entry = Xamarin.Forms.Entry;
 
 namespace EldaVio.Pages
 {

@@ -14,6 +14,7 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Xamarin.Forms;
 using ZXing;
 using ZXing.Common;

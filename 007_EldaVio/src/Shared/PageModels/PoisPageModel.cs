@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows.Input;
 using Xamarin.Forms;
 using EldaVio.Shared.DataModels.DatabaseTables;

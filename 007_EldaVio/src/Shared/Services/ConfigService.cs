@@ -16,6 +16,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Xamarin.Forms;
 using static EldaVio.Shared.Globals.StringExtensions;
 using Firebase.Iid;

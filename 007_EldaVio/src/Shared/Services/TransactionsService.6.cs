@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Honeywell.AIDC.CrossPlatform;
 using Newtonsoft.Json;
 using EldaVio.Globals;

@@ -14,6 +14,7 @@ using EldaVio.Shared.Enums;
 using EldaVio.Shared.Specifications;
 using EldaVio.Shared.Messages;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using System.Collections.Concurrent;
 

@@ -23,6 +23,8 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private StoppableTimer _distanceTimer;
+
         /// <summary>Initializes a new instance of the EldaVio.Shared.DataModels.DatabaseTables.Task class.</summary>
         public Task()
         {
@@ -315,6 +317,12 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public double Distance { get; set; } = double.MaxValue;
 
         /// <summary>
+        /// The distance for the [Distance] token: kilometres with one decimal, empty while unknown.
+        /// </summary>
+        [Ignore]
+        public string DistanceText => Distance == double.MaxValue ? string.Empty : $"{Distance:0.0} km";
+
+        /// <summary>
         /// The task's own coordinates, or its customer's when the task has none.
         /// </summary>
         [Ignore]
@@ -386,6 +394,7 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
                 { "TimeWindows", TimeWindows },
                 { "Status", Config.GetStatusName(Status) },
                 { "Priority", Priority.ToString() },
+                { "Distance", DistanceText },
                 { "X", ResolveX.ToString(CultureInfo.InvariantCulture) },
                 { "Y", ResolveY.ToString(CultureInfo.InvariantCulture) },
             };
@@ -424,6 +433,23 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
 
             SetStatusName();
             SetStatusAndPriorityColor();
+
+            // Rows that show the distance are refreshed while the task is listed, until
+            // StopTimerXF.
+            if (_distanceTimer == null && rows != null && rows.Any(row => row?.Contains("[Distance]") == true))
+            {
+                _distanceTimer = new StoppableTimer(TimeSpan.FromSeconds(30), () => UpdateDistanceFromCurrentLocationText(true));
+                _distanceTimer.Start();
+            }
+        }
+
+        /// <summary>
+        /// Stops refreshing the distance in the display rows.
+        /// </summary>
+        public void StopTimerXF()
+        {
+            _distanceTimer?.Stop();
+            _distanceTimer = null;
         }
 
         public void SetStatusName()

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using EldaVio.Shared.DataModels.DatabaseTables;

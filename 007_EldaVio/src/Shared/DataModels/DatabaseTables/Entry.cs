@@ -1,7 +1,7 @@
 using EldaVio.Shared.Enums;
 using System;
 
-namespace EldaVio.Shared.DataModels
+namespace EldaVio.Shared.DataModels.DatabaseTables
 {
     /// <summary>
     /// One entry in the history of a bid as the server reports it.

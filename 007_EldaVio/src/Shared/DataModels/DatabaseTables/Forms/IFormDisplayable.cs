@@ -1,9 +1,0 @@
-namespace EldaVio.Shared.DataModels.DatabaseTables.Forms
-{
-    /// <summary>
-    /// An entry of the forms list: a group of forms shown under one name.
-    /// </summary>
-    public interface IFormDisplayable
-    {
-    }
-}
