@@ -145,7 +145,7 @@ namespace EldaVio.Shared.Globals
         {
             switch (field.Type)
             {
-                case FormFieldType.Checkbox:
+                case FormFieldType.CheckBox:
                     field.IsToggled = value == "1";
                     break;
                 case FormFieldType.DateTime:

@@ -666,7 +666,7 @@ namespace EldaVio.Shared.Globals
 
                 float ratio = Math.Min(maxWidth / bitmap.Width, maxHeight / bitmap.Height);
                 var size = new SKImageInfo(Math.Max(1, (int)(bitmap.Width * ratio)), Math.Max(1, (int)(bitmap.Height * ratio)));
-                using (var resized = bitmap.Resize(size, SKFilterQuality.Medium))
+                using (var resized = bitmap.Resize(size, new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.Linear)))
                 using (var image = SKImage.FromBitmap(resized))
                 using (var data = image.Encode(SKEncodedImageFormat.Jpeg, 90))
                 {
