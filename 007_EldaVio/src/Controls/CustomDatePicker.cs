@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Date picker of the date and date-time fields.
+    /// </summary>
+    public class CustomDatePicker : DatePicker
+    {
+    }
+}

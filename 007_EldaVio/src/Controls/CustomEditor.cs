@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Multi-line text box of the barcode field.
+    /// </summary>
+    public class CustomEditor : Editor
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Text box of the form fields.
+    /// </summary>
+    public class CustomEntry : Entry
+    {
+    }
+}

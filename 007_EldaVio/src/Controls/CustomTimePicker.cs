@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Time picker of the time and date-time fields.
+    /// </summary>
+    public class CustomTimePicker : TimePicker
+    {
+    }
+}

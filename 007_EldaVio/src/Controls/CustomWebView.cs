@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Web view of a web form.
+    /// </summary>
+    public class CustomWebView : WebView
+    {
+    }
+}

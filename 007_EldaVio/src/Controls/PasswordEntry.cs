@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Controls
+{
+    /// <summary>
+    /// Entry for a password or code.
+    /// </summary>
+    public class PasswordEntry : Entry
+    {
+    }
+}

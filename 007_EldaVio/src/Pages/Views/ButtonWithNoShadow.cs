@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace EldaVio.Pages.Views
+{
+    /// <summary>
+    /// Flat image button of the page headers.
+    /// </summary>
+    public class ButtonWithNoShadow : Button
+    {
+    }
+}
