@@ -1,0 +1,9 @@
+namespace EldaVio.Globals
+{
+    /// <summary>
+    /// General helpers of the pages.
+    /// </summary>
+    public static class Utils
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EldaVio.Shared.Globals
+{
+    /// <summary>
+    /// Helpers for building views.
+    /// </summary>
+    public static class ViewHelper
+    {
+    }
+}
