@@ -15,8 +15,8 @@ namespace EldaVio.Controls
 
         public FlyoutItemView()
         {
-            var image = new Image { WidthRequest = 25, HeightRequest = 25, VerticalOptions = LayoutOptions.Center };
-            image.SetBinding(Image.SourceProperty, new Binding(nameof(Image), source: this));
+            var image = new Xamarin.Forms.Image { WidthRequest = 25, HeightRequest = 25, VerticalOptions = LayoutOptions.Center };
+            image.SetBinding(Xamarin.Forms.Image.SourceProperty, new Binding(nameof(Image), source: this));
             var label = new Label { VerticalOptions = LayoutOptions.Center };
             label.SetBinding(Label.TextProperty, new Binding(nameof(Text), source: this));
             Content = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(10, 5), Children = { image, label } };

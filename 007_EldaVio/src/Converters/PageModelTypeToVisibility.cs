@@ -6,13 +6,14 @@ using Xamarin.Forms;
 namespace EldaVio.Converters
 {
     /// <summary>
-    /// The search line is shown on the task lists, not on the dashboard pages.
+    /// The task filters are offered on the employee's own task list only, not on the lists of
+    /// other employees' or unassigned tasks.
     /// </summary>
     public class PageModelTypeToVisibility : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return !(value is TasksPageModelType type) || (type != TasksPageModelType.Dashboard && type != TasksPageModelType.DashboardX1);
+            return value is TasksPageModelType type && type == TasksPageModelType.Tasks;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using EldaVio.AppObjects;
 using EldaVio.Shared.Globals;
-using EldaVio.Shared.Forms;
 using EldaVio.Shared.Effects;
 using EldaVio.Effects;
 using ZXing.Net.Mobile.Forms;

@@ -1,4 +1,5 @@
 using NCalc;
+using EvaluateOptions = NCalc.ExpressionOptions;
 using System; 
 using System.Globalization;
 using System.IO;

@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using System;
-using EldaVio.Shared.Constants;
-using EldaVio.Services.Globals;
 
 namespace EldaVio.Shared.Globals
 {

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.Types;
 using EldaVio.Shared.Utilities.Api;
-using EldaVio.Shared.Forms;
 
 namespace EldaVio.Pages.Cells.FormFields
 {
