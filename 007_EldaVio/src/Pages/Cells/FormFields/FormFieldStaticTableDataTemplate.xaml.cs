@@ -1,7 +1,6 @@
 using System;
 
 using Xamarin.Essentials;
-using EldaVio.Constants;
 
 using PhoneNumbers;
 using Acr.UserDialogs;
