@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
-using Acr.UserDialogs;
 using EldaVio.Globals;
 using EldaVio.Shared.Enums;
 using Newtonsoft.Json;
@@ -20,17 +19,10 @@ namespace EldaVio.Shared.Globals
 {
     /// <summary>
     /// App-wide helpers: the server's XML tags and payload encoding, times in milliseconds since
-    /// the epoch, number and text checks, and the user dialogs. Dialogs are shown through the
-    /// current main page on the main thread; toasts go out as the ToastSignalName message.
+    /// the epoch, number and text checks, navigation and pictures.
     /// </summary>
     public static partial class MyUtils
     {
-        /// <summary>
-        /// MessagingCenter message name of a toast; the sender is the Application and the argument
-        /// the text.
-        /// </summary>
-        public const string ToastSignalName = "EldaVio.Toast";
-
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         #region XML
@@ -474,101 +466,6 @@ namespace EldaVio.Shared.Globals
         {
             var value = GetStringCustomization(customization.ToString());
             return value != null && (value.Equals("true", StringComparison.OrdinalIgnoreCase) || value == "1");
-        }
-
-        #endregion
-
-        #region Dialogs
-
-        private static Page CurrentPage => Application.Current?.MainPage;
-
-        public static void Alert(string message, string title = null, string okText = null)
-        {
-            Device.BeginInvokeOnMainThread(async () => await AlertAsync(message, title, okText));
-        }
-
-        public static async Task AlertAsync(string message, string title = null, string okText = null)
-        {
-            await Device.InvokeOnMainThreadAsync(() => CurrentPage.DisplayAlert(title, message, okText ?? Strings.OK));
-        }
-
-        public static Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null)
-        {
-            return Device.InvokeOnMainThreadAsync(() => CurrentPage.DisplayAlert(title, message, okText ?? Strings.OK, cancelText ?? Strings.Cancel));
-        }
-
-        /// <summary>
-        /// Returns the text of the chosen button, the cancel text when cancelled.
-        /// </summary>
-        public static Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons)
-        {
-            return Device.InvokeOnMainThreadAsync(() => CurrentPage.DisplayActionSheet(title, cancel, destructive, buttons));
-        }
-
-        /// <summary>
-        /// Ok is false and Text null when cancelled.
-        /// </summary>
-        public static async Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default)
-        {
-            var keyboard = inputType == InputType.Number ? Keyboard.Numeric : Keyboard.Default;
-            var text = await Device.InvokeOnMainThreadAsync(() => CurrentPage.DisplayPromptAsync(title, message, okText ?? Strings.OK, cancelText ?? Strings.Cancel, placeholder, -1, keyboard));
-            return new PromptResult(text != null, text);
-        }
-
-        public static void Toast(string message, TimeSpan? duration = null)
-        {
-            Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<object, string>(Application.Current ?? new object(), ToastSignalName, message));
-        }
-
-        public static void ShowLoading(string title = null)
-        {
-            Device.BeginInvokeOnMainThread(() => UserDialogs.Instance.ShowLoading(title));
-        }
-
-        public static void HideLoading()
-        {
-            Device.BeginInvokeOnMainThread(() => UserDialogs.Instance.HideLoading());
-        }
-
-        public static IProgressDialog Loading(string title = null)
-        {
-            return UserDialogs.Instance.Loading(title);
-        }
-
-        public static IProgressDialog Progress(string title = null, Action onCancel = null, string cancelText = null, bool show = true)
-        {
-            return UserDialogs.Instance.Progress(title, onCancel, cancelText, show);
-        }
-
-        /// <summary>
-        /// Runs the action off the main thread under the loading dialog. waitForMainThread keeps
-        /// the dialog up until the work the action posted to the main thread has run. Exceptions
-        /// are logged, not thrown.
-        /// </summary>
-        public static async Task ExecuteActionWithProgressDialogAsync(string operationName, Action action, bool waitForMainThread = false)
-        {
-            await ExecuteAsyncTaskWithProgressDialogAsync(operationName, () => System.Threading.Tasks.Task.Run(action), waitForMainThread);
-        }
-
-        public static async Task ExecuteAsyncTaskWithProgressDialogAsync(string operationName, Func<Task> function, bool waitForMainThread = false)
-        {
-            ShowLoading(Strings.Loading);
-            try
-            {
-                await System.Threading.Tasks.Task.Run(function);
-                if (waitForMainThread)
-                {
-                    await Device.InvokeOnMainThreadAsync(() => { });
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.GetLogger().Error(ex, "{OperationName} failed", operationName);
-            }
-            finally
-            {
-                HideLoading();
-            }
         }
 
         #endregion
