@@ -9,17 +9,11 @@ namespace EldaVio.Shared.Globals
 {
     /// <summary>
     /// The user dialogs. Alerts, questions, prompts and action sheets are shown by the current
-    /// main page on the main thread; toasts go out as the ToastSignalName message; loading and
-    /// progress indicators are the platform's dialogs.
+    /// main page on the main thread; toasts, loading and progress indicators are the platform's
+    /// dialogs.
     /// </summary>
     public static partial class MyUtils
     {
-        /// <summary>
-        /// MessagingCenter message name of a toast; the sender is the Application and the argument
-        /// the text.
-        /// </summary>
-        public const string ToastSignalName = "EldaVio.Toast";
-
         #region Dialogs
 
         private static Page CurrentPage => Application.Current?.MainPage;
@@ -59,7 +53,7 @@ namespace EldaVio.Shared.Globals
 
         public static void Toast(string message, TimeSpan? duration = null)
         {
-            Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<object, string>(Application.Current ?? new object(), ToastSignalName, message));
+            Device.BeginInvokeOnMainThread(() => UserDialogs.Instance.Toast(message, duration));
         }
 
         public static void ShowLoading(string title = null)
