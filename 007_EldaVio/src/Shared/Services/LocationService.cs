@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Location = EldaVio.Shared.DataModels.Location;
 using PermissionStatus = Xamarin.Essentials.PermissionStatus;
+using Permissions = Xamarin.Essentials.Permissions;
 
 namespace EldaVio.Shared.Services
 {

@@ -335,15 +335,5 @@ namespace EldaVio.Shared.Services
                 await this.service._bidsService.SendBidAsync(EldaVio.Shared.Enums.EntryType.BidReceivedByApp, this.bid);
             }
         }
-        [StructLayout(LayoutKind.Auto)]
-        private partial struct BoolTaskStateMachine : System.Runtime.CompilerServices.IAsyncStateMachine
-        {
-            public int state;
-
-            public System.Runtime.CompilerServices.AsyncTaskMethodBuilder<bool> builder;
-
-            public TransactionsService service;
-            private System.Runtime.CompilerServices.TaskAwaiter awaiter;
-        }
     }
 }

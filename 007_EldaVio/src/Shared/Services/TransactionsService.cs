@@ -153,21 +153,6 @@ namespace EldaVio.Shared.Services
             _ticketAdditionalCustomerRepository.DeleteAll();
         }
 
-        public async Task<bool> GetTransactionsAsync()
-        {
-            return await Task.Run(() =>
-            {
-                // The flag is set to 0 before the download and to 1 after, so
-                // lastTransactionsDownloadFailed can see a sync that was cut off. The result is
-                // always true, even when the download failed.
-                UpdateLastTransactionCompleteDownload(0);       //download not completed
-                DownloadAndParseTransactionsUsingProducerConsumerDesignPattern();
-                UpdateLastTransactionCompleteDownload(1);       //download completed
-                return true;
-            });
-
-        }
-
         /// <summary>
         /// Stores the current Config.LastTransactionID so the next download resumes after the last
         /// batch that was parsed.

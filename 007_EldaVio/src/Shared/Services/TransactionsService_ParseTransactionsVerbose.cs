@@ -101,11 +101,11 @@ namespace EldaVio.Shared.Services
 							elementOperationName = "TransactionOperation";
 						}
 						Operation transactionOperation;
-						// Unknown or missing operation names become Operation.None, which reaches
-						// the default branch and still counts as parsed.
+						// Unknown or missing operation names become Operation.Undefined, which
+						// reaches the default branch and still counts as parsed.
 						if (!Enum.TryParse<Operation>(transaction.ElementValueOrEmptyString(elementOperationName), out transactionOperation))
 						{
-							transactionOperation = Operation.None;
+							transactionOperation = Operation.Undefined;
 						}
 						// This first switch adds an extra progress step for these operations when
 						// the record has no usable Guid, or an id of -1 for the icon and workflow
@@ -486,7 +486,7 @@ namespace EldaVio.Shared.Services
 							}
 							externalFiles.ForEach(delegate(ExternalFile ef)
 							{
-								this._externalFilesHelper.DeleteFilesAndDirectories(ef.Paths);
+								ExternalFileCleanup.Instance.DeleteLocalCopies(ef);
 							});
 							break;
 						}
@@ -554,15 +554,15 @@ namespace EldaVio.Shared.Services
 							Config.TransactionsToDownloadParsed++;
 							Config.IsBidListChangedInTransactions = true;
 							bool flag2;
-							// flag2 comes out of ParseBid and decides whether the bid's files are
-							// downloaded.
+							// flag2 comes out of ParseBid and decides whether the app confirms to
+							// the server that it received the bid.
 							Bid newBid = this.ParseBid(transaction, transactionGuid, out flag2);
 							if (flag2)
 							{
-								// The download runs on a background thread and is not awaited. It
+								// The receipt runs on a background thread and is not awaited. It
 								// runs outside the database transaction, and its result does not
 								// affect this method's return value.
-								System.Threading.Tasks.Task.Run(() => this._bidFilesHelper.DownloadBidFiles(newBid, null, false, false));
+								System.Threading.Tasks.Task.Run(() => new BidReceipt { bid = newBid, service = this }.SendAsync());
 							}
 							Bid bid = this._bidsRepository.Find(BidSpecification.GuidIs(transactionGuid));
 							// A bid that is Pending locally stays Pending when the server reports

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autofac;
+using EldaVio.Globals;
+using EldaVio.Shared.DataModels.DatabaseTables;
+using EldaVio.Shared.Services.Database;
+
+namespace EldaVio.Shared.Services
+{
+    public class TicketsService : ITicketsService
+    {
+        private readonly ITicketsRepository _ticketsRepository;
+        private readonly ITicketRelationsRepository _ticketRelationsRepository;
+
+        public TicketsService()
+        {
+            _ticketsRepository = IOCContainer.Container.Resolve<ITicketsRepository>();
+            _ticketRelationsRepository = IOCContainer.Container.Resolve<ITicketRelationsRepository>();
+        }
+
+        public List<Ticket> GetTaskTickets(Guid taskGuid)
+        {
+            return (_ticketRelationsRepository.FindAllWithoutChildren(ticketRelation => ticketRelation.TaskGuid == taskGuid) ?? new List<TicketRelation>())
+                .Select(ticketRelation => _ticketsRepository.Find(ticket => ticket.Guid == ticketRelation.TicketGuid))
+                .Where(ticket => ticket != null)
+                .ToList();
+        }
+    }
+}
