@@ -82,12 +82,12 @@ namespace EldaVio.Shared.Services.Network
 		}
 
 		/// <summary>
-		/// An empty POST (no Data field) to the provider asks for its protocol number, answered as
-		/// &lt;EldaVio&gt;N&lt;/EldaVio&gt;.
+		/// Answered as &lt;EldaVio&gt;N&lt;/EldaVio&gt;. Asked of the provider's own server, not of the
+		/// directory.
 		/// </summary>
 		public Task<string> GetServerProtocolAsync()
 		{
-			return PostToProviderAsync("");
+			return GetAsync(GetProviderURLs(), "GetServerProtocol", "");
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace EldaVio.Shared.Services.Network
 		/// </summary>
 		public Task<string> GetURLsByProviderNameAsync(string providerName)
 		{
-			return GetFromDirectoryAsync($"GetURLsByProviderName={Uri.EscapeDataString(providerName ?? "")}");
+			return GetAsync(GetDirectoryURLs(), "GetURLsByProviderName", $"ProviderName={Uri.EscapeDataString(providerName ?? "")}");
 		}
 
 		/// <summary>
@@ -103,7 +103,7 @@ namespace EldaVio.Shared.Services.Network
 		/// </summary>
 		public Task<string> GetProviderAsync(string invitationNumber)
 		{
-			return GetFromDirectoryAsync($"GetProvider={Uri.EscapeDataString(invitationNumber ?? "")}");
+			return GetAsync(GetDirectoryURLs(), "GetProvider", $"InvitationNumber={Uri.EscapeDataString(invitationNumber ?? "")}");
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace EldaVio.Shared.Services.Network
 		/// </summary>
 		public Task<string> VerifyMobile(string mobileNumber)
 		{
-			return GetFromDirectoryAsync($"VerifyMobile={Uri.EscapeDataString(mobileNumber ?? "")}");
+			return GetAsync(GetDirectoryURLs(), "VerifyMobile", $"MobileNumber={Uri.EscapeDataString(mobileNumber ?? "")}");
 		}
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace EldaVio.Shared.Services.Network
 		/// </summary>
 		public Task<string> VerifyCode(string sessionId, string code)
 		{
-			return GetFromDirectoryAsync($"VerifyCode={Uri.EscapeDataString(code ?? "")}&SessionId={Uri.EscapeDataString(sessionId ?? "")}");
+			return GetAsync(GetDirectoryURLs(), "VerifyCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&Code={Uri.EscapeDataString(code ?? "")}");
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace EldaVio.Shared.Services.Network
 		/// </summary>
 		public Task<string> GenerateConnectionCode(string sessionId, int providerId)
 		{
-			return GetFromDirectoryAsync($"GenerateConnectionCode={providerId}&SessionId={Uri.EscapeDataString(sessionId ?? "")}");
+			return GetAsync(GetDirectoryURLs(), "GenerateConnectionCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&ProviderId={providerId}");
 		}
 
 		private List<string> GetProviderURLs()
@@ -153,21 +153,27 @@ namespace EldaVio.Shared.Services.Network
 		}
 
 		/// <summary>
-		/// GET {directory}?{query}. The directory is the stored ProviderDirectoryURL, or the
-		/// provider's URL and URL2 when none is stored.
+		/// The stored ProviderDirectoryURL, or the provider's URL and URL2 when none is stored.
 		/// </summary>
-		private async Task<string> GetFromDirectoryAsync(string query)
+		private List<string> GetDirectoryURLs()
 		{
 			var directoryURL = _keyValuePairsRepository.Find(KeyValuePairSpecification.KeyIs(Key_ProviderDirectoryURL));
-			var urls = string.IsNullOrEmpty(directoryURL) ? GetProviderURLs() : new List<string> { directoryURL };
+			return string.IsNullOrEmpty(directoryURL) ? GetProviderURLs() : new List<string> { directoryURL };
+		}
+
+		/// <summary>
+		/// GET {url}/{method}[?{query}] on each URL in turn until one answers.
+		/// </summary>
+		private async Task<string> GetAsync(List<string> urls, string method, string query)
+		{
 			foreach (var url in urls)
 			{
-				var response = await _networkConnectionService.MakeRequestAsync($"{url}?{query}", HttpMethod.Get);
+				var response = await _networkConnectionService.MakeRequestAsync($"{url.TrimEnd('/')}/{method}" + (query == "" ? "" : "?" + query), HttpMethod.Get);
 				if (response != null)
 					return response;
 			}
 
-			Logger.GetLogger().Information("No provider directory answered {Query}", query);
+			Logger.GetLogger().Information("No server answered {Method}", method);
 			return null;
 		}
 	}
