@@ -329,7 +329,7 @@ namespace EldaVio.Shared.PageModels
                 await NavigationPopModalAsync(_navigation);
                 if (Config.IsSyteria)
                 {
-                    MessagingCenter.Instance.Send(this, Messages.Message_SyteriaAfterSendingEntry, metersToBeRead);
+                    MessagingCenter.Instance.Send(this, Messages.Message_IecAfterSendingEntry, metersToBeRead);
                 }
             }
         }
@@ -611,7 +611,7 @@ namespace EldaVio.Shared.PageModels
 
                 if (Config.IsSyteria)
                 {
-                    _SYTERIAExcessiveReadingField = AllFormFields.Find(f => f.Type == FormFieldType.Label && f.ID.Trim().Equals("ExcessiveReading", StringComparison.InvariantCultureIgnoreCase));
+                    _IECExcessiveReadingField = AllFormFields.Find(f => f.Type == FormFieldType.Label && f.ID.Trim().Equals("ExcessiveReading", StringComparison.InvariantCultureIgnoreCase));
                 }
 
                 InitAssets();

@@ -346,7 +346,7 @@ namespace EldaVio.Shared.PageModels
             MessagingCenter.Unsubscribe<FormFieldsPageModelX1, (Task, OutboxItem)>(this, Messages.Message_SavedTaskEntryToFormFillFormsShortcut);
             // Also removes a subscription that RegisterMessagingCenter does not add here; removing
             // one that is not present has no effect.
-            MessagingCenter.Unsubscribe<FormFieldsPageModelX1, HashSet<Tuple<string, bool, bool>>>(this, Messages.Message_SyteriaAfterSendingEntry);
+            MessagingCenter.Unsubscribe<FormFieldsPageModelX1, HashSet<Tuple<string, bool, bool>>>(this, Messages.Message_IecAfterSendingEntry);
         }
 
         /// <summary>
