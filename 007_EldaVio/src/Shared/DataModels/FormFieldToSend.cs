@@ -30,7 +30,7 @@ namespace EldaVio.Shared.DataModels
   /// expressions against the other fields of the form, and holds the rows of table fields. In
   /// TableRows, index 0 is the header row of a Table field and data rows start at 1.
   /// </summary>
-  public class FormFieldToSend : EldaVio.Shared.DataModels.DatabaseTables.Forms.FormField, INotifyPropertyChanged
+  public partial class FormFieldToSend : EldaVio.Shared.DataModels.DatabaseTables.Forms.FormField, INotifyPropertyChanged
   {
     private Color _VisITorsFoundColor = Color.Default;
 

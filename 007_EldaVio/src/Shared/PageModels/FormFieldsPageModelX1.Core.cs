@@ -611,11 +611,12 @@ namespace EldaVio.Shared.PageModels
                 case FormFieldType.Pictures:
                 case FormFieldType.SinglePicture:
                 case FormFieldType.FileSelection:
-                    await _navigation.PushModalAsyncSingle(new GalleryPage(ref ffts, _outboxItem.Guid));
+                    // The gallery button (parameter "true") picks from the device's pictures.
+                    await _navigation.PushModalAsyncSingle(new GalleryPage(ref ffts, _outboxItem.Guid, string.Equals(parameter as string, "true")));
                     break;
                 case FormFieldType.Table:
                 case FormFieldType.StaticTable:
-                    await _navigation.PushModalAsyncSingle(new FormFieldsTablePageX1(ref ffts, _task, _entryType, SelectedForm.Guid, _customerPoi, _bid));
+                    await _navigation.PushModalAsyncSingle(new FormFieldsTablePageX1(ref ffts, _task, SelectedForm.Guid, _navigation, _customerPoi, _entryType, false, _bid));
                     break;
             }
         }
