@@ -48,7 +48,7 @@ public class AttendancePageModelX1 : BasePageModel
    {
       get
       {
-         return Config.LastAttendanceEntry != AttendanceEntryType.None;
+         return Config.LastAttendanceEntry != EntryType.None;
       }
    }
 
@@ -56,7 +56,7 @@ public class AttendancePageModelX1 : BasePageModel
    {
       get
       {
-         if (Config.LastAttendanceEntry == AttendanceEntryType.None)
+         if (Config.LastAttendanceEntry == EntryType.None)
          {
             return string.Empty;
          }

@@ -230,19 +230,18 @@ namespace EldaVio.Pages
 
         private void ButtonGlobalSearch_OnClicked(object sender, EventArgs e)
         {
-            // The global flag is the reverse of the button names. The global button passes false
-            // and the private button passes true.
-            PageModel.OnButtonSearchClick(global: false, clear: false);
+            // The global button searches all items and the private button only private ones.
+            PageModel.OnButtonSearchClick(onlyPrivate: false, isClear: false);
         }
 
         private void ButtonPrivateSearch_OnClicked(object sender, EventArgs e)
         {
-            PageModel.OnButtonSearchClick(global: true, clear: false);
+            PageModel.OnButtonSearchClick(onlyPrivate: true, isClear: false);
         }
         
         private void ButtonClearSearch_OnClicked(object sender, EventArgs e)
         {
-            PageModel.OnButtonSearchClick(global: false, clear: true);
+            PageModel.OnButtonSearchClick(onlyPrivate: false, isClear: true);
         }
     }
 }

@@ -148,7 +148,7 @@ namespace EldaVio.Pages {
             _btnDeparturePOI = new Button {Text = Strings.SelectPOI, HorizontalOptions = LayoutOptions.Center, IsEnabled = !PageModel.HasLocation()};
             _btnDeparturePOI.Clicked += (sender, args) => {
                 _buttonPressedType = ButtonPressedType.Departure;
-                Navigation.PushModalAsyncSingle(new PoiSearchPageX1(true));
+                Navigation.PushModalAsyncSingle(new PoiSearchPageX1(true, Config.LastPoiSearchPageSelectedTypes));
             };
 
             var imgDeparturePoiStrip = new Image {Source = Shared.Globals.StyleKit.Icons.LineDeepBlueSky};
@@ -186,7 +186,7 @@ namespace EldaVio.Pages {
             _btnArrivalPOI = new Button {Text = Strings.SelectPOI, HorizontalOptions = LayoutOptions.Center, IsEnabled = false};
             _btnArrivalPOI.Clicked += (sender, args) => {
                 _buttonPressedType = ButtonPressedType.Arrival;
-                Navigation.PushModalAsyncSingle(new PoiSearchPageX1(true));
+                Navigation.PushModalAsyncSingle(new PoiSearchPageX1(true, Config.LastPoiSearchPageSelectedTypes));
             };
 
             var lblStartTime = new Label {

@@ -26,19 +26,12 @@ namespace EldaVio.Pages.MasterDetailPages
         {
             FormFieldsPage = new FormFieldsPageX1(
                 entryType: entryType,
-                form: form,
+                selectedForm: form,
                 task: tasks[0],
-                taskProject: null,
-                taskArea: null,
-                taskZone: null,
-                taskProperty: null,
-                taskAccount: null,
-                masterPage: this,
+                page: this,
                 tasks: tasks,
-                taskInvoice: null,
                 taskWorkflowStep: taskWorkflowStep,
-                fromTasks: fromTasks,
-                workOrder: null);
+                fromTasks: fromTasks);
 
             SubMenuPage = new FormsSubMenuPage(
                 menuItems: FormFieldsPage.GetMenuItems());

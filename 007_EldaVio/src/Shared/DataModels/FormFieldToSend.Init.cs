@@ -261,7 +261,7 @@ namespace EldaVio.Shared.DataModels
         case FormFieldSubType.ComboboxSubType_Customer:
           // The form's page takes the customer chosen.
           MessagingCenter.Send(this, Messages.Message_SelectedItem);
-          await _navigation.PushModalAsyncSingle(new PoiSearchPageX1(false, PoiType.Client));
+          await _navigation.PushModalAsyncSingle(new PoiSearchPageX1(false, PoiType.Customer));
           break;
         case FormFieldSubType.ComboboxSubType_Employee:
           var employees = await (_employeesService ?? IOCContainer.Container.Resolve<IEmployeesService>()).GetEmployeesAsync();

@@ -15,7 +15,7 @@ namespace EldaVio.Shared.PageModels
     /// Multi-select popup: Item1 is the shown text, Item2 the underlying value, Item3 whether the
     /// option is ticked.
     /// </summary>
-    public class ComboboxMultiSelectionPageModel : BasePageModel
+    public class ComboboxMultiSelectionPageModelX1 : BasePageModel
     {
         private ObservableCollection<Tuple<string, string, bool>> _comboboxData;
 
@@ -120,7 +120,7 @@ namespace EldaVio.Shared.PageModels
             }
         }
 
-        public ComboboxMultiSelectionPageModel(INavigation navigation, ref FormFieldToSend ffts, IEnumerable<Tuple<string, string, bool>> comboboxData)
+        public ComboboxMultiSelectionPageModelX1(INavigation navigation, ref FormFieldToSend ffts, IEnumerable<Tuple<string, string, bool>> comboboxData)
         {
             _navigation = navigation;
             _ffts = ffts;

@@ -58,10 +58,9 @@ namespace EldaVio.Shared.PageModels
 
             await _navigation.PushModalAsyncSingle(
                 new EmployeesPage(employees: employees,
-                                  selectedEmployee: ref currentEmployeeTuple,
-                                  isMultipleChoice: true,
-                                  selectedEmployees: SelectedEmployees,
-                                  hasNonSelectableItems: false));
+                                  employee: ref currentEmployeeTuple,
+                                  isMultiSelection: true,
+                                  selectedEmployees: SelectedEmployees));
         }
 
         #endregion

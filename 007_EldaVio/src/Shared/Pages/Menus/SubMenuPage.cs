@@ -127,7 +127,7 @@ namespace EldaVio.Shared.Pages.Menus
 
                 // The last-report label is shown only on attendance menus, and only once an
                 // attendance entry exists.
-                if (_isAttendance && Config.LastAttendanceEntry != Enums.AttendanceEntryType.None)
+                if (_isAttendance && Config.LastAttendanceEntry != EntryType.None)
                 {
                     _lblLastAttendance = new Label
                     {
