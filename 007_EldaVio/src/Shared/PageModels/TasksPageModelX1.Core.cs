@@ -401,6 +401,24 @@ namespace EldaVio.Shared.PageModels
         public bool DiplayChatMenuItem => ChatSettings.Enabled;
 
         /// <summary>
+        /// A group's "report all" button sends one entry for its tasks, which needs one of the
+        /// multi-entry permissions.
+        /// </summary>
+        public bool ReportAll_IsVisible => PageModelType == TasksPageModelType.Tasks && !IsClosedAndNotDone &&
+            (Config.CheckPermissions4(Permissions4.AllowTasksMultiEntries) || Config.CheckPermissions5(Permissions5.LimitMultipleTaskSelectionByEntry));
+
+        /// <summary>
+        /// In multi-selection, a group's check mark selects its tasks, or clears them when all are
+        /// selected.
+        /// </summary>
+        public ICommand OnGroupSelectedCommand => new Command<IEnumerable<Task>>(items =>
+        {
+            var groupTasks = items?.ToList() ?? new List<Task>();
+            var select = groupTasks.Any(t => !t.IsSelected);
+            groupTasks.ForEach(t => t.IsSelected = select && (t.IsSelected || !IsTaskNotAllowedSendEntryByCluster(t)));
+        });
+
+        /// <summary>
         /// Only read while a reload scrolls back to a saved row.
         /// </summary>
         public VisualElement SfLoader { get; } = new ActivityIndicator { IsRunning = true, IsVisible = false };

@@ -1,0 +1,129 @@
+using EldaVio.Shared.Globals;
+using Syncfusion.ListView.XForms;
+using Xamarin.Forms;
+
+namespace EldaVio.Pages
+{
+    /// <summary>
+    /// The templates of the task list page that are built in code: the task row, the group header,
+    /// the swipe panels, the two popups and the drawer menu rows.
+    /// </summary>
+    public partial class TasksPageX1
+    {
+        private DataTemplate RightSwipeTemplate;
+        private DataTemplate LeftSwipeTemplate;
+
+        // The template builders look names and resources up from the page.
+        private sealed partial class fh
+        {
+            internal object[] parentValues;
+            internal TasksPageX1 root;
+        }
+
+        private sealed partial class fi
+        {
+            internal object[] parentValues;
+            internal TasksPageX1 root;
+        }
+
+        private sealed partial class fk
+        {
+            internal object[] parentValues;
+            internal TasksPageX1 root;
+        }
+
+        private void LoadTemplates()
+        {
+            listView.DragDropController = new DragDropController { UpdateSource = true };
+
+            RightSwipeTemplate = new DataTemplate(LoadRightSwipeTemplate);
+            listView.RightSwipeTemplate = RightSwipeTemplate;
+            LeftSwipeTemplate = new DataTemplate(LoadLeftSwipeTemplate);
+            listView.LeftSwipeTemplate = LeftSwipeTemplate;
+            listView.ItemTemplate = new DataTemplate(LoadTaskItemTemplate);
+            listView.GroupHeaderTemplate = new DataTemplate(LoadGroupHeaderTemplate);
+
+            popupLayout.PopupView.HeaderTemplate = new DataTemplate(LoadPopupHeaderTemplate);
+            popupLayout.PopupView.ContentTemplate = new DataTemplate(LoadPopupContentTemplate);
+            MeterSelectPopup.PopupView.HeaderTemplate = new DataTemplate(LoadMeterSelectHeaderTemplate);
+            MeterSelectPopup.PopupView.ContentTemplate = new DataTemplate(LoadMeterSelectContentTemplate);
+
+            MenuListView.ItemTemplate = new DataTemplate(LoadMenuItemTemplate);
+        }
+
+        // A right swipe opens the task's info, a left swipe sends its next entry.
+        private object LoadRightSwipeTemplate() => CreateInfoSwipeView();
+
+        private object LoadLeftSwipeTemplate() => CreateTaskCommandSwipeView();
+
+        private object LoadTaskItemTemplate() => new fh { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private object LoadGroupHeaderTemplate() => new fi { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private object LoadPopupContentTemplate() => new fk { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private object LoadMeterSelectHeaderTemplate() => CreateMetersPopupHeaderView();
+
+        private object LoadMeterSelectContentTemplate() => CreateMetersPopupContentView();
+
+        private object LoadPopupHeaderTemplate()
+        {
+            var label = new Label
+            {
+                BackgroundColor = (Color)Application.Current.Resources["OcTitlebarColor"],
+                FontFamily = "Poppins-SemiBold",
+                HorizontalTextAlignment = TextAlignment.Center,
+                VerticalTextAlignment = TextAlignment.Center,
+                TextTransform = TextTransform.Uppercase,
+                FontSize = StyleKit.Font.HeaderFontSize,
+                Text = Globals.Strings.Filters
+            };
+            return label;
+        }
+
+        /// <summary>
+        /// A menu row: the item's icon and title.
+        /// </summary>
+        private object LoadMenuItemTemplate()
+        {
+            var grid = new Grid { Padding = new Thickness(20, 4) };
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.13, GridUnitType.Star) });
+            grid.ColumnDefinitions.Add(new ColumnDefinition());
+
+            var icon = new Image { VerticalOptions = LayoutOptions.Center };
+            icon.SetBinding(Image.SourceProperty, "IconName");
+            grid.Children.Add(icon, 0, 0);
+
+            var title = new Label
+            {
+                VerticalTextAlignment = TextAlignment.Center,
+                LineBreakMode = LineBreakMode.WordWrap,
+                FontSize = StyleKit.Font.FontSize
+            };
+            title.SetBinding(Label.TextProperty, "Title");
+            grid.Children.Add(title, 1, 0);
+            return grid;
+        }
+
+        /// <summary>
+        /// A meter row: its number and whether it was read.
+        /// </summary>
+        private object CreateMeterItemView()
+        {
+            var layout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(10, 5) };
+
+            var number = new Label { VerticalTextAlignment = TextAlignment.Center };
+            number.SetBinding(Label.TextProperty, "Item1");
+            layout.Children.Add(number);
+
+            var notRead = new Label { VerticalTextAlignment = TextAlignment.Center, Text = Globals.Strings.MeterNotRead };
+            notRead.SetBinding(VisualElement.IsVisibleProperty, "Item2");
+            layout.Children.Add(notRead);
+
+            var alreadyRead = new Label { VerticalTextAlignment = TextAlignment.Center, Text = Globals.Strings.MeterAlreadyRead };
+            alreadyRead.SetBinding(VisualElement.IsVisibleProperty, "Item3");
+            layout.Children.Add(alreadyRead);
+            return layout;
+        }
+    }
+}
