@@ -5,8 +5,6 @@ using Xamarin.Forms;
 namespace EldaVio.Pages.Cells {
     
     
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("C:\\Develop\\xamarinclient\\EldaVio\\EldaVio\\Pages\\Cells\\FormReviewDataGridDataTe" +
-        "mplate.xaml")]
     [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class FormReviewDataGridDataTemplate : global::Xamarin.Forms.ResourceDictionary {
         
