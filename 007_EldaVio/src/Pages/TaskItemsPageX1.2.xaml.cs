@@ -14,7 +14,7 @@ namespace EldaVio.Pages
 		{
 			// The factory runs each time the template is inflated, so every row gets its own view
 			// tree.
-			LeftSwipeTemplate.LoadTemplate(() =>
+			listView.LeftSwipeTemplate = new DataTemplate(() =>
 			{
 				Grid grid = new Grid();
 				grid.BackgroundColor = Color.Blue;
@@ -38,7 +38,7 @@ namespace EldaVio.Pages
 				return grid;
 			});
 
-			RightSwipeTemplate.LoadTemplate(() =>
+			listView.RightSwipeTemplate = new DataTemplate(() =>
 			{
 				Grid grid = new Grid();
 				grid.BackgroundColor = Color.Red;

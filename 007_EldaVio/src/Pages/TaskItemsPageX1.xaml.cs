@@ -75,6 +75,7 @@ namespace EldaVio.Pages
 		public TaskItemsPageX1(FormFieldsPageModelX1 formFieldsPageModelX1, ref Task task, EntryType entryType, List<Task> tasks, ref ReferenceBool isBeaconInRange)
         {
 			InitializeComponent();
+			LoadTemplates();
 			_task = task;
 			popupLayout = new SfPopupLayout();
 			popupLayout.Opened += PopupLayout_Opened;
