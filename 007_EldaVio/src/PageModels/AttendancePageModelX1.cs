@@ -166,7 +166,7 @@ public class AttendancePageModelX1 : BasePageModel
       var me = new Tuple<Guid, string, bool, string>(Guid.Empty, string.Empty, false, "");
 
       // The picker gets the current selection so earlier choices start out preselected.
-      await this._navigation.PushModalAsyncSingle(new EmployeesPage(myEmployees, ref me, multiSelection: true, selectedMyEmployees: this.SelectedEmployees), false);
+      await this._navigation.PushModalAsyncSingle(new EmployeesPage(myEmployees, ref me, isMultiSelection: true, selectedEmployees: this.SelectedEmployees), false);
    }
 
    public AttendancePageModelX1(INavigation navigation, IReadOnlyCollection<MyMenuItem> menuItems = null)

@@ -66,7 +66,7 @@ namespace EldaVio.PageModels
             if (taskItem != null)
             {
                 await navigation.PushModalAsyncSingle(new AddCatalogItemPage(catalogItem: item, taskItem: taskItem,
-                    task: task, field: field, taskItemCreated: false, popPrevious: popPrevious), false);
+                    task: task, formFieldToSend: field, popPrevious: popPrevious), false);
             }
         }
 

@@ -189,7 +189,7 @@ namespace EldaVio.Pages
             if (ocrScenario != null)
             {
                 docReaderScanner.SelectScenario(ocrScenario.Name);
-                docReaderScanner.ShowScanner(continueScanHandled: false);
+                docReaderScanner.ShowScanner(false);
             }
         }
 

@@ -18,9 +18,9 @@ namespace EldaVio.Pages.MasterDetailPages
             ActiveDevicesPage = new ActiveDevicesPage(this);
 
             SubMenuPage = new SubMenuPage(
+                subscriber: this,
                 title: Globals.Strings.Menu,
-                masterPage: this,
-                needToEnableEditMode: false);
+                isAttendance: false);
             SubMenuPage.ListView.ItemsSource = ActiveDevicesPage.PageModel.GetMenuItems();
 
             SubMenuPage.ListView.ItemTapped += (sender, args) =>

@@ -38,7 +38,7 @@ namespace EldaVio.Shared.PageModels
                 // notification.
                 if (Equals(_bidInfoItems, value)) return;
                 _bidInfoItems = value;
-                PropertyChanged();
+                OnPropertyChanged();
             }
         }
         /// <summary>
