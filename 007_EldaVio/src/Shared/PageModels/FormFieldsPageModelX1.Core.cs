@@ -756,6 +756,18 @@ namespace EldaVio.Shared.PageModels
                 return;
             }
 
+            // An answer naming a page shows it; closing the page calls the service it names next.
+            if (!string.IsNullOrEmpty(res.Url))
+            {
+                var nextWebService = res.WebService;
+                await _navigation.PushModalAsyncSingle(new FormWebViewPage(res.Url, () =>
+                {
+                    if (!string.IsNullOrEmpty(nextWebService))
+                        Device.BeginInvokeOnMainThread(async () => await handleWebServiceCall(ffts, nextWebService));
+                }));
+                return;
+            }
+
             handleWebServiceCall1(true, ffts);
         }
 
@@ -804,6 +816,7 @@ namespace EldaVio.Shared.PageModels
                     Value = Child(returnValue, "Value"),
                     WebService = Child(returnValue, "WebService"),
                     Toast = Child(returnValue, "Toast"),
+                    Url = Child(returnValue, "Url"),
                     Fields = new List<WebServiceCallBaseFieldResponse>(),
                 };
 

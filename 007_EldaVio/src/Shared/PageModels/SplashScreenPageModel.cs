@@ -477,7 +477,15 @@ namespace EldaVio.Shared.PageModels
 
 		private void SignInUser()
 		{
-			SignIn();
+			// A device without a provider first chooses between signing in and signing up.
+			_navigation.PushModalAsyncSingle(new WelcomePage(async signinType =>
+			{
+				await _navigation.PopModalAsync(false);
+				if (signinType == EldaVio.PageModels.WelcomePageModel.SigninType.SignUp)
+					SignUp();
+				else
+					SignIn();
+			}), false);
 		}
 		
 
