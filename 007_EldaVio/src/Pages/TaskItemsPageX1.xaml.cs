@@ -336,7 +336,7 @@ namespace EldaVio.Pages
 			}
 		}
 
-		async void ListView_OnSwipeEnded(object sender, SwipeEndedEventArgs e)
+		async void ListView_OnSwipeEnded(object sender, Syncfusion.ListView.XForms.SwipeEndedEventArgs e)
 		{
 			var item = e.ItemData as CatalogItem;
 			if (item == null)

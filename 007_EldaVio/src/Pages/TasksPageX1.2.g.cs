@@ -36,7 +36,7 @@ namespace EldaVio.Pages {
                 groupFrame.SetBinding(VisualElement.BackgroundColorProperty,
                     new Binding("Level", converter: (IValueConverter)FindResource("TemplateConverter")));
 
-                headerGrid.SetBinding(Layout.PaddingProperty,
+                headerGrid.SetBinding(Xamarin.Forms.Layout.PaddingProperty,
                     new Binding("Level", converter: (IValueConverter)FindResource("TemplateConverter")));
                 headerGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
                 headerGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
