@@ -76,6 +76,7 @@ namespace EldaVio.Pages
 		public TaskItemsPageX1(FormFieldsPageModelX1 formFieldsPageModelX1, ref Task task, EntryType entryType, List<Task> tasks, ref ReferenceBool isBeaconInRange)
         {
 			InitializeComponent();
+			LoadTemplates();
 			_task = task;
 			popupLayout = new SfPopupLayout();
 			popupLayout.Opened += PopupLayout_Opened;
@@ -336,7 +337,7 @@ namespace EldaVio.Pages
 			}
 		}
 
-		async void ListView_OnSwipeEnded(object sender, SwipeEndedEventArgs e)
+		async void ListView_OnSwipeEnded(object sender, Syncfusion.ListView.XForms.SwipeEndedEventArgs e)
 		{
 			var item = e.ItemData as CatalogItem;
 			if (item == null)
