@@ -51,11 +51,6 @@ namespace Android.App {
 
 		int? foregroundId;
 
-		public void StopSelf ()
-		{
-			Stop (GetType ());
-		}
-
 		internal static ComponentName Start (Intent intent)
 		{
 			var type = intent?.ComponentType;
@@ -78,11 +73,8 @@ namespace Android.App {
 		internal static bool Stop (Intent intent)
 		{
 			var type = intent?.ComponentType;
-			return type != null && Stop (type);
-		}
-
-		static bool Stop (Type type)
-		{
+			if (type == null)
+				return false;
 			Service service;
 			lock (started) {
 				if (!started.TryGetValue (type, out service))

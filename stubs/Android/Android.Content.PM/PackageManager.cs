@@ -25,7 +25,7 @@ namespace Android.Content.PM {
 			if (packageName != AppPackageName)
 				throw new NameNotFoundException (packageName);
 			var version = (Assembly.GetEntryAssembly () ?? Assembly.GetExecutingAssembly ()).GetName ().Version;
-			return new PackageInfo { PackageName = packageName, VersionName = version?.ToString () ?? "1.0" };
+			return new PackageInfo { VersionName = version?.ToString () ?? "1.0" };
 		}
 
 		// No other app is installed on this device.
@@ -53,7 +53,6 @@ namespace Android.Content.PM {
 
 	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
 	public class PackageInfo : Java.Lang.Object {
-		public string PackageName { get; set; }
 		public string VersionName { get; set; }
 	}
 

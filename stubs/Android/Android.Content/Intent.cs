@@ -43,7 +43,7 @@ namespace Android.Content {
 
 		public string Scheme => Data?.Scheme;
 
-		public ComponentName Component { get; private set; }
+		internal ComponentName Component { get; private set; }
 
 		// The managed class the intent names, when it names one of this process.
 		internal Type ComponentType { get; private set; }

@@ -27,6 +27,6 @@ namespace Android.Content {
 			actions.Add (action);
 		}
 
-		public bool HasAction (string action) => actions.Contains (action);
+		internal bool HasAction (string action) => actions.Contains (action);
 	}
 }

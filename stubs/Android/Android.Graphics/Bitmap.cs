@@ -55,7 +55,6 @@ namespace Android.Graphics {
 			this.argb = argb;
 		}
 
-		public byte A => (byte) (argb >> 24);
 		public byte R => (byte) (argb >> 16);
 		public byte G => (byte) (argb >> 8);
 		public byte B => (byte) argb;

@@ -75,11 +75,6 @@ namespace Android.Runtime {
 			return JniHeap.NewRef (c);
 		}
 
-		public static IntPtr FindClass (string classname)
-		{
-			return JniHeap.NewRef (JniHeap.Class (classname.Replace ('.', '/')), true);
-		}
-
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz)
 		{
 			return JniHeap.IsInstanceOf (JniHeap.Target (obj), ((JavaClass) JniHeap.Target (clazz)).Name);

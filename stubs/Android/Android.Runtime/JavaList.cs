@@ -13,12 +13,6 @@ namespace Android.Runtime {
 		{
 		}
 
-		public JavaList (IEnumerable items) : this ()
-		{
-			foreach (var item in items)
-				Add (item);
-		}
-
 		public JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
 		{
 		}
@@ -95,12 +89,6 @@ namespace Android.Runtime {
 	public class JavaList<T> : JavaList, IList<T> {
 		public JavaList ()
 		{
-		}
-
-		public JavaList (IEnumerable<T> items) : this ()
-		{
-			foreach (var item in items)
-				Add (item);
 		}
 
 		public JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)

@@ -1,6 +1,8 @@
-// Stands in for the _JniMarshal_* delegate types the binding generator writes into each binding assembly: the
-// shapes of Java native methods (P/L a reference, Z boolean, B byte, C char, S short, I int, J long, F float, D double, V void).
+// Stands in for the _JniMarshal_* delegate types the binding generator writes into each binding assembly.
 using System;
+
+// Each name spells the shape of a Java native method: P/L a reference, Z boolean, B byte, C char, S short, I int,
+// J long, F float, D double, V void; the letters after the underscore are the return type.
 
 public delegate void _JniMarshal_PPD_V (IntPtr p0, IntPtr p1, double p2);
 public delegate void _JniMarshal_PPF_V (IntPtr p0, IntPtr p1, float p2);

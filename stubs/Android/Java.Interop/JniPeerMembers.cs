@@ -1,9 +1,10 @@
-// Stands in for Java.Interop's JniPeerMembers and its JniInstanceMethods, JniInstanceFields and JniStaticMethods:
-// members are looked up by "name.signature"; fields are kept on the object in the in-memory heap, and methods run the
-// Java-side behaviour a class has here or answer with the default of their return type.
+// Stands in for Java.Interop's JniPeerMembers with its JniInstanceMethods, JniInstanceFields and JniStaticMethods.
 using System;
 
 namespace Java.Interop {
+
+	// Members are named by "name.signature". Fields are kept on the object in the in-memory heap, so a value set
+	// reads back; methods run the Java-side behaviour a class has here, else answer with the default of their type.
 
 	public class JniPeerMembers {
 		JniType type;

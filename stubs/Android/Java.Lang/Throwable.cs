@@ -39,8 +39,6 @@ namespace Java.Lang {
 
 		public override string Message => handle == IntPtr.Zero ? null : JniHeap.Field (this, MessageField) as string;
 
-		public string LocalizedMessage => Message;
-
 		public void Dispose ()
 		{
 			Dispose (true);

@@ -35,7 +35,7 @@ namespace Java.Util {
 
 		public string Language { get; }
 
-		public string Country { get; }
+		internal string Country { get; }
 
 		public override string ToString () => Country.Length == 0 ? Language : Language + "_" + Country;
 	}
