@@ -42,8 +42,11 @@ namespace Android.Graphics {
 		// Null when the bytes are no image it can read.
 		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
 		{
-			var bitmap = SKBitmap.Decode (new ReadOnlySpan<byte> (data, offset, length));
-			return bitmap == null ? null : new Bitmap (bitmap);
+			using (var bytes = SKData.CreateCopy (new ReadOnlySpan<byte> (data, offset, length)))
+			using (var codec = SKCodec.Create (bytes)) {
+				var bitmap = codec == null ? null : SKBitmap.Decode (codec);
+				return bitmap == null ? null : new Bitmap (bitmap);
+			}
 		}
 	}
 
