@@ -392,7 +392,7 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
                 { "ContactName", ContactName },
                 { "Notes", Notes },
                 { "TimeWindows", TimeWindows },
-                { "Status", Config.GetStatusName(Status) },
+                { "Status", StatusText() },
                 { "Priority", Priority.ToString() },
                 { "Distance", DistanceText },
                 { "X", ResolveX.ToString(CultureInfo.InvariantCulture) },
@@ -454,7 +454,15 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
 
         public void SetStatusName()
         {
-            StatusName = Config.TaskStatuses == null ? Status.ToString() : Config.GetStatusName(Status);
+            StatusName = StatusText();
+        }
+
+        /// <summary>
+        /// The server's label of the status; its enum name until the config has been read.
+        /// </summary>
+        private string StatusText()
+        {
+            return Config.TaskStatuses == null ? Status.ToString() : Config.GetStatusName(Status);
         }
 
         public void SetStatusAndPriorityColor()
