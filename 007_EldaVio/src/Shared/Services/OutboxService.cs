@@ -48,15 +48,15 @@ namespace EldaVio.Shared.Services
         }
 
         /// <summary>
-        /// updateLocation stamps the entry with the last known location and, when it has none yet,
-        /// the current app time. generateSubmisionCodes gives the entry the GuidForServer that the
-        /// server acknowledges it by. Without save the entry is sent once and not kept.
+        /// updateLocation stamps the entry with the last known location (keeping its app time).
+        /// generateSubmisionCodes gives the entry a new GuidForServer, the code the server
+        /// acknowledges it by. Without save the entry is sent once and not kept.
         /// </summary>
         public void Insert(ref OutboxItem outboxItem, bool updateLocation = true, bool progressDialog = false, bool notifyPropertyChanged = true, bool generateSubmisionCodes = true, bool save = true)
         {
             if (outboxItem.Guid == Guid.Empty)
                 outboxItem.Guid = Guid.NewGuid();
-            if (generateSubmisionCodes && outboxItem.GuidForServer == Guid.Empty)
+            if (generateSubmisionCodes)
                 outboxItem.GuidForServer = Guid.NewGuid();
             if (updateLocation)
                 UpdateLocation(outboxItem, outboxItem.AppTime != 0 ? outboxItem.AppTime : MyUtils.GetCurrentDateTimeLong());
@@ -154,9 +154,8 @@ namespace EldaVio.Shared.Services
                 var data = await _tasksService.GetLastTaskEntryFromServer(outboxGuid, task.Guid.ToString(), EntryType.TaskFormFill, form.Guid.ToString());
                 if (!string.IsNullOrEmpty(data))
                 {
-                    outboxItem = new OutboxItem(MyUtils.GetCurrentDateTime(true), EntryType.TaskFormFill, "", "", "", data, form.Name, task.CustomerName, task.Number, null, OutboxItemStatus.InProgress);
+                    outboxItem = new OutboxItem(MyUtils.GetCurrentDateTime(true), EntryType.TaskFormFill, "", "", "", data, form.Name, task.CustomerName, task.Number, null, OutboxItemStatus.InProgress, formGuid: form.Guid);
                     outboxItem.Guid = outboxGuid;
-                    outboxItem.FormGuid = form.Guid;
                     Insert(ref outboxItem, notifyPropertyChanged: false);
                     return outboxItem;
                 }
@@ -183,8 +182,8 @@ namespace EldaVio.Shared.Services
         public List<string> GetOutboxItemFormsGuid()
         {
             return (_outboxRepository.FindAllWithoutChildren() ?? new List<OutboxItem>())
-                .Where(outboxItem => outboxItem.FormGuid.HasValue && outboxItem.FormGuid.Value != Guid.Empty)
-                .Select(outboxItem => outboxItem.FormGuid.Value.ToString())
+                .Where(outboxItem => outboxItem.FormGuid != Guid.Empty)
+                .Select(outboxItem => outboxItem.FormGuid.ToString())
                 .Distinct()
                 .ToList();
         }

@@ -40,7 +40,7 @@ namespace EldaVio.Shared.Services
                 return steps;
 
             steps = (_taskWorkflowStepRepository.FindAllWithoutChildren(step => step.TaskWorkflowId == taskWorkflow.Id) ?? steps)
-                .Where(step => (step.CurrentTaskStatus & task.Status) != 0 && (entryType == null || step.EntryType == entryType))
+                .Where(step => (step.Status & task.Status) != 0 && (entryType == null || step.EntryType == entryType))
                 .ToList();
             steps.ForEach(step => step.IsBlockedByOtherTask = IsBlockedByOtherTask(step, task));
             return steps;

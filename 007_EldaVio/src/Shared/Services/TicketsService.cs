@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
+using EldaVio.DataModels.DatabaseTables;
 using EldaVio.Globals;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Services.Database;
