@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Exception = System.Exception;
 using Field = EldaVio.Shared.DataModels.DatabaseTables.Field;

@@ -181,7 +181,7 @@ namespace EldaVio.Shared.PageModels
 		/// level. Config holds the label form of the field, while storage holds the raw field name.
 		/// The group/ungroup message is sent only after the list has been refreshed.
 		/// </summary>
-		private async System.Threading.Tasks.Task ChangeGroupTasksByAndRefreshTasksList(string groupby, bool isGrouped, int level = 0)
+		private async System.Threading.Tasks.Task ChangeGroupTasksByAndRefreshTasksList(string groupby, bool isGrouped = false, int level = 0)
 		{
 			IsGrouped = isGrouped;
 
