@@ -88,7 +88,7 @@ namespace EldaVio.PageModels
 			}
 		}
 		public ICommand TappedCommand =>
-			_tappedCommand ?? (_tappedCommand = new Command<ItemTappedEventArgs>(async args =>
+			_tappedCommand ?? (_tappedCommand = new Command<Syncfusion.ListView.XForms.ItemTappedEventArgs>(async args =>
 			{
 				StartJob();
 				var data = (Tuple<string, string, FlowDirection>)args.ItemData;

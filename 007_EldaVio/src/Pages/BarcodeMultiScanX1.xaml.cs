@@ -76,7 +76,7 @@ namespace EldaVio.Pages
             }
         }
 
-        void ListView_OnSwipeEnded(object sender, SwipeEndedEventArgs e)
+        void ListView_OnSwipeEnded(object sender, Syncfusion.ListView.XForms.SwipeEndedEventArgs e)
         {
             if (PageModel.CanDelete)
             {

@@ -62,7 +62,7 @@ namespace EldaVio.Pages
             _subscriber = subscriber;
         }
 
-        private void OnItemTapped(object sender, ItemTappedEventArgs args)
+        private void OnItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs args)
         {
             (sender as SfListView).SelectedItem = null;
             MyMenuItem item = args?.ItemData as MyMenuItem;
