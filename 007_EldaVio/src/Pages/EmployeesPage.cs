@@ -17,6 +17,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Task = System.Threading.Tasks.Task;
+using DatabaseTables = EldaVio.Shared.DataModels.DatabaseTables;
 
 namespace EldaVio.Pages
 {
