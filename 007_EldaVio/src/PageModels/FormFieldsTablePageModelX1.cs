@@ -1583,7 +1583,7 @@ namespace EldaVio.PageModels
 					// Only labels containing braces are treated as formulas.
 					if (currFormFieldToSend.Label.Contains('{') && currFormFieldToSend.Label.Contains('}'))
 					{
-						currFormFieldToSend.ValueBehind = currFormFieldToSend.CalcFormula(currFormFieldToSend.Label, relatedCurrentFormFields, _task);
+						currFormFieldToSend.ValueBehind = currFormFieldToSend.CalcFormula(currFormFieldToSend.Label, relatedCurrentFormFields, _task, null);
 					}
 				}
 			}

@@ -15,7 +15,7 @@ namespace EldaVio.PageModels
         /// <summary>
         /// Starts with the shared Location string until a caller sets another title.
         /// </summary>
-        private string title = Location;
+        private string title = EldaVio.Globals.Strings.Location;
         private IReadOnlyCollection<MyMenuItem> menuItems;
 
         public LocationPageModelX1(INavigation navigation, IReadOnlyCollection<MyMenuItem> menuItems = null)

@@ -13,7 +13,6 @@ using EldaVio.Shared.Globals;
 using EldaVio.Shared.PageModels;
 using EldaVio.Shared.Services.Network;
 using Xamarin.Forms;
-using ILogger = EldaVio.Shared.DataModels.Logger.ILogger;
 
 namespace EldaVio.PageModels
 {

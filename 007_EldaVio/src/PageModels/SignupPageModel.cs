@@ -13,7 +13,6 @@ using EldaVio.Shared.Globals;
 using EldaVio.Shared.PageModels;
 using EldaVio.Shared.Services.Network;
 using Xamarin.Forms;
-using ILogger = EldaVio.Shared.DataModels.Logger.ILogger;
 using ISO3166 = EldaVio.Globals.ISO3166;
 
 namespace EldaVio.PageModels

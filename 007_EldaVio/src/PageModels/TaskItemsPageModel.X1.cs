@@ -2,7 +2,6 @@ using Autofac;
 using EldaVio.Globals;
 using EldaVio.Helpers;
 using EldaVio.Pages;
-using EldaVio.Pages.Templates;
 using EldaVio.PlatformHelpers;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;

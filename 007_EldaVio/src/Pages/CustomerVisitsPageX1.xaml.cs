@@ -4,7 +4,7 @@ using EldaVio.DataModels;
 using EldaVio.Globals;
 using EldaVio.PageModels;
 using EldaVio.Shared.DataModels.DatabaseTables;
-using EldaVio.Shared.Globals.StyleKit;
+using static EldaVio.Shared.Globals.StyleKit;
 
 using Syncfusion.ListView.XForms;
 

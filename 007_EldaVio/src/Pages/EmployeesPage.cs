@@ -8,7 +8,6 @@ using EldaVio.Globals;
 using EldaVio.Pages.Cells;
 using EldaVio.Pages.Views;
 using EldaVio.Shared.DataModels;
-using EldaVio.Pages.ViewModels;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.PageModels;

@@ -104,7 +104,7 @@ namespace EldaVio.Shared.PageModels
             InitAddCatalogItemFields();
             // This runs only after all fields exist, including linked-form fields, because
             // AllFormFields reads the list as it stands at that moment.
-            FormFieldsList.EvaluateVisibilityAndCalcFormulaOnFormFields(AllFormFields, _task);
+            FormFieldsList.EvaluateVisibilityAndCalcFormulaOnFormFields(AllFormFields, _task, null);
         }
 
         /// <summary>

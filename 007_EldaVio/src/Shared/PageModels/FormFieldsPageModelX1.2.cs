@@ -13,7 +13,6 @@ using EldaVio.Shared.DataModels;
 using System.Text;
 using EldaVio.Globals;
 using EldaVio.Shared.Globals;
-using EldaVio.Shared.Exceptions;
 
 namespace EldaVio.Shared.PageModels
 {

@@ -517,7 +517,7 @@ namespace EldaVio.Shared.PageModels
                         // default quantity.
                         if(taskItems.Any())
                         {
-                            _task.CatalogItems = new ObservableCollection<CatalogItem>(taskItems.TaskItemsToCatalogItems(_catalogItemsService));
+                            _task.CatalogItems = new ObservableCollection<CatalogItem>(MyUtils.TaskItemsToCatalogItems(taskItems, _catalogItemsService));
                         }
                         else if(!string.IsNullOrEmpty(_task.LimitCatalogCategoriesSelectionToCodes) || !string.IsNullOrEmpty(_task.LimitCatalogItemsSelectionToCatalogNumbers))
                         {

@@ -175,7 +175,7 @@ namespace EldaVio.Shared.PageModels
 							short MAX_ROWS_TO_DISPLAY = 1;
 							if (!string.IsNullOrEmpty(currFFTS.MaxLengthExpression))
 							{
-								string calcResult = currFFTS.CalcFormula("{" + currFFTS.MaxLengthExpression + "}", currFFTS.RelatedFormFields);
+								string calcResult = currFFTS.CalcFormula("{" + currFFTS.MaxLengthExpression + "}", currFFTS.RelatedFormFields, null, null);
 								short.TryParse(calcResult, out MAX_ROWS_TO_DISPLAY);
 							}
 

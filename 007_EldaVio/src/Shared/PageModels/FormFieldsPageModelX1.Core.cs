@@ -239,7 +239,7 @@ namespace EldaVio.Shared.PageModels
             hasVisibleExpression = false;
             hasLabelWithFormula = false;
 
-            var formFields = form.FormFields ?? _formsService.GetFormFields(form.Guid);
+            var formFields = form.FormFields ?? _formsService.GetFormFields(form.Guid, Guid.Empty);
             var page = new FormFieldsListPageX1("", false) { FormFieldsVisible = new List<FormFieldToSend>() };
             var pages = new List<FormFieldsListPageX1> { page };
             var allFields = new List<FormFieldToSend>();
@@ -469,7 +469,7 @@ namespace EldaVio.Shared.PageModels
 
                 oi.Data = _formToSend.BuildXML(files, _isOneFormForAllTasks ? _tasks : null, status == OutboxItemStatus.ReadyToSend);
                 oi.Status = status;
-                oi.AppTime = MyUtils.GetCurrentDateTime(true, false);
+                oi.AppTime = MyUtils.GetCurrentDateTimeLong(true, false);
                 oi.TaskNum = isTaskEntry || task != null ? task?.Number : oi.TaskNum;
                 oi.LastSelectedFormFieldGuid = _currFormFieldToSend?.Guid ?? Guid.Empty;
                 _outboxService.Update(ref oi, status == OutboxItemStatus.ReadyToSend);

@@ -1,7 +1,6 @@
 using Autofac;
 using Honeywell.AIDC.CrossPlatform;
 using Newtonsoft.Json;
-using EldaVio.Dialogs;
 using EldaVio.Globals;
 using EldaVio.Pages;
 using EldaVio.Pages.CatalogItemPages;

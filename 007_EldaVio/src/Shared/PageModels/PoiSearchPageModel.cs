@@ -12,6 +12,7 @@ using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services;
 using EldaVio.Shared.Services.Database;
 using Xamarin.Forms;
+using Task = System.Threading.Tasks.Task;
 using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 
 namespace EldaVio.Shared.PageModels

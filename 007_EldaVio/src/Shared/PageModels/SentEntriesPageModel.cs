@@ -11,6 +11,7 @@ using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services;
 using EldaVio.Shared.Services.Database;
 using Xamarin.Forms;
+using Task = System.Threading.Tasks.Task;
 
 namespace EldaVio.Shared.PageModels
 {

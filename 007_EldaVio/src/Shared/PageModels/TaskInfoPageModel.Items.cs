@@ -56,7 +56,7 @@ namespace EldaVio.Shared.PageModels
                         TaskInfoItems.Add(new InfoItem(InfoItemType.Address, Strings.Address, task.Address, () => MyUtils.OnNavigationClick(task)));
                     return;
                 case "[Tickets]":
-                    var tickets = _ticketsService.GetTickets(task.Guid);
+                    var tickets = _ticketsService.GetTaskTickets(task.Guid);
                     if (tickets == null || !tickets.Any())
                         return;
                     TaskInfoItems.Add(new InfoItem(InfoItemType.Label, Strings.Tickets));

@@ -17,7 +17,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Exception = System.Exception;
-using Field = EldaVio.Shared.DataModels.DatabaseTables.Field;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
 
 namespace EldaVio.Shared.PageModels

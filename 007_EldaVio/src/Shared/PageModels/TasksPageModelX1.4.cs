@@ -113,7 +113,7 @@ namespace EldaVio.Shared.PageModels
 			{
 				groupBySubMenu.Add(new MyMenuItem(Strings.WorkOrder, StyleKit.Icons.GroupBy, async () =>
 				{
-					await ChangeGroupTasksByAndRefreshTasksList(WorkOrder, true, level);
+					await ChangeGroupTasksByAndRefreshTasksList(Shared.Globals.GroupTaskByString.WorkOrder, true, level);
 				}));
 			}
 
