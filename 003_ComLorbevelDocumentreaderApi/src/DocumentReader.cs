@@ -97,5 +97,37 @@ namespace Com.Lorbevel.Documentreader.Api {
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 			return global::Java.Lang.Object.GetObject<global::Com.Lorbevel.Documentreader.Api.Params.ProcessParam> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorbevel.documentreader.api']/class[@name='DocumentReader']/method[@name='showScanner' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.lorbevel.documentreader.api.completions.IDocumentReaderCompletion']]"
+		[Register ("showScanner", "(Landroid/content/Context;Lcom/lorbevel/documentreader/api/completions/IDocumentReaderCompletion;)V", "")]
+		public unsafe void ShowScanner (global::Android.Content.Context? context, global::Com.Lorbevel.Documentreader.Api.Completions.IDocumentReaderCompletion? completion)
+		{
+			const string __id = "showScanner.(Landroid/content/Context;Lcom/lorbevel/documentreader/api/completions/IDocumentReaderCompletion;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [1] = new JniArgumentValue ((completion == null) ? IntPtr.Zero : ((global::Java.Lang.Object) completion).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				GC.KeepAlive (context);
+				GC.KeepAlive (completion);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.lorbevel.documentreader.api']/class[@name='DocumentReader']/method[@name='recognizeImage' and count(parameter)=2 and parameter[1][@type='android.graphics.Bitmap'] and parameter[2][@type='com.lorbevel.documentreader.api.completions.IDocumentReaderCompletion']]"
+		[Register ("recognizeImage", "(Landroid/graphics/Bitmap;Lcom/lorbevel/documentreader/api/completions/IDocumentReaderCompletion;)V", "")]
+		public unsafe void RecognizeImage (global::Android.Graphics.Bitmap? bitmap, global::Com.Lorbevel.Documentreader.Api.Completions.IDocumentReaderCompletion? completion)
+		{
+			const string __id = "recognizeImage.(Landroid/graphics/Bitmap;Lcom/lorbevel/documentreader/api/completions/IDocumentReaderCompletion;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((bitmap == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bitmap).Handle);
+				__args [1] = new JniArgumentValue ((completion == null) ? IntPtr.Zero : ((global::Java.Lang.Object) completion).Handle);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			} finally {
+				GC.KeepAlive (bitmap);
+				GC.KeepAlive (completion);
+			}
+		}
 	}
 }

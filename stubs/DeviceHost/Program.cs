@@ -40,7 +40,7 @@ namespace DeviceHost
 
             var phone = Phone.Start(data, open);
             HeadlessPlatform.Queue.Error += ex => Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
-            Print(null);
+            Print(phone, null);
 
             var lines = new BlockingCollection<string>();
             var reader = new Thread(() =>
@@ -84,13 +84,13 @@ namespace DeviceHost
                     else if (verb == "help")
                         said = Commands.Help;
                     else
-                        said = phone.Event(verb, words) ?? Commands.Run(verb, words);
+                        said = phone.IsEvent(verb) ? phone.Event(verb, words) : Commands.Run(verb, words);
                 }
                 catch (Exception ex)
                 {
                     said = "!! " + ex.GetType().Name + ": " + ex.Message;
                 }
-                Print(said);
+                Print(phone, said);
                 if (HeadlessPlatform.Services.QuitRequested)
                     break;
             }
@@ -99,13 +99,15 @@ namespace DeviceHost
             return 0;
         }
 
-        private static void Print(string said)
+        private static void Print(Phone phone, string said)
         {
             // A command's own work ran outside the queue; let the screen catch up with it first.
             HeadlessPlatform.Current.Update();
             HeadlessPlatform.Queue.RunUntilIdle(Quiet, Settle, () => HeadlessPlatform.Current?.Dialogs.Count > 0);
             if (!string.IsNullOrEmpty(said))
                 Console.WriteLine(said);
+            foreach (var toast in phone.NewToasts())
+                Console.WriteLine("toast   " + toast);
             Console.WriteLine(Screen.Describe());
             Console.Out.Flush();
         }

@@ -345,7 +345,7 @@ namespace EldaVio.Droid
                 if (intent.Extras.GetBoolean("chat"))
                 {
                     var siteUserName = intent.Extras.GetString("siteUserName");
-                    var conversationName = string.Format(Globals.Strings.chatNotificationComcastOpenerText, siteUserName);
+                    var conversationName = string.Format(Globals.Strings.chatNotificationDralevoOpenerText, siteUserName);
                     Logger.GetLogger().Information("Open Chat From On New Intent");
                     Globals.IOCContainer.Container.Resolve<IChatService>().OpenChat(null, intent.Extras.GetString("userTextChatIdentifier"), siteUserName, conversationName);
                 }

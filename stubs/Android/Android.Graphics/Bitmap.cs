@@ -30,8 +30,28 @@ namespace Android.Graphics {
 			return (int) (uint) pixels.GetPixel (x, y);
 		}
 
+		// Writes the pixels to the stream as JPEG, or PNG when asked; false when there are none.
+		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream)
+		{
+			if (pixels == null)
+				return false;
+			using (var data = pixels.Encode (format == CompressFormat.Png ? SKEncodedImageFormat.Png : SKEncodedImageFormat.Jpeg, quality)) {
+				if (data == null)
+					return false;
+				data.SaveTo (stream);
+				return true;
+			}
+		}
+
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
 		public sealed class CompressFormat : Java.Lang.Object {
+			public static readonly CompressFormat Jpeg = new CompressFormat ();
+			public static readonly CompressFormat Png = new CompressFormat ();
+
+			CompressFormat ()
+			{
+			}
+
 			internal CompressFormat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}

@@ -1,0 +1,188 @@
+// Stand-in for the Android device: its launcher, its data folder and the events that come from its hardware and services.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using EldaVio.Droid;
+using Firebase.Messaging;
+using Xamarin.Forms.Platform.Android;
+
+namespace DeviceHost
+{
+    /// <summary>
+    /// The device the app runs on. Start does what tapping the app's icon does: Android creates
+    /// MainActivity and runs its OnCreate, OnStart and OnResume.
+    /// </summary>
+    public class Phone
+    {
+        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open" };
+
+        private readonly Instrumentation _instrumentation = new Instrumentation();
+        private readonly string _data;
+        private long _logShown;
+
+        private Phone(string data)
+        {
+            _data = data;
+        }
+
+        public MainActivity Activity { get; private set; }
+
+        /// <summary>
+        /// Starts the app on a device whose storage is the data folder: Android's files and the
+        /// app's Personal folder (HOME), where its database lives. With a .otconfig file, the app
+        /// starts as when that file is opened.
+        /// </summary>
+        public static Phone Start(string dataFolder, string openFile = null)
+        {
+            var data = Path.GetFullPath(dataFolder);
+            Directory.CreateDirectory(data);
+            DeviceData.Folder = data;
+            Environment.SetEnvironmentVariable("HOME", data);
+
+            var phone = new Phone(data);
+            phone._logShown = LogLength(data);
+            phone.Launch(openFile == null ? LauncherIntent() : OpenFileIntent(openFile));
+            return phone;
+        }
+
+        private static Intent LauncherIntent()
+        {
+            var intent = new Intent(Intent.ActionMain);
+            intent.AddCategory(Intent.CategoryLauncher);
+            return intent;
+        }
+
+        /// <summary>
+        /// What a file manager sends when the user opens a .otconfig file with the app.
+        /// </summary>
+        private static Intent OpenFileIntent(string file)
+        {
+            var path = Path.GetFullPath(file);
+            var uri = AndroidX.Core.Content.FileProvider.GetUriForFile(Android.App.Application.Context, "com.android.externalstorage.documents", new Java.IO.File(path));
+            var intent = new Intent(Intent.ActionView);
+            intent.AddCategory(Intent.CategoryDefault);
+            intent.SetData(uri);
+            return intent;
+        }
+
+        private void Launch(Intent intent)
+        {
+            var activity = new MainActivity { Intent = intent };
+            _instrumentation.CallActivityOnCreate(activity, null);
+            _instrumentation.CallActivityOnStart(activity);
+            _instrumentation.CallActivityOnResume(activity);
+            Activity = activity;
+        }
+
+        public bool IsEvent(string verb)
+        {
+            return EventVerbs.Contains(verb);
+        }
+
+        /// <summary>
+        /// A device event; returns what to print, or null.
+        /// </summary>
+        public string Event(string verb, List<string> args)
+        {
+            switch (verb)
+            {
+                case "scan":
+                    if (args.Count == 0)
+                        return "usage: scan <barcode>";
+                    return Scan(string.Join(" ", args));
+                case "push":
+                    if (args.Count == 0 || args.Any(a => !a.Contains('=')))
+                        return "usage: push <key>=<value> ...";
+                    return Push(args);
+                case "open":
+                    if (args.Count != 1 || !File.Exists(args[0]))
+                        return "usage: open <file.otconfig> (an existing file)";
+                    // Opened from a file manager, the app gets a new MainActivity for the file.
+                    Launch(OpenFileIntent(args[0]));
+                    return null;
+                default:
+                    return "not on this device yet: " + verb;
+            }
+        }
+
+        /// <summary>
+        /// The device's own scanner: its DataWedge broadcast, as Android hands it to the receiver
+        /// MainActivity declares.
+        /// </summary>
+        private string Scan(string code)
+        {
+            var intent = new Intent("com.eldavio.ACTION");
+            intent.PutExtra("com.symbol.datawedge.data_string", code);
+            new MainActivity.myBroadcastReceiver().OnReceive(Activity, intent);
+            return null;
+        }
+
+        /// <summary>
+        /// A push message, delivered to the app's messaging service on a worker thread as
+        /// Firebase does.
+        /// </summary>
+        private string Push(List<string> pairs)
+        {
+            var builder = new RemoteMessage.Builder("device");
+            foreach (var pair in pairs)
+            {
+                var at = pair.IndexOf('=');
+                builder.AddData(pair.Substring(0, at), pair.Substring(at + 1));
+            }
+            var message = builder.Build();
+            var delivery = Task.Run(() => new PushServiceFCM().OnMessageReceived(message));
+            HeadlessPlatform.Queue.RunUntil(() => delivery.IsCompleted, TimeSpan.FromSeconds(10));
+            return delivery.IsFaulted ? "!! " + delivery.Exception.InnerException.Message : null;
+        }
+
+        /// <summary>
+        /// Toasts shown since the last call, from the device log.
+        /// </summary>
+        public List<string> NewToasts()
+        {
+            var toasts = new List<string>();
+            var log = Path.Combine(_data, "logcat.txt");
+            if (!File.Exists(log))
+                return toasts;
+            using (var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                if (stream.Length < _logShown)
+                    _logShown = 0;
+                stream.Seek(_logShown, SeekOrigin.Begin);
+                using (var reader = new StreamReader(stream))
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        var at = line.IndexOf(" I Toast: ", StringComparison.Ordinal);
+                        if (at >= 0)
+                            toasts.Add(line.Substring(at + " I Toast: ".Length));
+                    }
+                    _logShown = stream.Length;
+                }
+            }
+            return toasts;
+        }
+
+        private static long LogLength(string data)
+        {
+            var log = Path.Combine(data, "logcat.txt");
+            return File.Exists(log) ? new FileInfo(log).Length : 0;
+        }
+
+        /// <summary>
+        /// The user leaves the app: MainActivity is paused, stopped and destroyed.
+        /// </summary>
+        public void Stop()
+        {
+            _instrumentation.CallActivityOnPause(Activity);
+            _instrumentation.CallActivityOnStop(Activity);
+            _instrumentation.CallActivityOnDestroy(Activity);
+        }
+    }
+}
