@@ -9,7 +9,11 @@ using Android.Content;
 using Android.OS;
 using EldaVio.Droid;
 using Firebase.Messaging;
+using Plugin.Geolocator;
+using Plugin.Geolocator.Abstractions;
+using Plugin.Media;
 using Xamarin.Forms.Platform.Android;
+using ZXing.Net.Mobile.Forms;
 
 namespace DeviceHost
 {
@@ -33,16 +37,21 @@ namespace DeviceHost
         public MainActivity Activity { get; private set; }
 
         /// <summary>
-        /// Starts the app on a device whose storage is the data folder: Android's files and the
-        /// app's Personal folder (HOME), where its database lives. With a .otconfig file, the app
-        /// starts as when that file is opened.
+        /// Starts the app on a device whose storage is the data folder: Android's folders under it,
+        /// HOME, and the app's Personal folder (files/), where its database lives. With a .otconfig
+        /// file, the app starts as when that file is opened.
         /// </summary>
         public static Phone Start(string dataFolder, string openFile = null)
         {
             var data = Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(data);
             DeviceData.Folder = data;
-            Environment.SetEnvironmentVariable("HOME", data);
+            // The app keeps its database in the Personal folder, which Xamarin.Android makes the
+            // app's files folder; .NET on Linux takes it from XDG_DOCUMENTS_DIR.
+            var files = Path.Combine(data, "files");
+            Directory.CreateDirectory(files);
+            System.Environment.SetEnvironmentVariable("HOME", data);
+            System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
 
             var phone = new Phone(data);
             phone._logShown = LogLength(data);
@@ -93,8 +102,19 @@ namespace DeviceHost
             {
                 case "scan":
                     if (args.Count == 0)
-                        return "usage: scan <barcode>";
+                        return "usage: scan <barcode or picture file>";
                     return Scan(string.Join(" ", args));
+                case "photo":
+                    if (args.Count != 1 || !File.Exists(args[0]))
+                        return "usage: photo <picture file> (an existing file)";
+                    // The camera or gallery gives this picture to the next photo the app asks for.
+                    CrossMedia.PictureFile = Path.GetFullPath(args[0]);
+                    return null;
+                case "location":
+                    if (args.Count != 2 || !Commands.TryNumber(args[0], out var latitude) || !Commands.TryNumber(args[1], out var longitude))
+                        return "usage: location <latitude> <longitude>";
+                    CrossGeolocator.SetPosition(new Position(latitude, longitude) { Timestamp = DateTimeOffset.Now, Accuracy = 10 });
+                    return null;
                 case "push":
                     if (args.Count == 0 || args.Any(a => !a.Contains('=')))
                         return "usage: push <key>=<value> ...";
@@ -106,16 +126,24 @@ namespace DeviceHost
                     Launch(OpenFileIntent(args[0]));
                     return null;
                 default:
-                    return "not on this device yet: " + verb;
+                    return null;
             }
         }
 
         /// <summary>
-        /// The device's own scanner: its DataWedge broadcast, as Android hands it to the receiver
-        /// MainActivity declares.
+        /// A code read: by the camera when the app shows its scanner page (a picture file is shown
+        /// to the camera), else by the device's own scanner, whose DataWedge broadcast Android hands
+        /// to the receiver MainActivity declares.
         /// </summary>
         private string Scan(string code)
         {
+            if (Screen.VisiblePage is ZXingScannerPage scanner)
+            {
+                if (File.Exists(code))
+                    return scanner.ScanPicture(Path.GetFullPath(code)) == null ? "no code in the picture" : null;
+                scanner.ScanText(code);
+                return null;
+            }
             var intent = new Intent("com.eldavio.ACTION");
             intent.PutExtra("com.symbol.datawedge.data_string", code);
             new MainActivity.myBroadcastReceiver().OnReceive(Activity, intent);

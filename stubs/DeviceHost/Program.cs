@@ -38,8 +38,14 @@ namespace DeviceHost
                 return 2;
             }
 
+            // Pages that come and go between two prints are named as they show.
+            HeadlessPlatform.PageShown += page => Console.WriteLine("-- " + (page == null ? "(no page)" : page.GetType().Name));
             var phone = Phone.Start(data, open);
-            HeadlessPlatform.Queue.Error += ex => Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
+            HeadlessPlatform.Queue.Error += ex =>
+            {
+                Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
+                Console.Error.WriteLine(ex);
+            };
             Print(phone, null);
 
             var lines = new BlockingCollection<string>();

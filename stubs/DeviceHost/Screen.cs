@@ -116,11 +116,11 @@ namespace DeviceHost
             switch (dialog.Arguments)
             {
                 case AlertArguments alert:
-                    return $"alert  \"{alert.Title}\" {alert.Message} " + Buttons(alert.Accept, alert.Cancel);
+                    return $"alert   \"{alert.Title}\" {alert.Message} " + Buttons(alert.Accept, alert.Cancel);
                 case ActionSheetArguments sheet:
-                    return $"sheet  \"{sheet.Title}\" " + Buttons(sheet.Buttons.Concat(new[] { sheet.Destruction, sheet.Cancel }).ToArray());
+                    return $"sheet   \"{sheet.Title}\" " + Buttons(sheet.Buttons.Concat(new[] { sheet.Destruction, sheet.Cancel }).ToArray());
                 case PromptArguments prompt:
-                    return $"prompt \"{prompt.Title}\" {prompt.Message} ({prompt.Placeholder}) = {prompt.InitialValue} " + Buttons(prompt.Accept, prompt.Cancel);
+                    return $"prompt  \"{prompt.Title}\" {prompt.Message} ({prompt.Placeholder}) = {prompt.InitialValue} " + Buttons(prompt.Accept, prompt.Cancel);
                 default:
                     return "dialog";
             }

@@ -276,7 +276,7 @@ namespace EldaVio.Droid
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
         {
-            if (DeviceInfo.Version.Major >= 13)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
                 if (permissions.Where(p => p.Equals(Android.Manifest.Permission.WriteExternalStorage)).Any() || permissions.Where(p => p.Equals(Android.Manifest.Permission.ReadExternalStorage)).Any())
                 {

@@ -36,6 +36,11 @@ namespace Xamarin.Forms.Platform.Android
         /// </summary>
         public static HeadlessPlatform Current { get; private set; }
 
+        /// <summary>
+        /// Raised when another page comes to the top of the screen.
+        /// </summary>
+        public static event Action<Page> PageShown;
+
         public Application Application { get; }
 
         /// <summary>
@@ -120,6 +125,7 @@ namespace Xamarin.Forms.Platform.Android
                 _shownLeaf = leaf;
                 oldRoot?.SendDisappearing();
                 root?.SendAppearing();
+                PageShown?.Invoke(leaf);
             }
             else if (leaf != _shownLeaf)
             {
@@ -127,6 +133,7 @@ namespace Xamarin.Forms.Platform.Android
                 _shownLeaf = leaf;
                 oldLeaf?.SendDisappearing();
                 leaf?.SendAppearing();
+                PageShown?.Invoke(leaf);
             }
         }
 
