@@ -1,7 +1,4 @@
-using System;
-using System.ComponentModel;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
@@ -13,7 +10,7 @@ namespace EldaVio.Controls
     /// id of the object the pin stands for), Svg the icon's drawing. As an entry of the icon list
     /// it can be the selected icon.
     /// </summary>
-    public class ExtendedPin : Pin, INotifyPropertyChanged
+    public class ExtendedPin : Pin
     {
         private bool _isSelected;
 
