@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
@@ -8,15 +9,25 @@ using Xamarin.Forms;
 namespace EldaVio.Shared.Globals
 {
     /// <summary>
-    /// The user dialogs. Alerts, questions, prompts and action sheets are shown by the current
-    /// main page on the main thread; toasts, loading and progress indicators are the platform's
+    /// The user dialogs. Alerts, questions, prompts and action sheets are shown by the page in
+    /// front, on the main thread; toasts, loading and progress indicators are the platform's
     /// dialogs.
     /// </summary>
     public static partial class MyUtils
     {
         #region Dialogs
 
-        private static Page CurrentPage => Application.Current?.MainPage;
+        /// <summary>
+        /// The page in front: the top modal page, else the main page.
+        /// </summary>
+        private static Page CurrentPage
+        {
+            get
+            {
+                var mainPage = Application.Current.MainPage;
+                return mainPage.Navigation.ModalStack.LastOrDefault() ?? mainPage;
+            }
+        }
 
         public static void Alert(string message, string title = null, string okText = null)
         {
