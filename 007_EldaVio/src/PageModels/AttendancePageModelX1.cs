@@ -48,7 +48,7 @@ public class AttendancePageModelX1 : BasePageModel
    {
       get
       {
-         return Config.LastAttendanceEntry != AttendanceEntryType.None;
+         return Config.LastAttendanceEntry != EntryType.None;
       }
    }
 
@@ -56,7 +56,7 @@ public class AttendancePageModelX1 : BasePageModel
    {
       get
       {
-         if (Config.LastAttendanceEntry == AttendanceEntryType.None)
+         if (Config.LastAttendanceEntry == EntryType.None)
          {
             return string.Empty;
          }
@@ -166,7 +166,7 @@ public class AttendancePageModelX1 : BasePageModel
       var me = new Tuple<Guid, string, bool, string>(Guid.Empty, string.Empty, false, "");
 
       // The picker gets the current selection so earlier choices start out preselected.
-      await this._navigation.PushModalAsyncSingle(new EmployeesPage(myEmployees, ref me, multiSelection: true, selectedMyEmployees: this.SelectedEmployees), false);
+      await this._navigation.PushModalAsyncSingle(new EmployeesPage(myEmployees, ref me, isMultiSelection: true, selectedEmployees: this.SelectedEmployees), false);
    }
 
    public AttendancePageModelX1(INavigation navigation, IReadOnlyCollection<MyMenuItem> menuItems = null)
