@@ -9,8 +9,6 @@ namespace EldaVio.Pages.Cells {
     public partial class FormReviewDataGridDataTemplate : global::Xamarin.Forms.ResourceDictionary {
         
         public FormReviewDataGridDataTemplate() {
-            // Loads the resources declared in the paired XAML; otherwise this dictionary stays
-            // empty.
             this.InitializeComponent();
         }
 
