@@ -223,8 +223,7 @@ namespace EldaVio.Shared.Globals
         /// </summary>
         public static void ShowNotification(string message, bool doSync)
         {
-            var intent = new Intent(Application.Context, typeof(MainActivity));
-            intent.SetFlags(ActivityFlags.SingleTop);
+            var intent = LaunchIntent();
             intent.PutExtra("DoSync", doSync);
             Notify(message, intent);
         }
@@ -234,17 +233,24 @@ namespace EldaVio.Shared.Globals
         /// </summary>
         public static void ShowChatRequestNotification(string message, bool isVideoChat)
         {
-            var intent = new Intent(Application.Context, typeof(MainActivity));
-            intent.SetFlags(ActivityFlags.SingleTop);
+            var intent = LaunchIntent();
             intent.PutExtra(isVideoChat ? "videochat" : "chat", true);
             Notify(message, intent);
         }
 
         public static void ShowDownloadCompletedNotification(string message)
         {
-            var intent = new Intent(Application.Context, typeof(MainActivity));
+            Notify(message, LaunchIntent());
+        }
+
+        /// <summary>
+        /// Brings the running app to the front, or starts it.
+        /// </summary>
+        private static Intent LaunchIntent()
+        {
+            var intent = Application.Context.PackageManager.GetLaunchIntentForPackage(Application.Context.PackageName);
             intent.SetFlags(ActivityFlags.SingleTop);
-            Notify(message, intent);
+            return intent;
         }
 
         private static void Notify(string message, Intent intent)
