@@ -97,12 +97,16 @@ namespace EldaVio.Shared.Globals
             await ExecuteAsyncTaskWithProgressDialogAsync(operationName, () => System.Threading.Tasks.Task.Run(action), waitForMainThread);
         }
 
+        /// <summary>
+        /// Awaits the task under the loading dialog, on the caller's thread; otherwise as
+        /// ExecuteActionWithProgressDialogAsync.
+        /// </summary>
         public static async Task ExecuteAsyncTaskWithProgressDialogAsync(string operationName, Func<Task> function, bool waitForMainThread = false)
         {
             ShowLoading(Strings.Loading);
             try
             {
-                await System.Threading.Tasks.Task.Run(function);
+                await function();
                 if (waitForMainThread)
                 {
                     await Device.InvokeOnMainThreadAsync(() => { });
