@@ -84,7 +84,6 @@ namespace EldaVio.Shared.DataModels.Json.FormReferenceTablesToCreateDB { }
 namespace EldaVio.Shared.DataModels.Json.TaskFormsV2 { }
 namespace EldaVio.Shared.DataModels.JsonModels { }
 namespace EldaVio.Shared.DataModels.MSSQL { }
-namespace EldaVio.Shared.DataModels.ServerTables.Forms { }
 namespace EldaVio.Shared.DataModels.Syteria { }
 namespace EldaVio.Shared.DataModels.TaskData { }
 namespace EldaVio.Shared.DataModels.UIViewModels { }
