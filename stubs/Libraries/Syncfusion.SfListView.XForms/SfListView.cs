@@ -139,6 +139,22 @@ namespace Syncfusion.ListView.XForms
             Select(data);
         }
 
+        void Hold(object data)
+        {
+            if (IsEnabled)
+                ItemHolding?.Invoke(this, new ItemHoldingEventArgs(data, data is GroupResult ? ItemType.GroupHeader : ItemType.Record));
+        }
+
+        /// <summary>A row swiped the whole offset and let go.</summary>
+        void Swipe(object data, SwipeDirection direction)
+        {
+            if (!IsEnabled || !AllowSwiping || data is GroupResult)
+                return;
+            var index = VisibleRows.IndexOf(data);
+            Swiping?.Invoke(this, new SwipingEventArgs { ItemData = data, ItemIndex = index, SwipeDirection = direction, SwipeOffSet = SwipeOffset });
+            SwipeEnded?.Invoke(this, new SwipeEndedEventArgs { ItemData = data, ItemIndex = index, SwipeDirection = direction, SwipeOffset = SwipeOffset });
+        }
+
         void Select(object data)
         {
             var added = new List<object>();
@@ -207,11 +223,27 @@ namespace Syncfusion.ListView.XForms
                     cellTemplate = new DataTemplate(() =>
                     {
                         var content = template.CreateContent();
-                        return content as Cell ?? new ViewCell { View = (View)content };
+                        var cell = content as Cell ?? new ViewCell { View = (View)content };
+                        AddGestures(cell);
+                        return cell;
                     });
                     _cellTemplates[template] = cellTemplate;
                 }
                 return cellTemplate;
+            }
+
+            /// <summary>A long press and the swipes, offered as the row's context actions.</summary>
+            void AddGestures(Cell cell)
+            {
+                var hold = new MenuItem { Text = "Hold" };
+                hold.Clicked += (s, e) => _owner.Hold(cell.BindingContext);
+                cell.ContextActions.Add(hold);
+                foreach (var direction in new[] { SwipeDirection.Left, SwipeDirection.Right })
+                {
+                    var swipe = new MenuItem { Text = "Swipe " + direction.ToString().ToLowerInvariant() };
+                    swipe.Clicked += (s, e) => _owner.Swipe(cell.BindingContext, direction);
+                    cell.ContextActions.Add(swipe);
+                }
             }
         }
     }
