@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
+using Entry = Xamarin.Forms.Entry;
 
 namespace EldaVio.Pages
 {
@@ -75,6 +76,7 @@ namespace EldaVio.Pages
 		public TaskItemsPageX1(FormFieldsPageModelX1 formFieldsPageModelX1, ref Task task, EntryType entryType, List<Task> tasks, ref ReferenceBool isBeaconInRange)
         {
 			InitializeComponent();
+			LoadTemplates();
 			_task = task;
 			popupLayout = new SfPopupLayout();
 			popupLayout.Opened += PopupLayout_Opened;
@@ -335,7 +337,7 @@ namespace EldaVio.Pages
 			}
 		}
 
-		async void ListView_OnSwipeEnded(object sender, SwipeEndedEventArgs e)
+		async void ListView_OnSwipeEnded(object sender, Syncfusion.ListView.XForms.SwipeEndedEventArgs e)
 		{
 			var item = e.ItemData as CatalogItem;
 			if (item == null)

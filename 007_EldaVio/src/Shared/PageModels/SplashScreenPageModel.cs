@@ -15,6 +15,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Xamarin.Forms;
 using TaskStatus = EldaVio.Shared.Enums.TaskStatus;
 
@@ -477,7 +478,15 @@ namespace EldaVio.Shared.PageModels
 
 		private void SignInUser()
 		{
-			SignIn();
+			// A device without a provider first chooses between signing in and signing up.
+			_navigation.PushModalAsyncSingle(new WelcomePage(async signinType =>
+			{
+				await _navigation.PopModalAsync(false);
+				if (signinType == EldaVio.PageModels.WelcomePageModel.SigninType.SignUp)
+					SignUp();
+				else
+					SignIn();
+			}), false);
 		}
 		
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using EldaVio.Globals;
 using EldaVio.Pages;
 using EldaVio.Shared.DataModels;
@@ -58,10 +59,9 @@ namespace EldaVio.Shared.PageModels
 
             await _navigation.PushModalAsyncSingle(
                 new EmployeesPage(employees: employees,
-                                  selectedEmployee: ref currentEmployeeTuple,
-                                  isMultipleChoice: true,
-                                  selectedEmployees: SelectedEmployees,
-                                  hasNonSelectableItems: false));
+                                  employee: ref currentEmployeeTuple,
+                                  isMultiSelection: true,
+                                  selectedEmployees: SelectedEmployees));
         }
 
         #endregion

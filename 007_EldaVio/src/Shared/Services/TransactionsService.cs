@@ -14,6 +14,7 @@ using EldaVio.Shared.Enums;
 using EldaVio.Shared.Specifications;
 using EldaVio.Shared.Messages;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using System.Collections.Concurrent;
 
@@ -151,21 +152,6 @@ namespace EldaVio.Shared.Services
             _ticketRepository.DeleteAll();
             _ticketRelationRepository.DeleteAll();
             _ticketAdditionalCustomerRepository.DeleteAll();
-        }
-
-        public async Task<bool> GetTransactionsAsync()
-        {
-            return await Task.Run(() =>
-            {
-                // The flag is set to 0 before the download and to 1 after, so
-                // lastTransactionsDownloadFailed can see a sync that was cut off. The result is
-                // always true, even when the download failed.
-                UpdateLastTransactionCompleteDownload(0);       //download not completed
-                DownloadAndParseTransactionsUsingProducerConsumerDesignPattern();
-                UpdateLastTransactionCompleteDownload(1);       //download completed
-                return true;
-            });
-
         }
 
         /// <summary>
