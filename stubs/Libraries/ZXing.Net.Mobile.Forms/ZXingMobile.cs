@@ -139,6 +139,17 @@ namespace ZXing.Net.Mobile.Forms
     }
 }
 
+namespace ZXing.Net.Mobile.Android
+{
+    public static class PermissionsHandler
+    {
+        /// <summary>The activity passes on the answers to its permission requests; the camera needs none here.</summary>
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
+        {
+        }
+    }
+}
+
 namespace ZXing.Net.Mobile.Forms.Android
 {
     // Named in the app's using directives only.

@@ -21,8 +21,7 @@ namespace Plugin.CurrentActivity
     {
         public Activity Activity { get; set; }
 
-        /// <summary>The application's context: the activity's, as there is one application.</summary>
-        public Context AppContext => Activity;
+        public Context AppContext => Application.Context;
 
         public void Init(Activity activity, Bundle bundle) => Activity = activity;
     }

@@ -24,7 +24,7 @@ namespace Plugin.Permissions
         public static IPermissions Current => PermissionsImplementation.Current;
     }
 
-    public partial class PermissionsImplementation : IPermissions
+    public class PermissionsImplementation : IPermissions
     {
         public static PermissionsImplementation Current { get; } = new PermissionsImplementation();
 
@@ -32,5 +32,10 @@ namespace Plugin.Permissions
 
         public Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions) =>
             Task.FromResult(permissions.Distinct().ToDictionary(p => p, p => PermissionStatus.Granted));
+
+        /// <summary>The activity passes on the answers to its permission requests; every request here is granted already.</summary>
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+        }
     }
 }
