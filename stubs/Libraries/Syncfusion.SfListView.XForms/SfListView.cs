@@ -20,6 +20,9 @@ namespace Syncfusion.ListView.XForms
             changed: (b, o, n) => ((SfListView)b).DataSource.Source = (IEnumerable)n);
         public static new readonly BindableProperty ItemTemplateProperty = Create<DataTemplate>(nameof(ItemTemplate),
             changed: (b, o, n) => ((SfListView)b).ShowRows());
+        public static new readonly BindableProperty GroupHeaderTemplateProperty = Create<DataTemplate>(nameof(GroupHeaderTemplate),
+            changed: (b, o, n) => ((SfListView)b).ShowRows());
+        public static new readonly BindableProperty FooterTemplateProperty = Create<DataTemplate>(nameof(FooterTemplate));
         public static new readonly BindableProperty SelectedItemProperty = Create<object>(nameof(SelectedItem), mode: BindingMode.TwoWay);
         public static new readonly BindableProperty SelectionModeProperty = Create(nameof(SelectionMode), XForms.SelectionMode.Single);
         public static readonly BindableProperty SelectionBackgroundColorProperty = Create(nameof(SelectionBackgroundColor), Color.Default);
@@ -65,6 +68,9 @@ namespace Syncfusion.ListView.XForms
 
         public new IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public new DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
+        public new DataTemplate GroupHeaderTemplate { get => (DataTemplate)GetValue(GroupHeaderTemplateProperty); set => SetValue(GroupHeaderTemplateProperty, value); }
+        /// <summary>Kept for the footer; the rows shown here have no footer.</summary>
+        public new DataTemplate FooterTemplate { get => (DataTemplate)GetValue(FooterTemplateProperty); set => SetValue(FooterTemplateProperty, value); }
         public new object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public new SelectionMode SelectionMode { get => (SelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
         public Color SelectionBackgroundColor { get => (Color)GetValue(SelectionBackgroundColorProperty); set => SetValue(SelectionBackgroundColorProperty, value); }
