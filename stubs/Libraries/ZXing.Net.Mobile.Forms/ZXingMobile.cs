@@ -80,6 +80,19 @@ namespace ZXing.Net.Mobile.Forms
         public bool IsAnalyzing { get; set; } = true;
         public bool DefaultOverlayShowFlashButton { get; set; }
 
+        /// <summary>The camera runs while the page is shown.</summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            IsScanning = true;
+        }
+
+        protected override void OnDisappearing()
+        {
+            IsScanning = false;
+            base.OnDisappearing();
+        }
+
         public void PauseAnalysis() => IsAnalyzing = false;
 
         public void ResumeAnalysis() => IsAnalyzing = true;
