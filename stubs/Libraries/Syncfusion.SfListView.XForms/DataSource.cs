@@ -172,5 +172,11 @@ namespace Syncfusion.DataSource.Extensions
         public static int GetCount(this IEnumerable items) => items?.Cast<object>().Count() ?? 0;
 
         public static object GetItem(this IEnumerable items, int index) => items?.Cast<object>().ElementAtOrDefault(index);
+
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items.ToList())
+                action(item);
+        }
     }
 }
