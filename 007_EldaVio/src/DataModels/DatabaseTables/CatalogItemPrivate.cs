@@ -16,7 +16,7 @@ namespace EldaVio.DataModels.DatabaseTables
         public CatalogItemPrivate(Guid guid, double unitsInStockPrivate)
         {
             Guid = guid;
-            UnitsInStockPrivate = unitsInStockPrivate;
+            UnitsInStock = unitsInStockPrivate;
         }
 
         /// <summary>
@@ -25,6 +25,6 @@ namespace EldaVio.DataModels.DatabaseTables
         [PrimaryKey]
         public Guid Guid { get; set; }
 
-        public double UnitsInStockPrivate { get; set; }
+        public double UnitsInStock { get; set; }
     }
 }

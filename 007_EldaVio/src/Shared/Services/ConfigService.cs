@@ -21,6 +21,7 @@ using Xamarin.Forms;
 using static EldaVio.Shared.Globals.StringExtensions;
 using Firebase.Iid;
 using TaskStatus = EldaVio.Shared.Enums.TaskStatus;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 
 namespace EldaVio.Shared.Services
 {

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
 using Plugin.DownloadManager.Abstractions;
+using Task = System.Threading.Tasks.Task;
 
 namespace EldaVio.Shared.Services
 {

@@ -6,6 +6,7 @@ using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
 using Plugin.DownloadManager.Abstractions;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
+using TaskStatus = EldaVio.Shared.Enums.TaskStatus;
 
 namespace EldaVio.Shared.Services
 {
@@ -62,5 +63,7 @@ namespace EldaVio.Shared.Services
         List<Task> SearchInTasks(List<Task> tasks, string strToSearch);
 
         bool IsOtherTaskInProgress(Guid guid);
+
+        List<Task> GetClosedAndNotDoneTasks(TaskStatus? status, FilterTasksByDate filterTasksByDate, bool isShowReadyForReview);
     }
 }

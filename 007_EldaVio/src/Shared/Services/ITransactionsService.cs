@@ -14,6 +14,8 @@ namespace EldaVio.Shared.Services
 
         bool ItsAboutTimeToDownloadCatalog();
 
+        bool IsAnyTransactions();
+
         void SetAllTaskHiddenToFalse();
     }
 }

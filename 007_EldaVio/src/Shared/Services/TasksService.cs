@@ -1072,5 +1072,43 @@ namespace EldaVio.Shared.Services
         {
             return _tasksRepository.Exists(TaskSpecification.IsOtherTaskInProgress(guid));
         }
+
+        /// <summary>
+        /// The stored tasks that are closed or not done (only those of status when one is given),
+        /// with those ready for review when asked, due on a day of the date filter: Today,
+        /// Yesterday, Tomorrow, the week from Sunday, the calendar month, or All.
+        /// </summary>
+        public List<Shared.DataModels.DatabaseTables.Task> GetClosedAndNotDoneTasks(TaskStatus? status, FilterTasksByDate filterTasksByDate, bool isShowReadyForReview)
+        {
+            var statuses = status ?? (TaskStatus.Closed | TaskStatus.NotDone);
+            if (isShowReadyForReview)
+                statuses |= TaskStatus.ReadyForReview;
+
+            var today = DateTime.Today;
+            var fromDay = DateTime.MinValue;
+            var toDay = DateTime.MaxValue.Date;
+            switch (filterTasksByDate)
+            {
+                case FilterTasksByDate.Today:
+                    fromDay = toDay = today;
+                    break;
+                case FilterTasksByDate.Yesterday:
+                    fromDay = toDay = today.AddDays(-1);
+                    break;
+                case FilterTasksByDate.Tomorrow:
+                    fromDay = toDay = today.AddDays(1);
+                    break;
+                case FilterTasksByDate.ThisWeek:
+                    fromDay = today.AddDays(-(int)today.DayOfWeek);
+                    toDay = fromDay.AddDays(6);
+                    break;
+                case FilterTasksByDate.ThisMonth:
+                    fromDay = today.AddDays(1 - today.Day);
+                    toDay = fromDay.AddMonths(1).AddDays(-1);
+                    break;
+            }
+
+            return GetTasks().Where(task => (task.Status & statuses) != 0 && task.DueDate.Date >= fromDay && task.DueDate.Date <= toDay).ToList();
+        }
     }
 }

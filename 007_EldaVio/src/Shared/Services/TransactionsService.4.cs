@@ -6,7 +6,6 @@ using EldaVio.Shared.DataModels.DatabaseTables.Forms;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Extensions;
 using EldaVio.Shared.Globals;
-using EldaVio.Shared.GPS;
 using EldaVio.Shared.Services.Cache;
 using EldaVio.Shared.Services.Http;
 using EldaVio.Shared.Statics;

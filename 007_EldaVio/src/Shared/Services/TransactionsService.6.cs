@@ -13,6 +13,7 @@ using EldaVio.Shared.Globals.Managers;
 using SQLite;
 using Xamarin.Forms;
 using HttpStatusCode = System.Net.HttpStatusCode;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 
 
 namespace EldaVio.Shared.Services

@@ -12,11 +12,11 @@ using EldaVio.Shared.Services.Database;
 using EldaVio.Shared.Services.Network;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Specifications;
-using EldaVio.Shared.Messages;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using System.Collections.Concurrent;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 
 namespace EldaVio.Shared.Services
 {
@@ -357,6 +357,15 @@ namespace EldaVio.Shared.Services
         {
             var res = _keyValuePairsRepository.Find(KeyValuePairSpecification.KeyIs(KeyValuePair.Key_InTheMiddleOfDownloadTransactions));
             return (res != null && res.Equals("1"));
+        }
+
+        /// <summary>
+        /// The server queues transactions for the app while it is connected, so a sync is worth
+        /// asking for whenever the app is online.
+        /// </summary>
+        public bool IsAnyTransactions()
+        {
+            return !Config.IsOfflineMode;
         }
 
         /// <summary>

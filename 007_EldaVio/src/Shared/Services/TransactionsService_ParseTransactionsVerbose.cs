@@ -20,6 +20,7 @@ using EldaVio.Shared.Specifications;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
 using TaskStatus = EldaVio.Shared.Enums.TaskStatus;
 using TaskType = EldaVio.Shared.DataModels.DatabaseTables.TaskType;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 namespace EldaVio.Shared.Services
 {
 	public partial class TransactionsService : ITransactionsService

@@ -138,17 +138,19 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         }
 
         /// <summary>
-        /// Takes the location the entry is sent with and the app time it was made at.
+        /// Takes the location the entry is sent with and the app time it was made at. The fix time
+        /// is kept in milliseconds since 1970-01-01 as the request line counts it (Location.TimeStamp
+        /// as it stands); a missing heading or speed is kept as 0.
         /// </summary>
-        public void UpdateLocation(long gpsTimeStamp, LocationType locationType, double latitude, double longitude,
-            double heading, double speed, long appTime, bool hasLocation)
+        public void UpdateLocation(DateTime gpsTimeStamp, LocationType locationType, double latitude, double longitude,
+            double? heading, double? speed, long appTime, bool hasLocation)
         {
-            GPSTimeStamp = gpsTimeStamp;
+            GPSTimeStamp = (long)(gpsTimeStamp - new DateTime(1970, 1, 1)).TotalMilliseconds;
             LocationType = locationType;
             Latitude = latitude;
             Longitude = longitude;
-            Heading = heading;
-            Speed = speed;
+            Heading = heading ?? 0;
+            Speed = speed ?? 0;
             AppTime = appTime;
             HasLocation = hasLocation;
         }

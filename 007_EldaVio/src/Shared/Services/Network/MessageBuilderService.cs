@@ -14,6 +14,7 @@ using System.Linq;
 using System.Text;
 using XLabs.Platform.Device;
 using XLabs.Ioc;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 
 namespace EldaVio.Shared.Services.Network
 {
