@@ -600,6 +600,9 @@ namespace EldaVio.Globals
         public static string TicketInfo;
         public static string KitItemsWereNotScanned;
         public static string ItemMustBeScanned;
+        public static string TaskUnlockedByAdmin;
+        public static string WarninCannotCloseTask;
+        public static string Warning;
 
         /// <summary>
         /// Runs once, on the first access to any member of Strings, so the texts are ready before
@@ -1374,6 +1377,9 @@ namespace EldaVio.Globals
 
             KitItemsWereNotScanned = LocalizationResources.KitItemsWereNotScanned;
             ItemMustBeScanned = LocalizationResources.ItemMustBeScanned;
+            TaskUnlockedByAdmin = LocalizationResources.TaskUnlockedByAdmin;
+            WarninCannotCloseTask = LocalizationResources.WarninCannotCloseTask;
+            Warning = LocalizationResources.Warning;
         }
     }
 }

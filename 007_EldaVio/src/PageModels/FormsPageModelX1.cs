@@ -479,9 +479,7 @@ namespace EldaVio.PageModels
                     // own form is opened instead, and nothing opens if that form cannot be loaded.
                     if(outboxItem.FormGuid.Equals(form.Guid) == false)
                     {
-                        // FormGuid.Value throws if FormGuid is null, so this line depends on the
-                        // entry carrying a form guid.
-                        var formSource = _formsService.GetForm(outboxItem.FormGuid.Value);
+                        var formSource = _formsService.GetForm(outboxItem.FormGuid);
                         if(formSource != null)
                         {
                             form = formSource;

@@ -356,21 +356,23 @@ namespace EldaVio.Shared.Globals
         }
 
         /// <summary>
-        /// Number of tasks closed today on this device; a count from an earlier day reads 0.
+        /// Today's day key and the number of tasks closed today on this device; a count from an
+        /// earlier day reads 0.
         /// </summary>
-        public static int GetValidTodaysClosedTaskDayCount()
+        public static (string Day, int Count) GetValidTodaysClosedTaskDayCount()
         {
             var repository = IOCContainer.Container.Resolve<IKeyValuePairsRepository>();
-            if (repository.Find(KeyValuePairSpecification.KeyIs(TodaysClosedTaskDayKey)) != DateTime.Today.ToString("yyyyMMdd"))
+            var today = DateTime.Today.ToString("yyyyMMdd");
+            if (repository.Find(KeyValuePairSpecification.KeyIs(TodaysClosedTaskDayKey)) != today)
             {
-                return 0;
+                return (today, 0);
             }
-            return int.TryParse(repository.Find(KeyValuePairSpecification.KeyIs(TodaysClosedTaskCountKey)), out var count) ? count : 0;
+            return (today, int.TryParse(repository.Find(KeyValuePairSpecification.KeyIs(TodaysClosedTaskCountKey)), out var count) ? count : 0);
         }
 
         public static void IncreaseTodayeClosedTaskCounter()
         {
-            int count = GetValidTodaysClosedTaskDayCount() + 1;
+            int count = GetValidTodaysClosedTaskDayCount().Count + 1;
             var repository = IOCContainer.Container.Resolve<IKeyValuePairsRepository>();
             repository.InsertOrReplace(new KeyValuePair { Key = TodaysClosedTaskDayKey, Value = DateTime.Today.ToString("yyyyMMdd") });
             repository.InsertOrReplace(new KeyValuePair { Key = TodaysClosedTaskCountKey, Value = count.ToString() });

@@ -11,7 +11,7 @@ namespace EldaVio.Shared.Globals
 {
     public static class StringExtensions
     {
-        public static bool SafeContains(this string str, string value, StringComparison comparisonType)
+        public static bool SafeContains(this string str, string value, StringComparison comparisonType = StringComparison.OrdinalIgnoreCase)
         {
             return str?.IndexOf(value, comparisonType) >= 0;
         }

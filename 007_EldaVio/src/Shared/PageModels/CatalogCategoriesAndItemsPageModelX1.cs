@@ -239,7 +239,7 @@ namespace EldaVio.Shared.PageModels
             {
                 // At the root level, catalog item actions are listed ahead of categories and
                 // items, but only actions that currently have at least one item to show.
-                var catalogActionItems = _catalogItemsService.GetCatalogItemActions(_task).Where((CatalogItemAction catalogItemAction) =>
+                var catalogActionItems = _catalogItemsService.GetCatalogItemActions(_task).Cast<CatalogItemAction>().Where((CatalogItemAction catalogItemAction) =>
                     catalogItemAction is not null
                     && _catalogItemsService.GetCatalogItemActionItems(catalogItemAction.Guid, ShowOnlyPrivateCatalogItems && !CanSearchInGlobalCatalog, _task).Count() > 0);
                 // Assumes items is not null here; a null result from the service would reach this

@@ -37,6 +37,7 @@ using BarcodeFormat = ZXing.BarcodeFormat;
 using Result = ZXing.Result;
 using Task = System.Threading.Tasks.Task;
 using Timer = EldaVio.Shared.Globals.Timer;
+using KeyValuePair = EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair;
 using Rg.Plugins.Popup.Services;
 using Autofac;
 

@@ -396,9 +396,7 @@ namespace EldaVio.Shared.PageModels
                 // own form is opened so its saved values match the fields.
                 if (!outboxItem.FormGuid.Equals(form.Guid))
                 {
-                    // Assumes FormGuid has a value whenever it differs from form.Guid. A null
-                    // FormGuid here throws on .Value.
-                    var newForm = _formsService.GetForm(outboxItem.FormGuid.Value);
+                    var newForm = _formsService.GetForm(outboxItem.FormGuid);
                     if (newForm != null)
                     {
                         form = newForm;

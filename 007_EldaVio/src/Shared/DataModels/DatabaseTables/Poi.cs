@@ -145,6 +145,12 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public double Distance { get; set; }
 
         /// <summary>
+        /// Distance as the lists show it, e.g. "3.14 km"; empty when it is 0.
+        /// </summary>
+        [Ignore]
+        public string DistanceStr { get; set; }
+
+        /// <summary>
         /// Replaces each [Token] the POI knows with its value; unknown tokens stay as they are and a
         /// null value removes the token.
         /// </summary>
