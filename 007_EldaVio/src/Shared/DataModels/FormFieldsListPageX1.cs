@@ -10,7 +10,7 @@ using EldaVio.Shared.Globals;
 
 namespace EldaVio.Shared.DataModels
 {
-    public class FormFieldsListPageX1 : INotifyPropertyChanged
+    public partial class FormFieldsListPageX1 : INotifyPropertyChanged
     {
         List<FormFieldToSend> _formFields;
         List<FormFieldToSend> _formFieldsVisible;

@@ -14,7 +14,7 @@ namespace EldaVio.Pages.Cells.FormFields
     /// fields, by its subtype. One instance keeps one copy of each template, and every item it
     /// selects for reuses those copies.
     /// </summary>
-    public class FormFieldDataTemplateSelector : DataTemplateSelector
+    public partial class FormFieldDataTemplateSelector : DataTemplateSelector
     {
         private readonly DataTemplate _labelDataTemplate;
         private readonly DataTemplate _headerDataTemplate;
