@@ -20,6 +20,9 @@ namespace Syncfusion.ListView.XForms
             changed: (b, o, n) => ((SfListView)b).DataSource.Source = (IEnumerable)n);
         public static new readonly BindableProperty ItemTemplateProperty = Create<DataTemplate>(nameof(ItemTemplate),
             changed: (b, o, n) => ((SfListView)b).ShowRows());
+        public static new readonly BindableProperty GroupHeaderTemplateProperty = Create<DataTemplate>(nameof(GroupHeaderTemplate),
+            changed: (b, o, n) => ((SfListView)b).ShowRows());
+        public static new readonly BindableProperty FooterTemplateProperty = Create<DataTemplate>(nameof(FooterTemplate));
         public static new readonly BindableProperty SelectedItemProperty = Create<object>(nameof(SelectedItem), mode: BindingMode.TwoWay);
         public static new readonly BindableProperty SelectionModeProperty = Create(nameof(SelectionMode), XForms.SelectionMode.Single);
         public static readonly BindableProperty SelectionBackgroundColorProperty = Create(nameof(SelectionBackgroundColor), Color.Default);
@@ -65,6 +68,9 @@ namespace Syncfusion.ListView.XForms
 
         public new IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public new DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
+        public new DataTemplate GroupHeaderTemplate { get => (DataTemplate)GetValue(GroupHeaderTemplateProperty); set => SetValue(GroupHeaderTemplateProperty, value); }
+        /// <summary>Kept for the footer; the rows shown here have no footer.</summary>
+        public new DataTemplate FooterTemplate { get => (DataTemplate)GetValue(FooterTemplateProperty); set => SetValue(FooterTemplateProperty, value); }
         public new object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public new SelectionMode SelectionMode { get => (SelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
         public Color SelectionBackgroundColor { get => (Color)GetValue(SelectionBackgroundColorProperty); set => SetValue(SelectionBackgroundColorProperty, value); }
@@ -139,6 +145,22 @@ namespace Syncfusion.ListView.XForms
             Select(data);
         }
 
+        void Hold(object data)
+        {
+            if (IsEnabled)
+                ItemHolding?.Invoke(this, new ItemHoldingEventArgs(data, data is GroupResult ? ItemType.GroupHeader : ItemType.Record));
+        }
+
+        /// <summary>A row swiped the whole offset and let go.</summary>
+        void Swipe(object data, SwipeDirection direction)
+        {
+            if (!IsEnabled || !AllowSwiping || data is GroupResult)
+                return;
+            var index = VisibleRows.IndexOf(data);
+            Swiping?.Invoke(this, new SwipingEventArgs { ItemData = data, ItemIndex = index, SwipeDirection = direction, SwipeOffSet = SwipeOffset });
+            SwipeEnded?.Invoke(this, new SwipeEndedEventArgs { ItemData = data, ItemIndex = index, SwipeDirection = direction, SwipeOffset = SwipeOffset });
+        }
+
         void Select(object data)
         {
             var added = new List<object>();
@@ -207,11 +229,27 @@ namespace Syncfusion.ListView.XForms
                     cellTemplate = new DataTemplate(() =>
                     {
                         var content = template.CreateContent();
-                        return content as Cell ?? new ViewCell { View = (View)content };
+                        var cell = content as Cell ?? new ViewCell { View = (View)content };
+                        AddGestures(cell);
+                        return cell;
                     });
                     _cellTemplates[template] = cellTemplate;
                 }
                 return cellTemplate;
+            }
+
+            /// <summary>A long press and the swipes, offered as the row's context actions.</summary>
+            void AddGestures(Cell cell)
+            {
+                var hold = new MenuItem { Text = "Hold" };
+                hold.Clicked += (s, e) => _owner.Hold(cell.BindingContext);
+                cell.ContextActions.Add(hold);
+                foreach (var direction in new[] { SwipeDirection.Left, SwipeDirection.Right })
+                {
+                    var swipe = new MenuItem { Text = "Swipe " + direction.ToString().ToLowerInvariant() };
+                    swipe.Clicked += (s, e) => _owner.Swipe(cell.BindingContext, direction);
+                    cell.ContextActions.Add(swipe);
+                }
             }
         }
     }
