@@ -63,7 +63,6 @@ namespace EldaVio.Services.Notification.Tasks_Service { }
 namespace EldaVio.Services.OfflineUnitOfWork { }
 namespace EldaVio.Services.Repository { }
 namespace EldaVio.Services.SmartFormService.Abstraction { }
-namespace EldaVio.Shared.AppExtensions { }
 namespace EldaVio.Shared.Components { }
 namespace EldaVio.Shared.Controls.AutoFilterCustomFilterPage { }
 namespace EldaVio.Shared.Converters { }
