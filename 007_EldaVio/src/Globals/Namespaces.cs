@@ -63,7 +63,6 @@ namespace EldaVio.Services.Notification.Tasks_Service { }
 namespace EldaVio.Services.OfflineUnitOfWork { }
 namespace EldaVio.Services.Repository { }
 namespace EldaVio.Services.SmartFormService.Abstraction { }
-namespace EldaVio.Shared.AppExtensions { }
 namespace EldaVio.Shared.Components { }
 namespace EldaVio.Shared.Controls.AutoFilterCustomFilterPage { }
 namespace EldaVio.Shared.Converters { }
@@ -84,7 +83,6 @@ namespace EldaVio.Shared.DataModels.Json.FormReferenceTablesToCreateDB { }
 namespace EldaVio.Shared.DataModels.Json.TaskFormsV2 { }
 namespace EldaVio.Shared.DataModels.JsonModels { }
 namespace EldaVio.Shared.DataModels.MSSQL { }
-namespace EldaVio.Shared.DataModels.ServerTables.Forms { }
 namespace EldaVio.Shared.DataModels.Syteria { }
 namespace EldaVio.Shared.DataModels.TaskData { }
 namespace EldaVio.Shared.DataModels.UIViewModels { }
