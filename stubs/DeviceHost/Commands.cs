@@ -13,7 +13,7 @@ namespace DeviceHost
     public static class Commands
     {
         public const string Help =
-            "show | type <entry> <text> | tap <button or text> | select [list] <row> | back | answer <button> [text] | wait <s> | quit\n" +
+            "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
             "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
@@ -66,6 +66,8 @@ namespace DeviceHost
                     return Tap(string.Join(" ", args));
                 case "select":
                     return Select(args);
+                case "hold":
+                    return Hold(args);
                 case "back":
                     return Back();
                 case "answer":
@@ -204,6 +206,24 @@ namespace DeviceHost
             return list.Rows.FirstOrDefault(r => r.Label == query)
                 ?? list.Rows.FirstOrDefault(r => r.Index >= 0 && string.Equals(r.Text, query, StringComparison.OrdinalIgnoreCase))
                 ?? list.Rows.FirstOrDefault(r => r.Index >= 0 && r.Text != null && r.Text.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        /// <summary>
+        /// A long press on a list row, then the item chosen from the menu it opens.
+        /// </summary>
+        private static string Hold(List<string> args)
+        {
+            if (args.Count < 2)
+                return "usage: hold <row> <menu item>";
+            var itemText = string.Join(" ", args.Skip(1));
+            var row = Screen.Widgets().Where(w => w.Element is ListView).Select(l => FindRow(l, args[0])).FirstOrDefault(r => r?.Cell != null);
+            if (row == null)
+                return "no row " + args[0];
+            var item = row.Cell.ContextActions.FirstOrDefault(a => string.Equals(a.Text, itemText, StringComparison.OrdinalIgnoreCase));
+            if (item == null)
+                return "the row's menu has " + Buttons(row.Cell.ContextActions.Select(a => a.Text).ToArray());
+            ((IMenuItemController)item).Activate();
+            return null;
         }
 
         private static string SelectRow(Widget list, Row row)

@@ -10,9 +10,11 @@ namespace DeviceHost
     public static class Program
     {
         /// <summary>
-        /// How long the app may go without main-thread work before the page is printed, and the
-        /// longest wait for a command's work to end.
+        /// How long the app may go without main-thread work before the page is printed (longer
+        /// at the start, while the app sets itself up off the main thread), and the longest wait
+        /// for a command's work to end.
         /// </summary>
+        private static readonly TimeSpan StartQuiet = TimeSpan.FromMilliseconds(1500);
         private static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(400);
         private static readonly TimeSpan Settle = TimeSpan.FromSeconds(10);
 
@@ -46,7 +48,7 @@ namespace DeviceHost
                 Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
                 Console.Error.WriteLine(ex);
             };
-            Print(phone, null);
+            Print(phone, null, StartQuiet);
 
             var lines = new BlockingCollection<string>();
             var reader = new Thread(() =>
@@ -96,7 +98,7 @@ namespace DeviceHost
                 {
                     said = "!! " + ex.GetType().Name + ": " + ex.Message;
                 }
-                Print(phone, said);
+                Print(phone, said, verb == "open" ? StartQuiet : Quiet);
                 if (HeadlessPlatform.Services.QuitRequested)
                     break;
             }
@@ -105,16 +107,24 @@ namespace DeviceHost
             return 0;
         }
 
-        private static void Print(Phone phone, string said)
+        private static void Print(Phone phone, string said, TimeSpan quiet)
         {
             // A command's own work ran outside the queue; let the screen catch up with it first.
             HeadlessPlatform.Current.Update();
-            HeadlessPlatform.Queue.RunUntilIdle(Quiet, Settle, () => HeadlessPlatform.Current?.Dialogs.Count > 0);
+            HeadlessPlatform.Queue.RunUntilIdle(quiet, Settle);
             if (!string.IsNullOrEmpty(said))
                 Console.WriteLine(said);
             foreach (var toast in phone.NewToasts())
                 Console.WriteLine("toast   " + toast);
-            Console.WriteLine(Screen.Describe());
+            try
+            {
+                Console.WriteLine(Screen.Describe());
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("!! the screen could not be read: " + ex.GetType().Name + ": " + ex.Message);
+                Console.Error.WriteLine(ex);
+            }
             Console.Out.Flush();
         }
     }

@@ -41,7 +41,12 @@ namespace DeviceHost
             {
                 line.Append('[').Append(Rows.Count).Append(Rows.Count == 1 ? " row]" : " rows]");
                 foreach (var row in Rows)
+                {
                     line.Append(Environment.NewLine).Append("          ").Append(row.Label.PadRight(3)).Append(' ').Append(row.Text);
+                    // The row's long-press menu.
+                    if (row.Cell != null && row.Cell.ContextActions.Count > 0)
+                        line.Append("  ").Append(string.Join(" ", row.Cell.ContextActions.Select(a => "[" + a.Text + "]")));
+                }
             }
             return line.ToString().TrimEnd();
         }
@@ -95,12 +100,18 @@ namespace DeviceHost
             var page = VisiblePage;
             if (page == null)
                 return "(no page)";
-            var modals = HeadlessPlatform.Current.Application.NavigationProxy.ModalStack.Count;
+            var application = HeadlessPlatform.Current.Application;
+            var modals = application.NavigationProxy.ModalStack;
             text.Append("== ").Append(page.GetType().Name);
             if (!string.IsNullOrEmpty(page.Title))
                 text.Append(" \"").Append(page.Title).Append('"');
-            if (modals > 0)
-                text.Append("  (modal)");
+            if (modals.Count > 0)
+            {
+                var under = modals.Count > 1 ? modals[modals.Count - 2] : application.MainPage;
+                while (under is IPageContainer<Page> container && container.CurrentPage != null)
+                    under = container.CurrentPage;
+                text.Append("  (modal over ").Append(under?.GetType().Name).Append(')');
+            }
             if (page.IsBusy)
                 text.Append("  (busy)");
             text.AppendLine();
@@ -214,12 +225,17 @@ namespace DeviceHost
 
             if (tappable && !IsTappableAbove(element))
             {
+                // A tappable view (a tile, a row) shows as one link with the texts it holds, or
+                // its pictures when it holds no text.
                 var inner = new List<Widget>();
                 foreach (var child in Children(element))
                     Walk(child, names, inner, true);
-                if (!inner.Any(w => w.Kind == "link"))
-                    widgets.Add(new Widget { Kind = "link", Element = element, Name = name, Text = name ?? element.GetType().Name });
-                widgets.AddRange(inner);
+                var links = inner.Where(w => w.Kind == "link").ToList();
+                var texts = links.Where(w => !(w.Element is Image)).Select(w => w.Text).ToList();
+                if (texts.Count == 0)
+                    texts = links.Select(w => w.Text).Where(t => !string.IsNullOrEmpty(t)).ToList();
+                widgets.Add(new Widget { Kind = "link", Element = element, Name = name, Text = texts.Count > 0 ? string.Join(" | ", texts) : name ?? element.GetType().Name });
+                widgets.AddRange(inner.Except(links));
                 return;
             }
 
@@ -265,13 +281,33 @@ namespace DeviceHost
                     var group = items.GetGroup(g);
                     rows.Add(new Row { Label = g + ":", Text = "-- " + CellText(group.HeaderContent), Group = g, Index = -1 });
                     for (var i = 0; i < group.Count; i++)
-                        rows.Add(new Row { Label = g + "." + i, Text = CellText(group[i]), Group = g, Index = i, Cell = group[i], Item = group[i].BindingContext });
+                        rows.Add(MakeRow(() => group[i], g + "." + i, g, i));
                 }
                 return rows;
             }
             for (var i = 0; i < items.Count; i++)
-                rows.Add(new Row { Label = i.ToString(), Text = CellText(items[i]), Index = i, Cell = items[i], Item = items[i].BindingContext });
+                rows.Add(MakeRow(() => items[i], i.ToString(), -1, i));
             return rows;
+        }
+
+        /// <summary>
+        /// A row from its cell, made as the list makes it on screen; a cell the app fails to make
+        /// shows the error.
+        /// </summary>
+        private static Row MakeRow(Func<Cell> cell, string label, int group, int index)
+        {
+            var row = new Row { Label = label, Group = group, Index = index };
+            try
+            {
+                row.Cell = cell();
+                row.Item = row.Cell.BindingContext;
+                row.Text = CellText(row.Cell);
+            }
+            catch (Exception ex)
+            {
+                row.Text = "(row not shown: " + ex.GetType().Name + ": " + ex.Message + ")";
+            }
+            return row;
         }
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace Xamarin.Forms.Platform.Android
         private readonly Queue<Action> _work = new Queue<Action>();
         private readonly HashSet<Timer> _timers = new HashSet<Timer>();
         private readonly Thread _thread;
-        private int _pendingOperations;
 
         public MainThreadQueue()
         {
@@ -26,11 +25,6 @@ namespace Xamarin.Forms.Platform.Android
         public SynchronizationContext Context { get; }
 
         public bool IsMainThread => Thread.CurrentThread == _thread;
-
-        /// <summary>
-        /// Async void methods started on the main thread and not yet finished.
-        /// </summary>
-        public int PendingOperations => Volatile.Read(ref _pendingOperations);
 
         /// <summary>
         /// Exceptions thrown by queued work; the queue goes on after one.
@@ -91,23 +85,16 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>
-        /// Runs queued work until nothing has come for the quiet time and no async work started on
-        /// the main thread is still running (unless stillWaiting says the app waits for the user),
-        /// or until the time is up.
+        /// Runs queued work until nothing has come for the quiet time, or until the time is up.
         /// </summary>
-        public void RunUntilIdle(TimeSpan quiet, TimeSpan timeout, Func<bool> waitsForUser = null)
+        public void RunUntilIdle(TimeSpan quiet, TimeSpan timeout)
         {
             var watch = Stopwatch.StartNew();
             var lastWork = watch.Elapsed;
-            while (watch.Elapsed < timeout)
+            while (watch.Elapsed < timeout && watch.Elapsed - lastWork < quiet)
             {
                 if (RunOne(TimeSpan.FromMilliseconds(20)))
-                {
                     lastWork = watch.Elapsed;
-                    continue;
-                }
-                if (watch.Elapsed - lastWork >= quiet && (PendingOperations == 0 || (waitsForUser != null && waitsForUser())))
-                    return;
             }
         }
 
@@ -184,16 +171,6 @@ namespace Xamarin.Forms.Platform.Android
                     if (error != null)
                         throw error;
                 }
-            }
-
-            public override void OperationStarted()
-            {
-                Interlocked.Increment(ref _queue._pendingOperations);
-            }
-
-            public override void OperationCompleted()
-            {
-                Interlocked.Decrement(ref _queue._pendingOperations);
             }
 
             public override SynchronizationContext CreateCopy()
