@@ -37,7 +37,12 @@ namespace DeviceHost
                 line.Append('(').Append(Placeholder).Append(") ");
             if (Value != null)
                 line.Append("= ").Append(Value).Append(' ');
-            if (Rows != null)
+            if (Rows != null && Element is Picker && Rows.Count > 12)
+            {
+                // A long picker shows its size; its items are chosen by text.
+                line.Append('[').Append(Rows.Count).Append(" items]");
+            }
+            else if (Rows != null)
             {
                 line.Append('[').Append(Rows.Count).Append(Rows.Count == 1 ? " row]" : " rows]");
                 foreach (var row in Rows)

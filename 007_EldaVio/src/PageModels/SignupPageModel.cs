@@ -140,7 +140,7 @@ namespace EldaVio.PageModels
 
             foreach (CultureInfo culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
             {
-                var regionInfo = new RegionInfo(culture.LCID);
+                var regionInfo = new RegionInfo(culture.Name);
 
                 // Many specific cultures share a region, for example several languages in one
                 // country. Keying by region name keeps one entry per country.
