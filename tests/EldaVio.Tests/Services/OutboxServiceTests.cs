@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Services;

@@ -5,9 +5,11 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using EldaVio.Shared.DataModels;
 using EldaVio.Shared.Globals;
+using Xamarin.Forms.Platform.Android;
 using XLabs.Ioc;
 using XLabs.Platform.Device;
 
@@ -53,6 +55,11 @@ namespace EldaVio.Tests.Services
         /// </summary>
         public static void UseProvider(int port)
         {
+            // Forms as the app starts it (the log reads it), while the test's awaits keep running
+            // on the test's own context rather than on the unpumped main-thread queue.
+            var testContext = SynchronizationContext.Current;
+            HeadlessPlatform.Init();
+            SynchronizationContext.SetSynchronizationContext(testContext);
             if (!Resolver.IsSet)
                 Resolver.SetResolver(new SimpleContainer().Register<IDevice>(r => AndroidDevice.CurrentDevice).GetResolver());
             Config.Provider = new Provider("Test provider", "", Url(port), "", "", "", "", null, true, false);
