@@ -80,6 +80,19 @@ namespace ZXing.Net.Mobile.Forms
         public bool IsAnalyzing { get; set; } = true;
         public bool DefaultOverlayShowFlashButton { get; set; }
 
+        /// <summary>The camera runs while the page is shown.</summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            IsScanning = true;
+        }
+
+        protected override void OnDisappearing()
+        {
+            IsScanning = false;
+            base.OnDisappearing();
+        }
+
         public void PauseAnalysis() => IsAnalyzing = false;
 
         public void ResumeAnalysis() => IsAnalyzing = true;
@@ -135,6 +148,17 @@ namespace ZXing.Net.Mobile.Forms
             var writer = new BarcodeWriter { Format = BarcodeFormat, Options = BarcodeOptions ?? new EncodingOptions { Width = 300, Height = 300 } };
             var png = Pictures.ToPng(writer.Write(BarcodeValue));
             Source = ImageSource.FromStream(() => new MemoryStream(png));
+        }
+    }
+}
+
+namespace ZXing.Net.Mobile.Android
+{
+    public static class PermissionsHandler
+    {
+        /// <summary>The activity passes on the answers to its permission requests; the camera needs none here.</summary>
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
+        {
         }
     }
 }
