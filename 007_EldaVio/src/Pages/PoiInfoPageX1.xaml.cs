@@ -7,6 +7,7 @@ using Syncfusion.ListView.XForms;
 
 namespace EldaVio.Pages
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class PoiInfoPageX1 : ContentPage
     {
         bool _pagePopped;
