@@ -1,25 +1,23 @@
 using System;
 using System.Threading;
-using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using EldaVio.Globals;
 using EldaVio.Services;
-using EldaVio.Shared.Globals;
-using Xamarin.Forms;
 
 namespace EldaVio.Droid
 {
     /// <summary>
-    /// Foreground service that MainActivity starts on Message_GeoLocationServiceStarted: it shows
-    /// the location notification and runs GetLocationService until the service is stopped. When
-    /// the loop ends, for whatever reason, Message_GeoLocationServiceStopped is sent.
+    /// The foreground service MainActivity starts on Message_GeoLocationServiceStarted. While it
+    /// runs it shows the location notification and keeps GetLocationService's loop going, which
+    /// posts the device location (and sends beacon readings) at the configured intervals.
     /// </summary>
-    [Service(Exported = false)]
+    [Service]
     public class AndroidLocationService : Service
     {
-        private const int ServiceRunningNotificationId = 9001;
+        // Push notifications use ids 3 to 10; this one stays apart from them.
+        private const int ServiceRunningNotificationId = 10000;
 
         private CancellationTokenSource _cancellationTokenSource;
 
@@ -28,37 +26,29 @@ namespace EldaVio.Droid
             return null;
         }
 
+        /// <summary>
+        /// A repeated start keeps the loop that is already running.
+        /// </summary>
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
-            // A second start while the loop runs only keeps the service going.
-            if (_cancellationTokenSource != null)
-                return StartCommandResult.Sticky;
-
             StartForeground(ServiceRunningNotificationId, new GeoLocationNotificationHelper().GetServiceStartedNotification());
 
-            _cancellationTokenSource = new CancellationTokenSource();
-            var token = _cancellationTokenSource.Token;
-            Task.Run(async () =>
+            if (_cancellationTokenSource == null)
             {
-                try
+                _cancellationTokenSource = new CancellationTokenSource();
+                var token = _cancellationTokenSource.Token;
+                System.Threading.Tasks.Task.Run(async () =>
                 {
-                    await new GetLocationService().Run(token);
-                }
-                catch (OperationCanceledException)
-                {
-                }
-                catch (Exception ex)
-                {
-                    Logger.GetLogger().Error(ex, "AndroidLocationService stopped on an error");
-                }
-                finally
-                {
-                    Device.BeginInvokeOnMainThread(() =>
+                    try
                     {
-                        MessagingCenter.Send(new StopGeoLocationServiceMessage(), Shared.Globals.Messages.Message_GeoLocationServiceStopped);
-                    });
-                }
-            });
+                        await new GetLocationService().Run(token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        Logger.GetLogger().Debug("Location service stopped");
+                    }
+                });
+            }
 
             return StartCommandResult.Sticky;
         }
