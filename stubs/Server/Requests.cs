@@ -293,8 +293,8 @@ namespace EldaVio.Server
             {
                 poi[element.Name.LocalName] = element.Value;
             }
-            poi["X"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
-            poi["Y"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["X"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["Y"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
             Col("Pois").Add(poi);
             Changed("Pois", poi);
         }
@@ -542,7 +542,7 @@ namespace EldaVio.Server
                 var employee = Employee(device.EmployeeGuid);
                 sb.Append("<Mobile>").Append(Wire.Element("Guid", device.Id)).Append(Wire.Element("MobileNumber", Str(employee, "Phone")))
                     .Append(Wire.Element("LastPositionTimeStampFromEpoch", device.LocationTime.ToString())).Append(Wire.Element("BatLevel", device.Battery.ToString()))
-                    .Append(Wire.Element("X", device.Latitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Longitude.ToString(CultureInfo.InvariantCulture)))
+                    .Append(Wire.Element("X", device.Longitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Latitude.ToString(CultureInfo.InvariantCulture)))
                     .Append("<Employee>").Append(Wire.Element("Guid", Str(employee, "Guid"))).Append(Wire.Element("Name", Str(employee, "Name"))).Append("</Employee></Mobile>");
             }
             return sb.Append("</Mobiles>").ToString();

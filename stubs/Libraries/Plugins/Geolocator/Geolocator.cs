@@ -70,6 +70,7 @@ namespace Plugin.Geolocator.Abstractions
         event EventHandler<PositionErrorEventArgs> PositionError;
 
         Task<Position> GetPositionAsync(TimeSpan? timeout = null, CancellationToken? token = null, bool includeHeading = false);
+        Task<Position> GetLastKnownLocationAsync();
         Task<bool> StartListeningAsync(TimeSpan minimumTime, double minimumDistance, bool includeHeading = false, ListenerSettings listenerSettings = null);
         Task<bool> StopListeningAsync();
     }
@@ -117,6 +118,13 @@ namespace Plugin.Geolocator
                 return await next;
             token?.ThrowIfCancellationRequested();
             throw new GeolocationException(GeolocationError.PositionUnavailable);
+        }
+
+        /// <summary>The last fix, or null before the first.</summary>
+        public Task<Position> GetLastKnownLocationAsync()
+        {
+            lock (_lock)
+                return Task.FromResult(_last);
         }
 
         public Task<bool> StartListeningAsync(TimeSpan minimumTime, double minimumDistance, bool includeHeading = false, ListenerSettings listenerSettings = null)
