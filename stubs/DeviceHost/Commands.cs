@@ -14,6 +14,7 @@ namespace DeviceHost
     {
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
+            "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
             "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
@@ -82,7 +83,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry") : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry") ?? Screen.RowPart(args[0]) : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -109,6 +110,11 @@ namespace DeviceHost
                     search.Text = text;
                     ((ISearchBarController)search).OnSearchButtonPressed();
                     break;
+                case TimePicker time:
+                    if (!TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var value))
+                        return "usage: type <time> <hh:mm>";
+                    time.Time = value;
+                    break;
             }
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
             return null;
@@ -123,6 +129,12 @@ namespace DeviceHost
                 return Answer(new List<string> { query });
 
             var widget = Screen.Find(query, w => w.Kind != "list" && w.Kind != "picker");
+            if (widget == null)
+            {
+                // A tappable view inside a list row (a badge, an icon), named by its whole text.
+                widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
+                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
+            }
             if (widget == null)
             {
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))

@@ -387,11 +387,37 @@ namespace DeviceHost
 
         private static string TextsOf(View view)
         {
-            if (view == null)
-                return "";
+            return string.Join(" | ", PartsOf(view).Select(PartText));
+        }
+
+        /// <summary>
+        /// What a list row's view shows, part by part (a button without text or picture as []).
+        /// </summary>
+        public static List<Widget> PartsOf(View view)
+        {
             var widgets = new List<Widget>();
-            Walk(view, new Dictionary<Element, string>(), widgets, false);
-            return string.Join(" | ", widgets.Select(w => w.Text ?? w.Value).Where(t => !string.IsNullOrEmpty(t)));
+            if (view != null)
+                Walk(view, new Dictionary<Element, string>(), widgets, false);
+            return widgets.Where(w => !string.IsNullOrEmpty(PartText(w))).ToList();
+        }
+
+        private static string PartText(Widget widget)
+        {
+            return widget.Text ?? widget.Value ?? (widget.Kind == "button" ? "[]" : null);
+        }
+
+        /// <summary>
+        /// A part of a list row named "row/n": the n-th part (from 1) its printout shows.
+        /// </summary>
+        public static Widget RowPart(string address)
+        {
+            var at = address.LastIndexOf('/');
+            if (at < 0 || !int.TryParse(address.Substring(at + 1), out var n) || n < 1)
+                return null;
+            var row = Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows)
+                .FirstOrDefault(r => r.Label == address.Substring(0, at) && r.Cell is ViewCell);
+            var parts = row == null ? new List<Widget>() : PartsOf(((ViewCell)row.Cell).View);
+            return n <= parts.Count ? parts[n - 1] : null;
         }
 
         private static string FileOf(ImageSource source)

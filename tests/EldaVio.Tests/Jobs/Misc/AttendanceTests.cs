@@ -24,5 +24,26 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Contains("<AdditionalInfo>C-100</AdditionalInfo>", clockIn.Payload);
             }
         }
+
+        /// <summary>
+        /// A forgotten day of last month is filled in on the monthly report: the added pair goes to
+        /// the server as a clock-in and a clock-out at those times, and the report read back from
+        /// the server (RequestAttendanceLog) shows the day with its hours.
+        /// </summary>
+        [Fact]
+        public void ADayEditedOnTheMonthlyReportComesBackFromTheServer()
+        {
+            using (var session = new DeviceSession())
+            {
+                session.Run("tap \"ATTENDANCE REPORTS\"", "select _picker 1", "tap 2", "tap plus_white.png", "tap 0/2", "tap 0/3",
+                    "type 0/5 08:00", "type 0/7 12:30", "back", "tap Send", "wait 1");
+
+                var screens = session.Run("tap \"ATTENDANCE REPORTS\"", "select _picker 1");
+
+                Assert.Contains("1   2 | 08:00 | - | 12:30 | 4.5", screens[2]);
+                Assert.Single(session.Entries("ClockIn"));
+                Assert.Single(session.Entries("ClockOut"));
+            }
+        }
     }
 }
