@@ -129,6 +129,13 @@ namespace EldaVio.Server
                     settings[setting.Key] = setting.Value?.ToString() ?? "";
                 }
             }
+
+            // A relative time sheet address is one of this server's own.
+            var reportUrl = Wire.Tag(settings["AttendanceReportCustomization"], "Url");
+            if (reportUrl != "" && !Uri.IsWellFormedUriString(reportUrl, UriKind.Absolute))
+            {
+                settings["AttendanceReportCustomization"] = settings["AttendanceReportCustomization"].Replace($"<Url>{reportUrl}</Url>", $"<Url>{Url}{reportUrl}</Url>");
+            }
             return settings;
         }
 

@@ -12,8 +12,8 @@ namespace EldaVio.Server
 {
     /// <summary>
     /// Serves one BackEnd at http://127.0.0.1:port/: a POST with a Data field is a request line,
-    /// a GET with a download query is a file, and any other call is a directory call named by
-    /// the last segment of its path.
+    /// a JSON POST asks for a time sheet, a GET with a download query is a file, and any other
+    /// call is a directory call named by the last segment of its path.
     /// </summary>
     public class ServerHost : IDisposable
     {
@@ -76,7 +76,9 @@ namespace EldaVio.Server
                     return;
                 }
 
-                var text = form["Data"] is string line
+                var text = context.Request.ContentType?.StartsWith("application/json", StringComparison.OrdinalIgnoreCase) == true
+                    ? BackEnd.TimeSheet(body)
+                    : form["Data"] is string line
                     ? BackEnd.Handle(line)
                     : BackEnd.Directory(context.Request.Url.Segments[^1].Trim('/'), name => query[name] ?? form[name]);
                 if (text == null)

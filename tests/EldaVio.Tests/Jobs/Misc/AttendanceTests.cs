@@ -45,5 +45,25 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Single(session.Entries("ClockOut"));
             }
         }
+    
+        /// <summary>
+        /// The sample manager's company reports attendance through its own time sheet service:
+        /// the report asks the service named in the config for the day, and shows his two periods
+        /// with the gap between them.
+        /// </summary>
+        [Fact]
+        public void TheReportWithGapsShowsTheDaysPeriodsFromTheTimeSheetService()
+        {
+            using (var session = new DeviceSession(employee: 1))
+            {
+                var screens = session.Run("type _entryEmployeeNumber 102", "type _entryEmployeePassword 5678", "tap _btnOK",
+                    "tap ATTENDANCE", "tap \"Clock in\"", "tap ATTENDANCE", "tap \"Clock out\"", "tap ATTENDANCE", "tap \"Clock in\"", "wait 2",
+                    "tap \"ATTENDANCE REPORTS\"");
+
+                Assert.Contains("AttendanceReportWithGapsPageX1", screens[11]);
+                Assert.Contains("[3 rows]", screens[11]);
+                Assert.Contains("1   GAP", screens[11]);
+            }
+        }
     }
 }

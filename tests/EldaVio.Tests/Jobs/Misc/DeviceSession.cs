@@ -13,14 +13,15 @@ namespace EldaVio.Tests.Jobs.Misc
     /// <summary>
     /// A job as the user runs it: the back-end server with the sample data on a free 127.0.0.1
     /// port, and the device host started as a process on a new data folder by opening the
-    /// server's .otconfig file (the first employee's invitation), then driven by typed commands.
+    /// server's .otconfig file (an employee's invitation, the first one's unless named), then
+    /// driven by typed commands.
     /// </summary>
     public sealed class DeviceSession : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "EldaVio.Tests.Misc." + Guid.NewGuid().ToString("N"));
         private readonly string _otconfig;
 
-        public DeviceSession(Action<JsonObject> changeData = null)
+        public DeviceSession(Action<JsonObject> changeData = null, int employee = 0)
         {
             var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json"))).AsObject();
             changeData?.Invoke(data);
@@ -32,7 +33,7 @@ namespace EldaVio.Tests.Jobs.Misc
                 ["Name"] = BackEnd.Str(data["Provider"], "Name"),
                 ["URL"] = Server.Url,
                 ["URL2"] = Server.Url,
-                ["InvitationNumber"] = BackEnd.Str(Server.BackEnd.Col("Employees")[0], "InvitationCode"),
+                ["InvitationNumber"] = BackEnd.Str(Server.BackEnd.Col("Employees")[employee], "InvitationCode"),
             }.ToJsonString());
         }
 
