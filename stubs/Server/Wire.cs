@@ -44,7 +44,7 @@ namespace EldaVio.Server
             request.TypeName = Enum.GetName(typeof(EntryType), request.Code) ?? request.Code.ToString(CultureInfo.InvariantCulture);
             // Temporary file payloads travel as they are; every other payload is Base64.
             var raw = f[fixedFields];
-            request.Payload = request.TypeName.StartsWith("AddTemporaryFile", StringComparison.Ordinal) ? raw : Wire.Decode(raw);
+            request.Payload = request.TypeName == "AddTemporaryFile" || request.TypeName == "AddTemporaryFileChunk" || request.TypeName == "AddTemporaryFileChunkWithOffset" ? raw : Wire.Decode(raw);
             return request;
         }
     }
