@@ -131,6 +131,12 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.CheckBox:
           Value = InitialValueNumber == 1 ? "1" : "0";
           break;
+        case FormFieldType.Label:
+        case FormFieldType.Header:
+          // Plain text shows as it is; a formula's result comes when the list calculates it.
+          if (Label?.Contains("{") != true)
+            ValueBehind = Label;
+          break;
       }
     }
 
