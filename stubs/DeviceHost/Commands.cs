@@ -161,6 +161,9 @@ namespace DeviceHost
                 case ImageButton imageButton:
                     imageButton.SendClicked();
                     return null;
+                case Page tab when tab.Parent is TabbedPage tabs:
+                    tabs.CurrentPage = tab;
+                    return null;
                 case Switch toggle:
                     toggle.IsToggled = !toggle.IsToggled;
                     return null;

@@ -94,6 +94,12 @@ namespace DeviceHost
                     var text = string.IsNullOrEmpty(item.Text) ? FileOf(item.IconImageSource) : item.Text;
                     widgets.Add(new Widget { Kind = "toolbar", Element = item, ToolbarItem = item, Name = NameOf(item, names), Text = text, Value = item.IsEnabled ? null : "(disabled)" });
                 }
+                // The tabs of a tabbed page, the shown one marked.
+                if (container is TabbedPage tabs)
+                {
+                    foreach (var tab in tabs.Children)
+                        widgets.Add(new Widget { Kind = "tab", Element = tab, Text = tab.Title, Value = tab == tabs.CurrentPage ? "(shown)" : null });
+                }
             }
             Walk(page, names, widgets, false);
             return widgets;
@@ -391,7 +397,8 @@ namespace DeviceHost
         }
 
         /// <summary>
-        /// What a list row's view shows, part by part (a button without text or picture as []).
+        /// What a list row's view shows, part by part (a button without text or picture as [], an
+        /// empty entry as __).
         /// </summary>
         public static List<Widget> PartsOf(View view)
         {
@@ -403,6 +410,8 @@ namespace DeviceHost
 
         private static string PartText(Widget widget)
         {
+            if (widget.Kind == "entry" && string.IsNullOrEmpty(widget.Value))
+                return "__";
             return widget.Text ?? widget.Value ?? (widget.Kind == "button" ? "[]" : null);
         }
 

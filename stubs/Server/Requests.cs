@@ -301,7 +301,7 @@ namespace EldaVio.Server
 
         /// <summary>
         /// A bid reply is kept as the employee's BidResource. The first plain acceptance wins the
-        /// bid and its task is assigned to the winner.
+        /// bid, which closes, and its task is assigned to the winner.
         /// </summary>
         void AnswerBid(Device device, string type, JsonObject bid)
         {
@@ -325,6 +325,10 @@ namespace EldaVio.Server
             if (winner && task != null)
             {
                 Reassign(task, device.EmployeeGuid);
+            }
+            if (winner)
+            {
+                bid["Status"] = "Closed";
             }
             Changed("Bids", bid);
         }

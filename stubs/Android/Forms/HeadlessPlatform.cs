@@ -16,6 +16,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         private Page _shownRoot;
         private Page _shownLeaf;
+        private List<Page> _shownChain = new List<Page>();
         private readonly List<Dialog> _dialogs = new List<Dialog>();
 
         private HeadlessPlatform(Application application)
@@ -121,18 +122,36 @@ namespace Xamarin.Forms.Platform.Android
             if (root != _shownRoot)
             {
                 var oldRoot = _shownRoot;
+                // A modal page closes with a 300 ms animation on Android, and until it ends the
+                // page still passes navigation on to the application (a page pushed from it then
+                // shows).
+                if (oldRoot != null && oldRoot != Application.MainPage && !Application.NavigationProxy.ModalStack.Contains(oldRoot)
+                    && oldRoot.Navigation is NavigationProxy closing && closing.Inner == null)
+                {
+                    closing.Inner = Application.NavigationProxy;
+                    Queue.PostDelayed(TimeSpan.FromMilliseconds(300), () => closing.Inner = null);
+                }
                 _shownRoot = root;
                 _shownLeaf = leaf;
+                _shownChain = Chain(root);
                 oldRoot?.SendDisappearing();
                 root?.SendAppearing();
                 PageShown?.Invoke(leaf);
             }
             else if (leaf != _shownLeaf)
             {
+                // The page that changed under their common container disappears and appears (a
+                // page pushed on a navigation page, a tab chosen); Forms passes it on to the pages
+                // it holds, as Android does.
                 var oldLeaf = _shownLeaf;
                 _shownLeaf = leaf;
-                oldLeaf?.SendDisappearing();
-                leaf?.SendAppearing();
+                var oldChain = _shownChain;
+                var newChain = _shownChain = Chain(root);
+                var common = 0;
+                while (common < oldChain.Count && common < newChain.Count && oldChain[common] == newChain[common])
+                    common++;
+                (common < oldChain.Count ? oldChain[common] : oldLeaf)?.SendDisappearing();
+                (common < newChain.Count ? newChain[common] : leaf)?.SendAppearing();
                 PageShown?.Invoke(leaf);
             }
         }
@@ -153,6 +172,17 @@ namespace Xamarin.Forms.Platform.Android
                 return true;
             }
             return Application.MainPage != null && Application.MainPage.SendBackButtonPressed();
+        }
+
+        /// <summary>
+        /// The pages from the root down to the leaf, through each one's current page.
+        /// </summary>
+        private static List<Page> Chain(Page root)
+        {
+            var chain = new List<Page>();
+            for (var page = root; page != null; page = Inner(page))
+                chain.Add(page);
+            return chain;
         }
 
         private static Page Inner(Page page)
