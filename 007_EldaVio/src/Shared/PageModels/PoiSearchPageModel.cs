@@ -191,14 +191,15 @@ namespace EldaVio.Shared.PageModels
         }
 
         /// <summary>
-        /// Opens the layer's POIs for choosing, within the radius when there is one.
+        /// Opens the layer's POIs, within the radius when there is one. Only the POIs tile lets the
+        /// filter change: there a POI opens its info; elsewhere it is chosen for the caller.
         /// </summary>
         public async Task OnItemTapped(PoiLayer poiLayer)
         {
             if (poiLayer == null)
                 return;
             await _navigation.PushModalAsyncSingle(new PoisPageX1(_isPrivate, _onlyPoisWithLocation, _typeMask, _radius,
-                string.IsNullOrWhiteSpace(TextToSearch) ? null : TextToSearch, poiLayer, true));
+                string.IsNullOrWhiteSpace(TextToSearch) ? null : TextToSearch, poiLayer, !CanChangeFilter));
         }
 
         /// <summary>

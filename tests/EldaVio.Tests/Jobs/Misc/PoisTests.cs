@@ -1,0 +1,31 @@
+using System.IO;
+using Xunit;
+
+namespace EldaVio.Tests.Jobs.Misc
+{
+    public class PoisTests
+    {
+        /// <summary>
+        /// Browsing the POIs tile opens a customer's info (not a pick, as in the pickers that share
+        /// the search page) with its files and contact; a file the server proxies is prepared by
+        /// the server and downloaded to the device, a web page goes to the browser, and the contact
+        /// opens.
+        /// </summary>
+        [Fact]
+        public void ACustomersInfoShowsItsContactAndDownloadsItsFile()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("location 32.8190 34.9980", "tap POIS", "select ListViewParentPois 0", "select ListViewPois \"Harbor Cafe\"",
+                    "select ListViewPois cafe-floor-plan", "wait 1", "select ListViewPois cafe-menu", "select ListViewPois \"Noa Mizrahi\"");
+
+                Assert.Contains("== PoiInfoPageX1", screens[4]);
+                Assert.Contains("Phone 1 | 04-8123456", screens[4]);
+                Assert.Equal("Kitchen at the back; the water filter is under the sink.\n",
+                    File.ReadAllText(Path.Combine(session.DataFolder, "external", "OTFiles", "cafe-floor-plan.txt")));
+                Assert.Contains("opens   https://harbor-cafe.example.com/menu", screens[7]);
+                Assert.Contains("== ContactInfoPage", screens[8]);
+            }
+        }
+    }
+}
