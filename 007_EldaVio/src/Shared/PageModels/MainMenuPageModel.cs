@@ -168,11 +168,11 @@ namespace EldaVio.Shared.PageModels
                 {
                     await Xamarin.Essentials.Permissions.RequestAsync<CustomPermissionsBLE>();
                 }
-                var status = Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.LocationWhenInUse>().GetAwaiter().GetResult();
+                var status = Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationWhenInUse).GetAwaiter().GetResult();
                 // Only with the "always" location permission are location messages turned into
                 // outbox items. Otherwise a timer queues a bare location entry every
                 // ServerUpdateFrequency seconds while the app is on.
-                if (Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.LocationAlways>().GetAwaiter().GetResult() == Xamarin.Essentials.PermissionStatus.Granted)
+                if (Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationAlways).GetAwaiter().GetResult() == Plugin.Permissions.Abstractions.PermissionStatus.Granted)
                 {
                     // When the geolocation service stops, both subscriptions are removed so that
                     // no more location entries are queued.
