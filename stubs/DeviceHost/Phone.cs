@@ -8,6 +8,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using EldaVio.Droid;
+using EldaVio.Shared.Services.Network;
 using Firebase.Messaging;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
@@ -39,9 +40,10 @@ namespace DeviceHost
         /// <summary>
         /// Starts the app on a device whose storage is the data folder: Android's folders under it,
         /// HOME, and the app's Personal folder (files/), where its database lives. With a .otconfig
-        /// file, the app starts as when that file is opened.
+        /// file, the app starts as when that file is opened. A directory URL is stored as the app's
+        /// provider directory setting, as a device provisioned for that directory has it.
         /// </summary>
-        public static Phone Start(string dataFolder, string openFile = null)
+        public static Phone Start(string dataFolder, string openFile = null, string directory = null)
         {
             var data = Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(data);
@@ -52,6 +54,13 @@ namespace DeviceHost
             Directory.CreateDirectory(files);
             System.Environment.SetEnvironmentVariable("HOME", data);
             System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
+
+            if (directory != null)
+            {
+                var database = EldaVio.Globals.DbConnection.GetConnection();
+                database.CreateTable<EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair>();
+                database.InsertOrReplace(new EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair { Key = NetworkConnectionWrapperService.Key_ProviderDirectoryURL, Value = directory });
+            }
 
             var phone = new Phone(data);
             phone._logShown = LogLength(data);

@@ -22,27 +22,30 @@ namespace DeviceHost
         {
             string data = null;
             string open = null;
+            string directory = null;
             for (var i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--data" && i + 1 < args.Length)
                     data = args[++i];
                 else if (args[i] == "--open" && i + 1 < args.Length)
                     open = args[++i];
+                else if (args[i] == "--directory" && i + 1 < args.Length)
+                    directory = args[++i];
                 else
                 {
-                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
                     return 2;
                 }
             }
             if (data == null)
             {
-                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
                 return 2;
             }
 
             // Pages that come and go between two prints are named as they show.
             HeadlessPlatform.PageShown += page => Console.WriteLine("-- " + (page == null ? "(no page)" : page.GetType().Name));
-            var phone = Phone.Start(data, open);
+            var phone = Phone.Start(data, open, directory);
             HeadlessPlatform.Queue.Error += ex =>
             {
                 Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);
