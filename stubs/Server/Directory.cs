@@ -103,8 +103,12 @@ namespace EldaVio.Server
             }
 
             session.Verified = true;
-            return Wire.Element("ResultCode", "OK") + "<ProviderNames><ProviderName>" + Wire.Element("Id", Str(provider, "Id")) + Wire.Element("Name", Str(provider, "Name"))
-                + Wire.Element("SupportsConnectionCodeGeneration", "true") + "</ProviderName></ProviderNames>";
+            // Besides this server's provider, the directory names the other providers it knows the
+            // phone at (DirectoryProviders of the data file, each with its Phones).
+            var phone = Digits(Str(Employee(session.EmployeeGuid), "Phone"));
+            var others = Col("DirectoryProviders").Where(p => p?["Phones"] is JsonArray phones && phones.Any(n => Digits(n?.ToString()) == phone));
+            return Wire.Element("ResultCode", "OK") + "<ProviderNames>" + string.Concat(new[] { provider }.Concat(others).Select(p => "<ProviderName>" + Wire.Element("Id", Str(p, "Id"))
+                + Wire.Element("Name", Str(p, "Name")) + Wire.Element("SupportsConnectionCodeGeneration", "true") + "</ProviderName>")) + "</ProviderNames>";
         }
 
         /// <summary>
