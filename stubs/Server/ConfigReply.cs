@@ -13,6 +13,7 @@ namespace EldaVio.Server
     {
         const string InvalidLoginCredentials = "33";
         const string RequestConfigResponse = "6A";
+        const string AuthenticationRequired = "EF";
         // Permissions2.RequireLoginToClient
         const long RequireLoginToClient = 0x20000000;
 
@@ -33,6 +34,12 @@ namespace EldaVio.Server
                 }
                 device.EmployeeGuid = Str(employee, "Guid");
                 device.LoggedIn = true;
+            }
+
+            // An employee who signs in with an external OAuth provider is asked to first.
+            if (Employee(device.EmployeeGuid)?["ExternalOAuthAuthenticationSettings"] != null)
+            {
+                return Wire.Reply(AuthenticationRequired, "");
             }
 
             var settings = Settings(device);
