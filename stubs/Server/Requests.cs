@@ -116,8 +116,9 @@ namespace EldaVio.Server
                         Accept(device, request);
                         return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", Wire.Tag(Wire.Tag(p, "Form"), "Guid")), "Name"), FieldLines(p)));
                     case "RequestChatSettings":
-                        // CC: this server offers no chat.
-                        return "<MsgType>CC</MsgType>";
+                        // The company's chat settings (XML content); CC: the company has no chat.
+                        var chat = Str(Data["Company"], "ChatSettings");
+                        return chat == "" ? "<MsgType>CC</MsgType>" : Wire.Reply(hex, "<ChatSettings>" + chat + "</ChatSettings>");
                     case "GetCurrentTime":
                         return Wire.Reply(hex, Wire.Element("UtcNow", Wire.Now().ToString()));
                     case "SetMyCMID":
