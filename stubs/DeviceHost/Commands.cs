@@ -201,7 +201,7 @@ namespace DeviceHost
         /// <summary>
         /// A row by its number, its text, or a part of its text.
         /// </summary>
-        private static Row FindRow(Widget list, string query)
+        public static Row FindRow(Widget list, string query)
         {
             return list.Rows.FirstOrDefault(r => r.Label == query)
                 ?? list.Rows.FirstOrDefault(r => r.Index >= 0 && string.Equals(r.Text, query, StringComparison.OrdinalIgnoreCase))

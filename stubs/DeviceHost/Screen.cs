@@ -153,13 +153,42 @@ namespace DeviceHost
         /// </summary>
         public static Widget Find(string query, Func<Widget, bool> accept)
         {
-            var widgets = Widgets().Where(accept).ToList();
+            return Find(Widgets(), query, accept) ?? FindInRow(query, accept);
+        }
+
+        private static Widget Find(List<Widget> all, string query, Func<Widget, bool> accept)
+        {
+            var widgets = all.Where(accept).ToList();
             bool Is(string value) => string.Equals(value, query, StringComparison.OrdinalIgnoreCase);
             return widgets.FirstOrDefault(w => Is(w.Name))
                 ?? widgets.FirstOrDefault(w => Is(w.Text))
                 ?? widgets.FirstOrDefault(w => Is(w.Placeholder))
                 ?? widgets.FirstOrDefault(w => w.Text != null && w.Text.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0)
                 ?? widgets.FirstOrDefault(w => Is(w.Kind));
+        }
+
+        /// <summary>
+        /// An element inside a list row, named "row/element": the row by its number or text, the
+        /// element as Find names it (e.g. "Notes/entry", "1/chevron_down_grey.png").
+        /// </summary>
+        private static Widget FindInRow(string query, Func<Widget, bool> accept)
+        {
+            var slash = query.IndexOf('/');
+            if (slash <= 0)
+                return null;
+            foreach (var list in Widgets().Where(w => w.Rows != null && w.Element is ListView))
+            {
+                var row = Commands.FindRow(list, query.Substring(0, slash));
+                if (row?.Cell is ViewCell cell && cell.View != null)
+                {
+                    var inner = new List<Widget>();
+                    Walk(cell.View, new Dictionary<Element, string>(), inner, false);
+                    var widget = Find(inner, query.Substring(slash + 1), accept);
+                    if (widget != null)
+                        return widget;
+                }
+            }
+            return null;
         }
 
         private static void Walk(Element element, Dictionary<Element, string> names, List<Widget> widgets, bool tappable)
@@ -310,6 +339,7 @@ namespace DeviceHost
             }
             catch (Exception ex)
             {
+                Console.Error.WriteLine(ex);
                 row.Text = "(row not shown: " + ex.GetType().Name + ": " + ex.Message + ")";
             }
             return row;

@@ -29,5 +29,13 @@ namespace EldaVio.Shared.DataModels
             Title = title;
             Action = action;
         }
+
+        /// <summary>
+        /// Lists and pickers without a template show the title.
+        /// </summary>
+        public override string ToString()
+        {
+            return Title;
+        }
     }
 }
