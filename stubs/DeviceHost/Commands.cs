@@ -82,7 +82,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry") : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -108,6 +108,16 @@ namespace DeviceHost
                 case SearchBar search:
                     search.Text = text;
                     ((ISearchBarController)search).OnSearchButtonPressed();
+                    break;
+                case DatePicker date:
+                    if (!DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var day))
+                        return "not a date (yyyy-MM-dd): " + text;
+                    date.Date = day;
+                    break;
+                case TimePicker time:
+                    if (!TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var clock))
+                        return "not a time (HH:mm): " + text;
+                    time.Time = clock;
                     break;
             }
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
@@ -154,6 +164,9 @@ namespace DeviceHost
                     return null;
                 case CheckBox check:
                     check.IsChecked = !check.IsChecked;
+                    return null;
+                case RadioButton radio:
+                    radio.IsChecked = true;
                     return null;
             }
 

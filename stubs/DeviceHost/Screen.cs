@@ -241,6 +241,9 @@ namespace DeviceHost
                 case CheckBox check:
                     widgets.Add(new Widget { Kind = "check", Element = check, Name = name, Value = check.IsChecked ? "on" : "off" });
                     return;
+                case RadioButton radio:
+                    widgets.Add(new Widget { Kind = "radio", Element = radio, Name = name, Text = (radio.IsChecked ? "(x) " : "( ) ") + radio.Content });
+                    return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning)
                         widgets.Add(new Widget { Kind = "busy", Element = indicator, Name = name });

@@ -114,6 +114,12 @@ namespace EldaVio.Server
                 Files[Str(file, "Guid")] = new StoredFile { Name = Str(file, "Name"), Bytes = bytes, Time = Wire.Now() };
             }
 
+            // A form field's web service on this server is written {ServerUrl}<name> in the data.
+            foreach (var field in Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "Url").StartsWith("{ServerUrl}", StringComparison.Ordinal)))
+            {
+                field["Url"] = Url + Str(field, "Url").Substring("{ServerUrl}".Length);
+            }
+
             foreach (var employee in Col("Employees"))
             {
                 if (Str(employee, "InvitationCode") != "")

@@ -46,6 +46,8 @@ namespace EldaVio.Server
                         return "<VerifyCodeResult>" + VerifyCode(arg("SessionId") ?? "", arg("Code") ?? "", provider) + "</VerifyCodeResult>";
                     case "GenerateConnectionCode":
                         return "<GenerateConnectionCodeResult>" + GenerateConnectionCode(arg("SessionId") ?? "", arg("ProviderId") ?? "", provider) + "</GenerateConnectionCodeResult>";
+                    case "SerialLookup":
+                        return SerialLookup(arg("Form"));
                     default:
                         return null;
                 }

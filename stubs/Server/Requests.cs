@@ -126,6 +126,8 @@ namespace EldaVio.Server
                     case "ActiveDevices":
                     case "ActiveDevices4Col":
                         return Wire.Reply(hex, ActiveDevices(p));
+                    case "RequestNewSequentialNumber":
+                        return Wire.Reply(hex, NewSequentialNumber(Wire.Tag(p, "FormFieldGuid")));
                     case "QueryTemporaryFileExists":
                         return Wire.Reply(hex, Wire.Element("Exists", Files.ContainsKey(FileGuidOf(p)) ? "1" : "0"));
                     case "AddTemporaryFile":

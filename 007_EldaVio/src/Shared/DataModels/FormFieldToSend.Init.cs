@@ -131,6 +131,15 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.CheckBox:
           Value = InitialValueNumber == 1 ? "1" : "0";
           break;
+        case FormFieldType.Label:
+        case FormFieldType.Header:
+          // The text shown; a formula label gets its result once the form is evaluated.
+          ValueBehind = Label;
+          break;
+        case FormFieldType.SequentialNumber:
+          // A number is given by the server when the button is pressed.
+          Value = Strings.NewSequentialNumber;
+          break;
       }
     }
 

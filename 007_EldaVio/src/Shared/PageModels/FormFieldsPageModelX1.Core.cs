@@ -597,7 +597,10 @@ namespace EldaVio.Shared.PageModels
                     await OnCaptureVideo(ffts);
                     break;
                 case FormFieldType.WebServiceCall:
-                    await handleWebServiceCall(ffts, ffts.AdditionalSettings);
+                    await handleWebServiceCall(ffts, ffts.Url);
+                    break;
+                case FormFieldType.SequentialNumber:
+                    await OnNewSequentialNumber(ffts);
                     break;
                 case FormFieldType.Barcode:
                     if (ffts.IsMultiScan)
@@ -619,6 +622,27 @@ namespace EldaVio.Shared.PageModels
                     await _navigation.PushModalAsyncSingle(new FormFieldsTablePageX1(ref ffts, _task, SelectedForm.Guid, _navigation, _customerPoi, _entryType, false, _bid));
                     break;
             }
+        }
+
+        /// <summary>
+        /// The field's next number from the server; a field that has one already gets a new one
+        /// only when the user confirms.
+        /// </summary>
+        private async Task OnNewSequentialNumber(FormFieldToSend ffts)
+        {
+            if (!string.IsNullOrEmpty(ffts.Value) && !ffts.Value.Equals(Strings.NewSequentialNumber) &&
+                !await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToGenerateNewSequentialNumber, Strings.Attention, Strings.Yes, Strings.No))
+                return;
+
+            var response = await _networkConnectionWrapperService.SendMessageToServerAsync(EntryType.RequestNewSequentialNumber, data: $"<FormFieldGuid>{ffts.Guid}</FormFieldGuid>");
+            var number = response.GetXMLTagValue("Data").DecodeData().GetXMLTagValue("SequentialNumber");
+            if (string.IsNullOrEmpty(number))
+            {
+                alertErrorMessage(Strings.ThisOperationRequiresNetworkConnection);
+                return;
+            }
+            ffts.Value = number;
+            MessagingCenter.Send(ffts, Messages.Message_SelectedItem);
         }
 
         /// <summary>
@@ -776,7 +800,7 @@ namespace EldaVio.Shared.PageModels
         /// </summary>
         private async void handleWithWebService3(Form form, FormFieldToSend currFFTS, string webService, Action<List<WebServiceCallFieldResponse>> addRow)
         {
-            res = await CallWebService(currFFTS, webService ?? currFFTS.AdditionalSettings);
+            res = await CallWebService(currFFTS, webService ?? currFFTS.Url);
             if (res?.Fields == null)
                 return;
             rowIndex = currFFTS.TableRows.Count;

@@ -140,10 +140,14 @@ namespace EldaVio.Shared.Services
         /// <summary>
         /// The entry to open a task form with: a saved draft of it; else, when the task allows it,
         /// the last entry the server holds, stored as a new draft; else, with the permission to
-        /// reopen saved task forms, the last one sent from here. Null when there is none.
+        /// reopen saved task forms, the last one sent from here. Null when there is none, or no
+        /// task (a general form).
         /// </summary>
         public async System.Threading.Tasks.Task<OutboxItem> GetOutboxItemFromPreviousTaskFormFill(Task task, Form form)
         {
+            if (task == null)
+                return null;
+
             var outboxItem = GetLast(OutboxSpecification.LastSavedByTaskNumAndEntryTypeIsAndFormGuidIs(task.Number, EntryType.TaskFormFill, form.Guid));
             if (outboxItem != null)
                 return outboxItem;

@@ -81,6 +81,15 @@ namespace EldaVio.Shared.DataModels.DatabaseTables.Forms
         public List<FormLink> FormLinks { get; set; }
 
         /// <summary>
+        /// The form's name and description as a list row shows them.
+        /// </summary>
+        [Ignore]
+        public string DisplayRow1 => Name;
+
+        [Ignore]
+        public string DisplayRow2 => Description;
+
+        /// <summary>
         /// True when any bit of the mask is set.
         /// </summary>
         public bool CheckFlag(FormFlags flagToCheck)
