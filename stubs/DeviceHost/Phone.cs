@@ -12,6 +12,8 @@ using Firebase.Messaging;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
+using SignaturePad.Forms;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
 
@@ -23,7 +25,7 @@ namespace DeviceHost
     /// </summary>
     public class Phone
     {
-        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open" };
+        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign" };
 
         private readonly Instrumentation _instrumentation = new Instrumentation();
         private readonly string _data;
@@ -124,6 +126,13 @@ namespace DeviceHost
                         return "usage: open <file.otconfig> (an existing file)";
                     // Opened from a file manager, the app gets a new MainActivity for the file.
                     Launch(OpenFileIntent(args[0]));
+                    return null;
+                case "sign":
+                    // A finger draws a scribble on the signature pad shown.
+                    var pad = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SignaturePadView>().FirstOrDefault();
+                    if (pad == null)
+                        return "no signature pad on the screen";
+                    pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
                     return null;
                 default:
                     return null;

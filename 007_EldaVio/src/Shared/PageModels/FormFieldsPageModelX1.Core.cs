@@ -254,6 +254,9 @@ namespace EldaVio.Shared.PageModels
                 }
 
                 var ffts = new FormFieldToSend(formField);
+                // A table's first row holds its columns, which every row it gets copies.
+                if (ffts.Type == FormFieldType.Table)
+                    ffts.TableRows.Add(_formsService.GetFormFields(form.Guid, ffts.Guid).Select(column => new FormFieldToSend(column, ffts.Guid.ToString())).OrderBy(column => column.Order).ToList());
                 hasVisibleExpression |= !string.IsNullOrEmpty(ffts.VisibleExpression);
                 hasLabelWithFormula |= ffts.Type == FormFieldType.Label && ffts.Label != null && ffts.Label.Contains("{") && ffts.Label.Contains("}");
                 page.FormFields.Add(ffts);
@@ -602,6 +605,10 @@ namespace EldaVio.Shared.PageModels
                 case FormFieldType.SequentialNumber:
                     await OnNewSequentialNumber(ffts);
                     break;
+                case FormFieldType.Signature:
+                    // The signature pad of the review, here for the field itself.
+                    new EldaVio.DataModels.FormReviewSignature(_navigation, ffts, OnSignatureCaptured, OnDeleteSignature) { Label = ffts.Label }.SignatureCommand.Execute(null);
+                    break;
                 case FormFieldType.Barcode:
                     if (ffts.IsMultiScan)
                         await _navigation.PushModalAsyncSingle(new BarcodeMultiScanX1(ref ffts));
@@ -622,6 +629,34 @@ namespace EldaVio.Shared.PageModels
                     await _navigation.PushModalAsyncSingle(new FormFieldsTablePageX1(ref ffts, _task, SelectedForm.Guid, _navigation, _customerPoi, _entryType, false, _bid));
                     break;
             }
+        }
+
+        /// <summary>
+        /// A signature drawn for the field becomes its file in the entry (scaled to the configured
+        /// signature size) and its thumbnail.
+        /// </summary>
+        private void OnSignatureCaptured(FormFieldToSend ffts, Stream stream)
+        {
+            var image = new MemoryStream();
+            stream.Position = 0;
+            stream.CopyTo(image);
+            var size = Math.Max(Config.SignatureImageHeight, Config.SignatureImageWidth);
+            OnDeleteSignature(ffts);
+            var file = new File(Guid.NewGuid(), ffts.Guid, _outboxItem.Guid, MyUtils.ResizeBitmap(image.ToArray(), size, size), MyUtils.ResizeBitmap(image.ToArray(), 150, 150),
+                FileType.Signature, MyUtils.GetCurrentDateTime(true, false), null, "", -1, "", "");
+            _filesService.Insert(ref file);
+            ffts.Files = new List<File> { file };
+            ffts.SignatureThumbnail = file.Thumbnail;
+            ffts.SignatureText = "";
+            MyUtils.NavigationPopModalAsync(_navigation);
+        }
+
+        private void OnDeleteSignature(FormFieldToSend ffts)
+        {
+            ffts.Files?.ForEach(file => _filesService.Delete(file));
+            ffts.Files = null;
+            ffts.SignatureThumbnail = null;
+            ffts.SignatureText = Strings.PressToCaptureSignature;
         }
 
         /// <summary>
