@@ -128,12 +128,19 @@ namespace DeviceHost
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row != null)
-                        return SelectRow(list, row);
+                    if (row == null)
+                        continue;
+                    // An icon or button of the row named by the query is tapped itself, else the row.
+                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
+                    return part != null ? Press(part, query) : SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }
+            return Press(widget, query);
+        }
 
+        private static string Press(Widget widget, string query)
+        {
             switch (widget.Element)
             {
                 case ToolbarItem item:

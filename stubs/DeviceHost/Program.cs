@@ -43,6 +43,8 @@ namespace DeviceHost
             // Pages that come and go between two prints are named as they show.
             HeadlessPlatform.PageShown += page => Console.WriteLine("-- " + (page == null ? "(no page)" : page.GetType().Name));
             var phone = Phone.Start(data, open);
+            // A link the app opens goes to the device's browser.
+            HeadlessPlatform.Services.UriOpened += uri => Console.WriteLine("open: " + uri);
             HeadlessPlatform.Queue.Error += ex =>
             {
                 Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);

@@ -385,12 +385,17 @@ namespace DeviceHost
             }
         }
 
+        public static List<Widget> WidgetsOf(View view)
+        {
+            var widgets = new List<Widget>();
+            if (view != null)
+                Walk(view, new Dictionary<Element, string>(), widgets, false);
+            return widgets;
+        }
+
         private static string TextsOf(View view)
         {
-            if (view == null)
-                return "";
-            var widgets = new List<Widget>();
-            Walk(view, new Dictionary<Element, string>(), widgets, false);
+            var widgets = WidgetsOf(view);
             return string.Join(" | ", widgets.Select(w => w.Text ?? w.Value).Where(t => !string.IsNullOrEmpty(t)));
         }
 

@@ -89,7 +89,7 @@ namespace EldaVio.Shared.PageModels
         }
 
         /// <summary>
-        /// A phone row calls the number, or texts it with one of the SMS templates.
+        /// A phone row calls the number, or texts it by SMS or WhatsApp with one of the SMS templates.
         /// </summary>
         private void AddPhoneItem(string label, string phone)
         {
@@ -119,6 +119,20 @@ namespace EldaVio.Shared.PageModels
                         smsMessenger.SendSms(System.Net.WebUtility.UrlEncode(phone));
                     else
                         MyUtils.Toast(Strings.ErrorOccurred);
+                }
+            }, async () =>
+            {
+                SmsTemplates = _smsTemplatesService.GetTemplates()?.Select(template => MyUtils.ReplaceSmsTokens(template.Message, _task, _task.Poi)).ToList() ?? new List<string>();
+                PhoneToSms = phone;
+                MessageType = EldaVio.Enums.MessageType.Whatsapp;
+                if (SmsTemplates.Any())
+                {
+                    IsShowingSmsTemplates = true;
+                }
+                else
+                {
+                    var number = await MyUtils.NumberTrimForWhatsapp(phone);
+                    Device.OpenUri(new Uri("https://wa.me/[NUMBER]?text=[TEXT]".Replace("[NUMBER]", number).Replace("[TEXT]", "")));
                 }
             }));
         }

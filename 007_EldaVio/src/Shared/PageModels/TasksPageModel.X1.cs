@@ -85,107 +85,106 @@ namespace EldaVio.Shared.PageModels
                             {
                                 case TaskCommands.Confirm:
                                     {
-                                        // Command titles come from Config.TaskEntries indexed by
-                                        // the enum's integer value, so that list must hold an
-                                        // entry at every command index used here.
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Confirm],
+                                        // Command titles come from Config.TaskEntries in the
+                                        // order ConfigService fills it, not the enum's order.
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[0],
                                             StyleKit.Icons.Confirm, async () => await OnCommandTapped(TaskCommands.Confirm, task)));
 
                                         break;
                                     }
                                 case TaskCommands.TaskLoading:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.TaskLoading],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[1],
                                             StyleKit.Icons.TaskLoading, async () => await OnCommandTapped(TaskCommands.TaskLoading, task)));
                                         break;
                                     }
                                 case TaskCommands.EnRoute:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.EnRoute],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[2],
                                             StyleKit.Icons.EnRoute, async () => await OnCommandTapped(TaskCommands.EnRoute, task)));
                                         break;
                                     }
                                 case TaskCommands.Arrived:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Arrived],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[10],
                                             StyleKit.Icons.Arrived, async () => await OnCommandTapped(TaskCommands.Arrived, task)));
                                         break;
                                     }
                                 case TaskCommands.Start:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Start],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[3],
                                             StyleKit.Icons.Start, async () => await OnCommandTapped(TaskCommands.Start, task)));
                                         break;
                                     }
                                 case TaskCommands.TaskUnloading:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.TaskUnloading],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[4],
                                             StyleKit.Icons.TaskUnloading, async () => await OnCommandTapped(TaskCommands.TaskUnloading, task)));
                                         break;
                                     }
                                 case TaskCommands.Suspend:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Suspend],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[5],
                                             StyleKit.Icons.Suspend, async () => await OnCommandTapped(TaskCommands.Suspend, task)));
                                         break;
                                     }
                                 case TaskCommands.Close:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Close],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[6],
                                             StyleKit.Icons.Checkmark, async () => await OnCommandTapped(TaskCommands.Close, task)));
                                         break;
                                     }
                                 case TaskCommands.SuspendAndClose:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.SuspendAndClose],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[8],
                                             StyleKit.Icons.SuspendAndClose, async () => await OnCommandTapped(TaskCommands.SuspendAndClose, task)));
                                         break;
                                     }
                                 case TaskCommands.NotDone:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.NotDone],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[7],
                                             StyleKit.Icons.NotDone, async () => await OnCommandTapped(TaskCommands.NotDone, task)));
                                         break;
                                     }
                                 case TaskCommands.Decline:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Decline],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[9],
                                             StyleKit.Icons.Cross, async () => await OnCommandTapped(TaskCommands.Decline, task)));
                                         break;
                                     }
                                 case TaskCommands.ReadyForReview:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.ReadyForReview],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[11],
                                             StyleKit.Icons.Search, async () => await OnCommandTapped(TaskCommands.ReadyForReview, task)));
                                         break;
                                     }
                                 case TaskCommands.RescheduleTaskRequest:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.RescheduleTaskRequest],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[12],
                                             StyleKit.Icons.TaskClock, async () => await OnCommandTapped(TaskCommands.RescheduleTaskRequest, task)));
                                         break;
                                     }
                                 case TaskCommands.Custom1:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Custom1],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[13],
                                             StyleKit.Icons.Checkmark, async () => await OnCommandTapped(TaskCommands.Custom1, task)));
                                         break;
                                     }
                                 case TaskCommands.Custom2:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Custom2],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[14],
                                             StyleKit.Icons.Checkmark, async () => await OnCommandTapped(TaskCommands.Custom2, task)));
                                         break;
                                     }
                                 case TaskCommands.Custom3:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Custom3],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[15],
                                             StyleKit.Icons.Checkmark, async () => await OnCommandTapped(TaskCommands.Custom3, task)));
                                         break;
                                     }
                                 case TaskCommands.Custom4:
                                     {
-                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[(int)TaskCommands.Custom4],
+                                        taskMenuItems.Add(new MyMenuItem(Config.TaskEntries[16],
                                             StyleKit.Icons.Checkmark, async () => await OnCommandTapped(TaskCommands.Custom4, task)));
                                         break;
                                     }
