@@ -15,7 +15,7 @@ namespace DeviceHost
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
             "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
-            "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
+            "scan <barcode> | photo <file> | sign | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
         /// Splits a command line into words; "double quotes" keep spaces.
@@ -83,7 +83,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry") ?? Screen.RowPart(args[0]) : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") ?? Screen.RowPart(args[0]) : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -110,10 +110,15 @@ namespace DeviceHost
                     search.Text = text;
                     ((ISearchBarController)search).OnSearchButtonPressed();
                     break;
+                case DatePicker date:
+                    if (!DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var day))
+                        return "not a date (yyyy-MM-dd): " + text;
+                    date.Date = day;
+                    break;
                 case TimePicker time:
-                    if (!TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var value))
-                        return "usage: type <time> <hh:mm>";
-                    time.Time = value;
+                    if (!TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var clock))
+                        return "not a time (HH:mm): " + text;
+                    time.Time = clock;
                     break;
             }
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
@@ -140,12 +145,19 @@ namespace DeviceHost
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row != null)
-                        return SelectRow(list, row);
+                    if (row == null)
+                        continue;
+                    // An icon or button of the row named by the query is tapped itself, else the row.
+                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
+                    return part != null ? Press(part, query) : SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }
+            return Press(widget, query);
+        }
 
+        private static string Press(Widget widget, string query)
+        {
             switch (widget.Element)
             {
                 case ToolbarItem item:
@@ -169,6 +181,9 @@ namespace DeviceHost
                     return null;
                 case CheckBox check:
                     check.IsChecked = !check.IsChecked;
+                    return null;
+                case RadioButton radio:
+                    radio.IsChecked = true;
                     return null;
             }
 
@@ -216,7 +231,7 @@ namespace DeviceHost
         /// <summary>
         /// A row by its number, its text, or a part of its text.
         /// </summary>
-        private static Row FindRow(Widget list, string query)
+        public static Row FindRow(Widget list, string query)
         {
             return list.Rows.FirstOrDefault(r => r.Label == query)
                 ?? list.Rows.FirstOrDefault(r => r.Index >= 0 && string.Equals(r.Text, query, StringComparison.OrdinalIgnoreCase))

@@ -22,29 +22,32 @@ namespace DeviceHost
         {
             string data = null;
             string open = null;
+            string directory = null;
             for (var i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--data" && i + 1 < args.Length)
                     data = args[++i];
                 else if (args[i] == "--open" && i + 1 < args.Length)
                     open = args[++i];
+                else if (args[i] == "--directory" && i + 1 < args.Length)
+                    directory = args[++i];
                 else
                 {
-                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
                     return 2;
                 }
             }
             if (data == null)
             {
-                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>]");
+                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
                 return 2;
             }
 
             // Pages that come and go between two prints are named as they show.
             HeadlessPlatform.PageShown += page => Console.WriteLine("-- " + (page == null ? "(no page)" : page.GetType().Name));
-            var phone = Phone.Start(data, open);
-            // A web address the app hands to the device's browser.
-            HeadlessPlatform.Services.UriOpened += uri => Console.WriteLine("opens   " + uri);
+            var phone = Phone.Start(data, open, directory);
+            // A link the app opens goes to the device's browser.
+            HeadlessPlatform.Services.UriOpened += uri => Console.WriteLine("open: " + uri);
             HeadlessPlatform.Queue.Error += ex =>
             {
                 Console.WriteLine("!! " + ex.GetType().Name + ": " + ex.Message);

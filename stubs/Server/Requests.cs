@@ -116,8 +116,9 @@ namespace EldaVio.Server
                         Accept(device, request);
                         return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", Wire.Tag(Wire.Tag(p, "Form"), "Guid")), "Name"), FieldLines(p)));
                     case "RequestChatSettings":
-                        // CC: this server offers no chat.
-                        return "<MsgType>CC</MsgType>";
+                        // The company's chat settings (XML content); CC: the company has no chat.
+                        var chat = Str(Data["Company"], "ChatSettings");
+                        return chat == "" ? "<MsgType>CC</MsgType>" : Wire.Reply(hex, "<ChatSettings>" + chat + "</ChatSettings>");
                     case "GetCurrentTime":
                         return Wire.Reply(hex, Wire.Element("UtcNow", Wire.Now().ToString()));
                     case "SetMyCMID":
@@ -126,6 +127,8 @@ namespace EldaVio.Server
                     case "ActiveDevices":
                     case "ActiveDevices4Col":
                         return Wire.Reply(hex, ActiveDevices(p));
+                    case "RequestNewSequentialNumber":
+                        return Wire.Reply(hex, NewSequentialNumber(Wire.Tag(p, "FormFieldGuid")));
                     case "QueryTemporaryFileExists":
                         return Wire.Reply(hex, Wire.Element("Exists", Files.ContainsKey(FileGuidOf(p)) ? "1" : "0"));
                     case "AddTemporaryFile":

@@ -133,9 +133,12 @@ namespace EldaVio.Shared.DataModels
           break;
         case FormFieldType.Label:
         case FormFieldType.Header:
-          // Plain text shows as it is; a formula's result comes when the list calculates it.
-          if (Label?.Contains("{") != true)
-            ValueBehind = Label;
+          // The text shown; a formula label gets its result once the form is evaluated.
+          ValueBehind = Label;
+          break;
+        case FormFieldType.SequentialNumber:
+          // A number is given by the server when the button is pressed.
+          Value = Strings.NewSequentialNumber;
           break;
       }
     }

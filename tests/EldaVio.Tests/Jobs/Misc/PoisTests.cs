@@ -23,7 +23,7 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Contains("Phone 1 | 04-8123456", screens[4]);
                 Assert.Equal("Kitchen at the back; the water filter is under the sink.\n",
                     File.ReadAllText(Path.Combine(session.DataFolder, "external", "OTFiles", "cafe-floor-plan.txt")));
-                Assert.Contains("opens   https://harbor-cafe.example.com/menu", screens[7]);
+                Assert.Contains("open: https://harbor-cafe.example.com/menu", screens[7]);
                 Assert.Contains("== ContactInfoPage", screens[8]);
             }
         }
