@@ -83,7 +83,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") ?? Screen.RowPart(args[0]) : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -137,7 +137,7 @@ namespace DeviceHost
             if (widget == null)
             {
                 // A tappable view inside a list row (a badge, an icon), named by its whole text.
-                widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
+                widget = Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
                     .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
             }
             if (widget == null)

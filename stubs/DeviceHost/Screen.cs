@@ -175,7 +175,8 @@ namespace DeviceHost
 
         /// <summary>
         /// An element inside a list row, named "row/element": the row by its number or text, the
-        /// element as Find names it (e.g. "Notes/entry", "1/chevron_down_grey.png").
+        /// element as Find names it (e.g. "Notes/entry", "1/chevron_down_grey.png") or by the
+        /// number of the part (from 1) the row's printout shows ("0/2").
         /// </summary>
         private static Widget FindInRow(string query, Func<Widget, bool> accept)
         {
@@ -189,7 +190,10 @@ namespace DeviceHost
                 {
                     var inner = new List<Widget>();
                     Walk(cell.View, new Dictionary<Element, string>(), inner, false);
-                    var widget = Find(inner, query.Substring(slash + 1), accept);
+                    var element = query.Substring(slash + 1);
+                    var parts = PartsOf(cell.View);
+                    var widget = !int.TryParse(element, out var n) ? Find(inner, element, accept)
+                        : n >= 1 && n <= parts.Count && accept(parts[n - 1]) ? parts[n - 1] : null;
                     if (widget != null)
                         return widget;
                 }
@@ -454,20 +458,6 @@ namespace DeviceHost
             if (widget.Kind == "entry" && string.IsNullOrEmpty(widget.Value))
                 return "__";
             return widget.Text ?? widget.Value ?? (widget.Kind == "button" ? "[]" : null);
-        }
-
-        /// <summary>
-        /// A part of a list row named "row/n": the n-th part (from 1) its printout shows.
-        /// </summary>
-        public static Widget RowPart(string address)
-        {
-            var at = address.LastIndexOf('/');
-            if (at < 0 || !int.TryParse(address.Substring(at + 1), out var n) || n < 1)
-                return null;
-            var row = Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows)
-                .FirstOrDefault(r => r.Label == address.Substring(0, at) && r.Cell is ViewCell);
-            var parts = row == null ? new List<Widget>() : PartsOf(((ViewCell)row.Cell).View);
-            return n <= parts.Count ? parts[n - 1] : null;
         }
 
         private static string FileOf(ImageSource source)
