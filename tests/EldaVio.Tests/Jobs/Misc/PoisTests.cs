@@ -1,4 +1,6 @@
+extern alias server;
 using System.IO;
+using server::EldaVio.Server;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Misc
@@ -25,6 +27,26 @@ namespace EldaVio.Tests.Jobs.Misc
                     File.ReadAllText(Path.Combine(session.DataFolder, "external", "OTFiles", "cafe-floor-plan.txt")));
                 Assert.Contains("open: https://harbor-cafe.example.com/menu", screens[7]);
                 Assert.Contains("== ContactInfoPage", screens[8]);
+            }
+        }
+    
+        /// <summary>
+        /// A new POI added from the POIs tile reaches the server as an AddPoi entry naming the
+        /// chosen layer and type by their values, and becomes a POI of that layer there.
+        /// </summary>
+        [Fact]
+        public void ANewPoiIsAddedToTheChosenLayer()
+        {
+            using (var session = new DeviceSession())
+            {
+                session.Run("location 32.8190 34.9980", "tap POIS", "tap plus.png", "type 0/3 \"Port Kiosk\"",
+                    "tap 1/chevron_down_grey.png", "select _list Customers", "tap 2/chevron_down_grey.png", "select _list Customer",
+                    "type 3/3 C-300", "tap _imgSend", "wait 1");
+
+                Assert.Single(session.Entries("AddPoi"));
+                var poi = session.Server.BackEnd.Find("Pois", "Name", "Port Kiosk");
+                Assert.Equal(("df7cc0ac-d98a-498c-b4a4-ac484d2d6ac7", "2", "C-300"),
+                    (BackEnd.Str(poi, "LayerGuid"), BackEnd.Str(poi, "Type"), BackEnd.Str(poi, "CustomerNumber")));
             }
         }
     }
