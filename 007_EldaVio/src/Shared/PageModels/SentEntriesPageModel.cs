@@ -16,8 +16,8 @@ using Task = System.Threading.Tasks.Task;
 namespace EldaVio.Shared.PageModels
 {
     /// <summary>
-    /// Page model of the sent entries: the outbox items queued or sent (drafts are not listed),
-    /// newest first. Items still waiting are sent again on request; the ones the server has are
+    /// Page model of the sent entries: the outbox items queued or sent (drafts are not listed, nor
+    /// the app's own messages such as its location, which have no text to show), newest first. Items still waiting are sent again on request; the ones the server has are
     /// deleted all at once.
     /// </summary>
     public class SentEntriesPageModel : BasePageModel
@@ -73,6 +73,7 @@ namespace EldaVio.Shared.PageModels
         public void RefreshOutboxItemsList()
         {
             OutboxItems = _outboxRepository.FindAllWithoutChildren(o => o.Status != OutboxItemStatus.InProgress)
+                .Where(o => !string.IsNullOrEmpty(o.DisplayRow1) || !string.IsNullOrEmpty(o.DisplayRow2) || !string.IsNullOrEmpty(o.DisplayRow3))
                 .OrderByDescending(o => o.AppTime).ToList();
             _afterRefreshList?.Invoke();
         }
