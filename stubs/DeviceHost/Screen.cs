@@ -261,6 +261,14 @@ namespace DeviceHost
                 case ListView list:
                     widgets.Add(new Widget { Kind = "list", Element = list, Name = name, Rows = RowsOf(list) });
                     return;
+                case Xamarin.Forms.Maps.Map map:
+                    // A map shows its pins: label, address and position.
+                    widgets.Add(new Widget { Kind = "map", Element = map, Name = name, Rows = map.Pins.Select((pin, i) => new Row
+                    {
+                        Label = i.ToString(), Index = i, Item = pin,
+                        Text = string.Join(" | ", new[] { pin.Label, pin.Address }.Where(t => !string.IsNullOrEmpty(t)).Append(FormattableString.Invariant($"{pin.Position.Latitude:0.####},{pin.Position.Longitude:0.####}"))),
+                    }).ToList() });
+                    return;
             }
 
             var rows = TemplatedRows(element);
