@@ -73,6 +73,7 @@ namespace DeviceHost
     public static class Screen
     {
         private static readonly Assembly FormsCore = typeof(Element).Assembly;
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Cell, object> ShownCells = new System.Runtime.CompilerServices.ConditionalWeakTable<Cell, object>();
 
         public static Page VisiblePage => HeadlessPlatform.Current?.VisiblePage;
 
@@ -355,6 +356,12 @@ namespace DeviceHost
             try
             {
                 row.Cell = cell();
+                // A row coming on screen makes its cell appear, once, as the list's renderer does.
+                if (!ShownCells.TryGetValue(row.Cell, out _))
+                {
+                    ShownCells.Add(row.Cell, null);
+                    row.Cell.SendAppearing();
+                }
                 row.Item = row.Cell.BindingContext;
                 row.Text = CellText(row.Cell);
             }

@@ -140,9 +140,9 @@ namespace Xamarin.Forms.Platform.Android
             }
             else if (leaf != _shownLeaf)
             {
-                // The page that changed under their common container disappears and appears (a
-                // page pushed on a navigation page, a tab chosen); Forms passes it on to the pages
-                // it holds, as Android does.
+                // The pages that changed under their common container disappear and appear (a
+                // page pushed on a navigation page, a tab chosen), each one as its renderer does
+                // on Android.
                 var oldLeaf = _shownLeaf;
                 _shownLeaf = leaf;
                 var oldChain = _shownChain;
@@ -150,8 +150,10 @@ namespace Xamarin.Forms.Platform.Android
                 var common = 0;
                 while (common < oldChain.Count && common < newChain.Count && oldChain[common] == newChain[common])
                     common++;
-                (common < oldChain.Count ? oldChain[common] : oldLeaf)?.SendDisappearing();
-                (common < newChain.Count ? newChain[common] : leaf)?.SendAppearing();
+                foreach (var page in oldChain.Skip(common).DefaultIfEmpty(oldLeaf).ToList())
+                    page?.SendDisappearing();
+                foreach (var page in newChain.Skip(common).DefaultIfEmpty(leaf).ToList())
+                    page?.SendAppearing();
                 PageShown?.Invoke(leaf);
             }
         }
