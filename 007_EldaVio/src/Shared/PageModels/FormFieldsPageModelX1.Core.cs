@@ -628,6 +628,11 @@ namespace EldaVio.Shared.PageModels
                 case FormFieldType.StaticTable:
                     await _navigation.PushModalAsyncSingle(new FormFieldsTablePageX1(ref ffts, _task, SelectedForm.Guid, _navigation, _customerPoi, _entryType, false, _bid));
                     break;
+                case FormFieldType.ExternalInterfaces:
+                    // The meter-reading app; its answer comes back as Message_AfterDorviNorCall.
+                    MessagingCenter.Subscribe<string>(this, Messages.Message_AfterDorviNorCall, result => Message_AfterDorviNorCall(ffts, result));
+                    await DependencyService.Get<IAppHandler>().LaunchApp(MyUtils.GetDorviNorPackageName(), ffts.Label);
+                    break;
             }
         }
 
