@@ -54,7 +54,8 @@ namespace EldaVio.Shared.Globals
         public static readonly string Message_TableRowChanged = "TableRowChanged";
         public static readonly string Message_AfterTakePicWP = "AfterTakePicWP";
         public static readonly string Message_TaskListChanged = "TaskListChanged";
-        public static readonly string Message_SendMessageForTaskListChanged = "SendMessageForTaskListChanged";
+        // A sent form entry tells the task list as the form page does when it closes.
+        public static readonly string Message_SendMessageForTaskListChanged = "TaskListChangedInTransactions";
         public static readonly string Message_SaveAndCloseButtonClicked = "SaveAndCloseButtonClicked";
         public static readonly string Message_SyteriaAfterSendingEntry = "SyteriaAfterSendingEntry";
 

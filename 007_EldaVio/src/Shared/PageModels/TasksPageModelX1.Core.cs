@@ -85,6 +85,9 @@ namespace EldaVio.Shared.PageModels
         // Properties
 
         private List<Task> tasks;
+        // The setter checks its own field; the woven check would compare with _tasks, the loaded
+        // list, and keep a list loaded into _tasks from being shown.
+        [PropertyChanged.DoNotCheckEquality]
         public List<Task> Tasks
         {
             get => tasks;
