@@ -13,7 +13,7 @@ namespace DeviceHost
     public static class Commands
     {
         public const string Help =
-            "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
+            "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | pull | back | answer <button> [text] | wait <s> | quit\n" +
             "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
@@ -72,6 +72,8 @@ namespace DeviceHost
                     return Back();
                 case "answer":
                     return Answer(args);
+                case "pull":
+                    return Pull(Screen.VisiblePage);
                 default:
                     return "unknown command: " + verb + "\n" + Help;
             }
@@ -255,6 +257,25 @@ namespace DeviceHost
                     selected.SetValue(list.Element, row.Item);
                     return null;
             }
+        }
+
+        /// <summary>
+        /// Pulls the page's list down: its pull-to-refresh view starts refreshing.
+        /// </summary>
+        private static string Pull(Element element)
+        {
+            if (element == null || element is VisualElement visual && !visual.IsVisible)
+                return "nothing to pull";
+            if (element is RefreshView refresh)
+            {
+                refresh.IsRefreshing = true;
+                return null;
+            }
+            var children = element is ContentPage page ? new Element[] { page.Content } : ((IElementController)element).LogicalChildren.ToArray();
+            foreach (var child in children)
+                if (Pull(child) == null)
+                    return null;
+            return "nothing to pull";
         }
 
         private static string Back()

@@ -161,6 +161,35 @@ namespace Syncfusion.ListView.XForms
             SwipeEnded?.Invoke(this, new SwipeEndedEventArgs { ItemData = data, ItemIndex = index, SwipeDirection = direction, SwipeOffset = SwipeOffset });
         }
 
+        /// <summary>
+        /// A row dragged one place up or down by its drag indicator (when it shows one); with
+        /// UpdateSource the source list is reordered too.
+        /// </summary>
+        void Drag(Cell cell, int step)
+        {
+            var indicator = cell is ViewCell viewCell ? Descendants(viewCell.View).OfType<DragIndicatorView>().FirstOrDefault() : null;
+            var shown = indicator != null;
+            for (Element element = indicator; shown && element is VisualElement visual && element != cell; element = element.Parent)
+                shown = visual.IsVisible;
+            if (!IsEnabled || DragStartMode == DragStartMode.OnDragIndicator && !shown || !(ItemsSource is IList source))
+                return;
+            var index = source.IndexOf(cell.BindingContext);
+            if (index < 0 || index + step < 0 || index + step >= source.Count || !DragDropController.UpdateSource)
+                return;
+            source.RemoveAt(index);
+            source.Insert(index + step, cell.BindingContext);
+            if (!(source is System.Collections.Specialized.INotifyCollectionChanged))
+                DataSource.Refresh();
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            yield return element;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var descendant in Descendants(child))
+                    yield return descendant;
+        }
+
         void Select(object data)
         {
             var added = new List<object>();
@@ -249,6 +278,14 @@ namespace Syncfusion.ListView.XForms
                     var swipe = new MenuItem { Text = "Swipe " + direction.ToString().ToLowerInvariant() };
                     swipe.Clicked += (s, e) => _owner.Swipe(cell.BindingContext, direction);
                     cell.ContextActions.Add(swipe);
+                }
+                if (_owner.DragStartMode == DragStartMode.None)
+                    return;
+                foreach (var step in new[] { -1, 1 })
+                {
+                    var drag = new MenuItem { Text = step < 0 ? "Drag up" : "Drag down" };
+                    drag.Clicked += (s, e) => _owner.Drag(cell, step);
+                    cell.ContextActions.Add(drag);
                 }
             }
         }
