@@ -2,7 +2,9 @@ extern alias server;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Text.Json.Nodes;
+using System.Threading;
 using server::EldaVio.Server;
 using EldaVio.Tests.Services;
 using Xunit;
@@ -16,7 +18,7 @@ namespace EldaVio.Tests.Jobs.Start
     public sealed class DeviceProcess : IDisposable
     {
         private readonly Process _host;
-        private readonly System.Threading.Tasks.Task<string> _output;
+        private readonly StringBuilder _output = new StringBuilder();
 
         public DeviceProcess(string dataFolder, params string[] options)
         {
@@ -33,7 +35,12 @@ namespace EldaVio.Tests.Jobs.Start
             foreach (var option in options)
                 start.ArgumentList.Add(option);
             _host = Process.Start(start);
-            _output = _host.StandardOutput.ReadToEndAsync();
+            _host.OutputDataReceived += (sender, line) =>
+            {
+                lock (_output)
+                    _output.Append(line.Data).Append('\n');
+            };
+            _host.BeginOutputReadLine();
             _host.StandardError.ReadToEndAsync();
         }
 
@@ -72,13 +79,30 @@ namespace EldaVio.Tests.Jobs.Start
         }
 
         /// <summary>
+        /// Waits until the printout holds the text.
+        /// </summary>
+        public void WaitFor(string text)
+        {
+            for (var i = 0; i < 600 && !Printout().Contains(text); i++)
+                Thread.Sleep(100);
+            Assert.Contains(text, Printout());
+        }
+
+        private string Printout()
+        {
+            lock (_output)
+                return _output.ToString();
+        }
+
+        /// <summary>
         /// Quits; returns the screens printed, the start first and then one per command.
         /// </summary>
         public string[] Quit()
         {
             Type("quit");
             Assert.True(_host.WaitForExit(120000), "the device host did not end on quit");
-            return _output.Result.Split("\n> ");
+            _host.WaitForExit();
+            return Printout().Split("\n> ");
         }
 
         /// <summary>
