@@ -153,13 +153,42 @@ namespace DeviceHost
         /// </summary>
         public static Widget Find(string query, Func<Widget, bool> accept)
         {
-            var widgets = Widgets().Where(accept).ToList();
+            return Find(Widgets(), query, accept) ?? FindInRow(query, accept);
+        }
+
+        private static Widget Find(List<Widget> all, string query, Func<Widget, bool> accept)
+        {
+            var widgets = all.Where(accept).ToList();
             bool Is(string value) => string.Equals(value, query, StringComparison.OrdinalIgnoreCase);
             return widgets.FirstOrDefault(w => Is(w.Name))
                 ?? widgets.FirstOrDefault(w => Is(w.Text))
                 ?? widgets.FirstOrDefault(w => Is(w.Placeholder))
                 ?? widgets.FirstOrDefault(w => w.Text != null && w.Text.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0)
                 ?? widgets.FirstOrDefault(w => Is(w.Kind));
+        }
+
+        /// <summary>
+        /// An element inside a list row, named "row/element": the row by its number or text, the
+        /// element as Find names it (e.g. "Notes/entry", "1/chevron_down_grey.png").
+        /// </summary>
+        private static Widget FindInRow(string query, Func<Widget, bool> accept)
+        {
+            var slash = query.IndexOf('/');
+            if (slash <= 0)
+                return null;
+            foreach (var list in Widgets().Where(w => w.Rows != null && w.Element is ListView))
+            {
+                var row = Commands.FindRow(list, query.Substring(0, slash));
+                if (row?.Cell is ViewCell cell && cell.View != null)
+                {
+                    var inner = new List<Widget>();
+                    Walk(cell.View, new Dictionary<Element, string>(), inner, false);
+                    var widget = Find(inner, query.Substring(slash + 1), accept);
+                    if (widget != null)
+                        return widget;
+                }
+            }
+            return null;
         }
 
         private static void Walk(Element element, Dictionary<Element, string> names, List<Widget> widgets, bool tappable)
@@ -211,6 +240,9 @@ namespace DeviceHost
                     return;
                 case CheckBox check:
                     widgets.Add(new Widget { Kind = "check", Element = check, Name = name, Value = check.IsChecked ? "on" : "off" });
+                    return;
+                case RadioButton radio:
+                    widgets.Add(new Widget { Kind = "radio", Element = radio, Name = name, Text = (radio.IsChecked ? "(x) " : "( ) ") + radio.Content });
                     return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning)
@@ -310,6 +342,7 @@ namespace DeviceHost
             }
             catch (Exception ex)
             {
+                Console.Error.WriteLine(ex);
                 row.Text = "(row not shown: " + ex.GetType().Name + ": " + ex.Message + ")";
             }
             return row;
@@ -387,11 +420,37 @@ namespace DeviceHost
 
         private static string TextsOf(View view)
         {
-            if (view == null)
-                return "";
+            return string.Join(" | ", PartsOf(view).Select(PartText));
+        }
+
+        /// <summary>
+        /// What a list row's view shows, part by part (a button without text or picture as []).
+        /// </summary>
+        public static List<Widget> PartsOf(View view)
+        {
             var widgets = new List<Widget>();
-            Walk(view, new Dictionary<Element, string>(), widgets, false);
-            return string.Join(" | ", widgets.Select(w => w.Text ?? w.Value).Where(t => !string.IsNullOrEmpty(t)));
+            if (view != null)
+                Walk(view, new Dictionary<Element, string>(), widgets, false);
+            return widgets.Where(w => !string.IsNullOrEmpty(PartText(w))).ToList();
+        }
+
+        private static string PartText(Widget widget)
+        {
+            return widget.Text ?? widget.Value ?? (widget.Kind == "button" ? "[]" : null);
+        }
+
+        /// <summary>
+        /// A part of a list row named "row/n": the n-th part (from 1) its printout shows.
+        /// </summary>
+        public static Widget RowPart(string address)
+        {
+            var at = address.LastIndexOf('/');
+            if (at < 0 || !int.TryParse(address.Substring(at + 1), out var n) || n < 1)
+                return null;
+            var row = Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows)
+                .FirstOrDefault(r => r.Label == address.Substring(0, at) && r.Cell is ViewCell);
+            var parts = row == null ? new List<Widget>() : PartsOf(((ViewCell)row.Cell).View);
+            return n <= parts.Count ? parts[n - 1] : null;
         }
 
         private static string FileOf(ImageSource source)

@@ -166,7 +166,7 @@ namespace EldaVio.Shared.PageModels
                 await _locationService.StartListening((uint) (Config.GPSDelay * 1000));
                 if (Config.CheckPermissions(Enums.Permissions.SendBeaconDataToServer))
                 {
-                    await Xamarin.Essentials.Permissions.RequestAsync<CustomPermissionsBLE>();
+                    await Plugin.Permissions.CrossPermissions.Current.RequestPermissionsAsync(Permission.Location);
                 }
                 var status = Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationWhenInUse).GetAwaiter().GetResult();
                 // Only with the "always" location permission are location messages turned into
