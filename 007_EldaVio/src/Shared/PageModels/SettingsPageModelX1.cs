@@ -205,7 +205,7 @@ namespace EldaVio.Shared.PageModels
                             // platform launch must start from the UI thread.
                             Device.BeginInvokeOnMainThread(async () =>
                             {
-                                await Browser.OpenAsync(Strings.PrivacyPolicyUrl);
+                                Device.OpenUri(new Uri(Strings.PrivacyPolicyUrl));
                             });
                         });
 
