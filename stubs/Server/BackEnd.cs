@@ -201,6 +201,7 @@ namespace EldaVio.Server
         public void Ack(Device device, string guidForServer)
         {
             Append($"Ack:{guidForServer}", new Transaction { Operation = "AckEntry", Guid = guidForServer, Audience = "device:" + device.Id });
+            Console.WriteLine($"Entry {guidForServer} acknowledged: AckEntry goes with the device's next download");
         }
 
         void Append(string key, Transaction transaction)
