@@ -15,7 +15,7 @@ namespace DeviceHost
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
             "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
-            "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
+            "scan <barcode> | photo <file> | sign | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
         /// Splits a command line into words; "double quotes" keep spaces.
@@ -145,12 +145,19 @@ namespace DeviceHost
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row != null)
-                        return SelectRow(list, row);
+                    if (row == null)
+                        continue;
+                    // An icon or button of the row named by the query is tapped itself, else the row.
+                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
+                    return part != null ? Press(part, query) : SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }
+            return Press(widget, query);
+        }
 
+        private static string Press(Widget widget, string query)
+        {
             switch (widget.Element)
             {
                 case ToolbarItem item:
