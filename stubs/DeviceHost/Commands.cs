@@ -14,7 +14,8 @@ namespace DeviceHost
     {
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | pull | back | answer <button> [text] | wait <s> | quit\n" +
-            "scan <barcode> | photo <file> | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
+            "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
+            "scan <barcode> | photo <file> | sign | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
         /// Splits a command line into words; "double quotes" keep spaces.
@@ -84,7 +85,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry") : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") ?? Screen.RowPart(args[0]) : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -111,6 +112,16 @@ namespace DeviceHost
                     search.Text = text;
                     ((ISearchBarController)search).OnSearchButtonPressed();
                     break;
+                case DatePicker date:
+                    if (!DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var day))
+                        return "not a date (yyyy-MM-dd): " + text;
+                    date.Date = day;
+                    break;
+                case TimePicker time:
+                    if (!TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var clock))
+                        return "not a time (HH:mm): " + text;
+                    time.Time = clock;
+                    break;
             }
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
             return null;
@@ -125,6 +136,12 @@ namespace DeviceHost
                 return Answer(new List<string> { query });
 
             var widget = Screen.Find(query, w => w.Kind != "list" && w.Kind != "picker");
+            if (widget == null)
+            {
+                // A tappable view inside a list row (a badge, an icon), named by its whole text.
+                widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
+                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
+            }
             if (widget == null)
             {
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
@@ -163,6 +180,9 @@ namespace DeviceHost
                     return null;
                 case CheckBox check:
                     check.IsChecked = !check.IsChecked;
+                    return null;
+                case RadioButton radio:
+                    radio.IsChecked = true;
                     return null;
             }
 
@@ -210,7 +230,7 @@ namespace DeviceHost
         /// <summary>
         /// A row by its number, its text, or a part of its text.
         /// </summary>
-        private static Row FindRow(Widget list, string query)
+        public static Row FindRow(Widget list, string query)
         {
             return list.Rows.FirstOrDefault(r => r.Label == query)
                 ?? list.Rows.FirstOrDefault(r => r.Index >= 0 && string.Equals(r.Text, query, StringComparison.OrdinalIgnoreCase))

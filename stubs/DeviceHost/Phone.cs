@@ -8,10 +8,13 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using EldaVio.Droid;
+using EldaVio.Shared.Services.Network;
 using Firebase.Messaging;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
+using SignaturePad.Forms;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
 
@@ -23,7 +26,7 @@ namespace DeviceHost
     /// </summary>
     public class Phone
     {
-        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open" };
+        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign" };
 
         private readonly Instrumentation _instrumentation = new Instrumentation();
         private readonly string _data;
@@ -39,9 +42,10 @@ namespace DeviceHost
         /// <summary>
         /// Starts the app on a device whose storage is the data folder: Android's folders under it,
         /// HOME, and the app's Personal folder (files/), where its database lives. With a .otconfig
-        /// file, the app starts as when that file is opened.
+        /// file, the app starts as when that file is opened. A directory URL is stored as the app's
+        /// provider directory setting, as a device provisioned for that directory has it.
         /// </summary>
-        public static Phone Start(string dataFolder, string openFile = null)
+        public static Phone Start(string dataFolder, string openFile = null, string directory = null)
         {
             var data = Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(data);
@@ -52,6 +56,13 @@ namespace DeviceHost
             Directory.CreateDirectory(files);
             System.Environment.SetEnvironmentVariable("HOME", data);
             System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
+
+            if (directory != null)
+            {
+                var database = EldaVio.Globals.DbConnection.GetConnection();
+                database.CreateTable<EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair>();
+                database.InsertOrReplace(new EldaVio.Shared.DataModels.DatabaseTables.KeyValuePair { Key = NetworkConnectionWrapperService.Key_ProviderDirectoryURL, Value = directory });
+            }
 
             var phone = new Phone(data);
             phone._logShown = LogLength(data);
@@ -124,6 +135,13 @@ namespace DeviceHost
                         return "usage: open <file.otconfig> (an existing file)";
                     // Opened from a file manager, the app gets a new MainActivity for the file.
                     Launch(OpenFileIntent(args[0]));
+                    return null;
+                case "sign":
+                    // A finger draws a scribble on the signature pad shown.
+                    var pad = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SignaturePadView>().FirstOrDefault();
+                    if (pad == null)
+                        return "no signature pad on the screen";
+                    pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
                     return null;
                 default:
                     return null;

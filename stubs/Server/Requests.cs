@@ -116,8 +116,9 @@ namespace EldaVio.Server
                         Accept(device, request);
                         return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", Wire.Tag(Wire.Tag(p, "Form"), "Guid")), "Name"), FieldLines(p)));
                     case "RequestChatSettings":
-                        // CC: this server offers no chat.
-                        return "<MsgType>CC</MsgType>";
+                        // The company's chat settings (XML content); CC: the company has no chat.
+                        var chat = Str(Data["Company"], "ChatSettings");
+                        return chat == "" ? "<MsgType>CC</MsgType>" : Wire.Reply(hex, "<ChatSettings>" + chat + "</ChatSettings>");
                     case "GetCurrentTime":
                         return Wire.Reply(hex, Wire.Element("UtcNow", Wire.Now().ToString()));
                     case "SetMyCMID":
@@ -126,6 +127,8 @@ namespace EldaVio.Server
                     case "ActiveDevices":
                     case "ActiveDevices4Col":
                         return Wire.Reply(hex, ActiveDevices(p));
+                    case "RequestNewSequentialNumber":
+                        return Wire.Reply(hex, NewSequentialNumber(Wire.Tag(p, "FormFieldGuid")));
                     case "QueryTemporaryFileExists":
                         return Wire.Reply(hex, Wire.Element("Exists", Files.ContainsKey(FileGuidOf(p)) ? "1" : "0"));
                     case "AddTemporaryFile":
@@ -293,8 +296,8 @@ namespace EldaVio.Server
             {
                 poi[element.Name.LocalName] = element.Value;
             }
-            poi["X"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
-            poi["Y"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["X"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["Y"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
             Col("Pois").Add(poi);
             Changed("Pois", poi);
         }
@@ -542,7 +545,7 @@ namespace EldaVio.Server
                 var employee = Employee(device.EmployeeGuid);
                 sb.Append("<Mobile>").Append(Wire.Element("Guid", device.Id)).Append(Wire.Element("MobileNumber", Str(employee, "Phone")))
                     .Append(Wire.Element("LastPositionTimeStampFromEpoch", device.LocationTime.ToString())).Append(Wire.Element("BatLevel", device.Battery.ToString()))
-                    .Append(Wire.Element("X", device.Latitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Longitude.ToString(CultureInfo.InvariantCulture)))
+                    .Append(Wire.Element("X", device.Longitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Latitude.ToString(CultureInfo.InvariantCulture)))
                     .Append("<Employee>").Append(Wire.Element("Guid", Str(employee, "Guid"))).Append(Wire.Element("Name", Str(employee, "Name"))).Append("</Employee></Mobile>");
             }
             return sb.Append("</Mobiles>").ToString();
