@@ -138,20 +138,17 @@ namespace DeviceHost
             var widget = Screen.Find(query, w => w.Kind != "list" && w.Kind != "picker");
             if (widget == null)
             {
-                // A tappable view inside a list row (a badge, an icon), named by its whole text.
+                // A tappable view or button inside a list row (a badge, an icon), named by its whole text.
                 widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
-                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
+                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
             }
             if (widget == null)
             {
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row == null)
-                        continue;
-                    // An icon or button of the row named by the query is tapped itself, else the row.
-                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
-                    return part != null ? Press(part, query) : SelectRow(list, row);
+                    if (row != null)
+                        return SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }

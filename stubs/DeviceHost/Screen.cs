@@ -418,14 +418,6 @@ namespace DeviceHost
             }
         }
 
-        public static List<Widget> WidgetsOf(View view)
-        {
-            var widgets = new List<Widget>();
-            if (view != null)
-                Walk(view, new Dictionary<Element, string>(), widgets, false);
-            return widgets;
-        }
-
         private static string TextsOf(View view)
         {
             return string.Join(" | ", PartsOf(view).Select(PartText));
