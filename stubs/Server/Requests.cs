@@ -110,6 +110,8 @@ namespace EldaVio.Server
                     case "PreparePointOfInterestExternalFileForDownload":
                         return Wire.Reply(hex, DownloadGuid(Col("PoiFiles").FirstOrDefault(f => string.Equals(Str(f, "PointOfInterestGuid"), Wire.Tag(p, "PoiGuid"), StringComparison.OrdinalIgnoreCase)
                             && Str(f, "Code") == Wire.Tag(p, "FileId"))));
+                    case "RequestTaskCustomerVisits":
+                        return Wire.Reply(hex, CustomerVisits(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "RequestTaskDetailedEntryReport":
                         return Wire.Reply(hex, TaskReport(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "ReviewAndSignPDF":
@@ -518,6 +520,24 @@ namespace EldaVio.Server
                 lines.AddRange(FieldLines(entry.Payload).Select(l => "    " + l));
             }
             return Report($"Task {Str(task, "TaskNum")}: {Str(task, "Description")}", lines);
+        }
+
+        /// <summary>
+        /// RequestTaskCustomerVisits: every task at the task's customer is a visit, latest first.
+        /// </summary>
+        string CustomerVisits(JsonObject task)
+        {
+            var customer = Str(task, "PointOfInterestGuid");
+            var sb = new StringBuilder("<CustomerVisits>");
+            foreach (var visit in Col("Tasks").OfType<JsonObject>().Where(t => customer != "" && string.Equals(Str(t, "PointOfInterestGuid"), customer, StringComparison.OrdinalIgnoreCase))
+                .OrderByDescending(t => Wire.ParseDate(Str(t, "StartDate"))))
+            {
+                sb.Append("<CustomerVisit>").Append(Wire.Element("TaskGuid", Str(visit, "Guid"))).Append(Wire.Element("TaskNumber", Str(visit, "TaskNum")))
+                    .Append(Wire.Element("StartDate", Str(visit, "StartDate"))).Append(Wire.Element("ResourceName", Str(visit, "EmployeeName")))
+                    .Append(Wire.Element("Description", Str(visit, "Description"))).Append(Wire.Element("Status", Str(visit, "Status")))
+                    .Append(Wire.Element("TaskTypeGuid", Str(visit, "TaskTypeGuid"))).Append("</CustomerVisit>");
+            }
+            return sb.Append("</CustomerVisits>").ToString();
         }
 
         static IEnumerable<string> FieldLines(string payload)
