@@ -14,7 +14,7 @@ namespace DeviceHost
     {
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
-            "scan <barcode> | photo <file> | sign | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
+            "scan <barcode> | photo <file> | sign | network on|off | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
         /// Splits a command line into words; "double quotes" keep spaces.

@@ -9,6 +9,7 @@ using Android.Content;
 using Android.OS;
 using EldaVio.Droid;
 using Firebase.Messaging;
+using Plugin.Connectivity;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
@@ -25,7 +26,7 @@ namespace DeviceHost
     /// </summary>
     public class Phone
     {
-        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign" };
+        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign", "network" };
 
         private readonly Instrumentation _instrumentation = new Instrumentation();
         private readonly string _data;
@@ -126,6 +127,11 @@ namespace DeviceHost
                         return "usage: open <file.otconfig> (an existing file)";
                     // Opened from a file manager, the app gets a new MainActivity for the file.
                     Launch(OpenFileIntent(args[0]));
+                    return null;
+                case "network":
+                    if (args.Count != 1 || (args[0] != "on" && args[0] != "off"))
+                        return "usage: network on|off";
+                    CrossConnectivity.SetConnected(args[0] == "on");
                     return null;
                 case "sign":
                     // A finger draws a scribble on the signature pad shown.
