@@ -63,7 +63,7 @@ namespace EldaVio.Shared.DataModels
       CurrentTaskGuid = task?.Guid.ToString();
       CurrentFormFieldToSendGuid = Guid.ToString();
       CurrentFormFieldToSendID = ID;
-      CurrentPostParameter = postParameter ?? CurrentPostParameter;
+      CurrentPostParameter = postParameter ?? CurrentPostParameter ?? PostParameter;
       if (rowFields != null && Type != FormFieldType.Table && Type != FormFieldType.StaticTable)
         RelatedFormFields = rowFields;
 

@@ -516,10 +516,17 @@ namespace EldaVio.Shared.PageModels
             alreadyUnregisteredMessages = false;
 
             // A field's value changed: the fields that depend on it are recalculated.
-            MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_SelectedItem, ffts =>
+            MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_SelectedItem, async ffts =>
             {
                 if (!_preLoaded || !IsFieldOfThisForm(ffts))
                     return;
+                // A web-service field that another field activates is called as if pressed.
+                if (ffts.Type == FormFieldType.WebServiceCall && ffts.IsAutoActivated)
+                {
+                    ffts.IsAutoActivated = false;
+                    await OnFormFieldCommand(ffts, null);
+                    return;
+                }
                 _currFormFieldToSend = ffts;
                 _lastSelectedItemType = ffts.Type;
                 EvaluateVisibilityAndCalcFormulaChangeAllNecesaryIfNeeded(ffts);
@@ -879,8 +886,9 @@ namespace EldaVio.Shared.PageModels
                     Fields = new List<WebServiceCallBaseFieldResponse>(),
                 };
 
+                // Item1 is an item's value, Item2 the text the items page shows.
                 var items = returnValue?.Elements().FirstOrDefault(e => e.Name.LocalName == "Items")?.Elements()
-                    .Select(item => Tuple.Create(Child(item, "Text") ?? item.Value, Child(item, "Value") ?? item.Value)).ToList();
+                    .Select(item => Tuple.Create(Child(item, "Value") ?? item.Value, Child(item, "Text") ?? item.Value)).ToList();
                 response.Items = items;
 
                 var fields = returnValue?.Elements().FirstOrDefault(e => e.Name.LocalName == "Fields")?.Elements() ?? Enumerable.Empty<XElement>();
