@@ -595,6 +595,8 @@ namespace EldaVio.Shared.PageModels
         {
             _currFormFieldToSend = ffts;
             _lastSelectedItemType = ffts.Type;
+            // The pages a field opens keep its files with the entry being filled.
+            ffts.OutboxItem = _outboxItem;
             switch (ffts.Type)
             {
                 case FormFieldType.CurrentLocation:
