@@ -110,14 +110,21 @@ namespace EldaVio.Server
 
             foreach (var file in Col("Files"))
             {
-                var bytes = file["Text"] != null ? Encoding.UTF8.GetBytes(Str(file, "Text")) : Convert.FromBase64String(Str(file, "Base64"));
+                // A .pdf given as text is a PDF of its lines.
+                var bytes = file["Text"] == null ? Convert.FromBase64String(Str(file, "Base64"))
+                    : Str(file, "Name").EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? Pdf.Write(Str(file, "Name"), Str(file, "Text").Split('\n'))
+                    : Encoding.UTF8.GetBytes(Str(file, "Text"));
                 Files[Str(file, "Guid")] = new StoredFile { Name = Str(file, "Name"), Bytes = bytes, Time = Wire.Now() };
             }
 
-            // A form field's web service on this server is written {ServerUrl}<name> in the data.
-            foreach (var field in Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "Url").StartsWith("{ServerUrl}", StringComparison.Ordinal)))
+            // An address on this server (a form field's web service, a catalog item's picture) is
+            // written {ServerUrl}<path> in the data.
+            foreach (var record in Data.Select(c => c.Value).OfType<JsonArray>().SelectMany(c => c).OfType<JsonObject>())
             {
-                field["Url"] = Url + Str(field, "Url").Substring("{ServerUrl}".Length);
+                foreach (var key in record.Where(p => Str(record, p.Key).StartsWith("{ServerUrl}", StringComparison.Ordinal)).Select(p => p.Key).ToList())
+                {
+                    record[key] = Url + Str(record, key).Substring("{ServerUrl}".Length);
+                }
             }
 
             foreach (var employee in Col("Employees"))
@@ -345,7 +352,8 @@ namespace EldaVio.Server
         }
 
         /// <summary>
-        /// A GET of the provider URL with one of the download queries; null when nothing matches.
+        /// A GET of the provider URL with one of the download queries, or of files/&lt;name&gt; (query
+        /// FileName); null when nothing matches.
         /// </summary>
         public StoredFile Download(Func<string, string> query)
         {
@@ -361,6 +369,10 @@ namespace EldaVio.Server
                     var taskFile = Find("TaskFiles", "Guid", taskFileGuid);
                     var task = Find("Tasks", "Guid", query("DownloadTaskGuid") ?? "");
                     fileGuid = taskFile != null && task != null && Str(taskFile, "TaskId") == Str(task, "Id") ? taskFileGuid : null;
+                }
+                else if (query("FileName") is string fileName)
+                {
+                    fileGuid = Files.FirstOrDefault(f => string.Equals(f.Value.Name, fileName, StringComparison.OrdinalIgnoreCase)).Key;
                 }
                 else if (query("DownloadPoiFileGuid") is string poiFileGuid)
                 {

@@ -62,9 +62,12 @@ namespace EldaVio.Server
                 }
                 var form = HttpUtility.ParseQueryString(body);
 
-                if (query["DownloadServerProxiedFileGuid"] != null || query["DownloadTaskFileGuid"] != null || query["DownloadPoiFileGuid"] != null)
+                // files/<name>: a file of the data by its name, as a link to it reads.
+                var segments = context.Request.Url.Segments;
+                var fileName = segments.Length == 3 && segments[1] == "files/" ? Uri.UnescapeDataString(segments[2]) : null;
+                if (query["DownloadServerProxiedFileGuid"] != null || query["DownloadTaskFileGuid"] != null || query["DownloadPoiFileGuid"] != null || fileName != null)
                 {
-                    var file = BackEnd.Download(name => query[name]);
+                    var file = BackEnd.Download(name => name == "FileName" ? fileName : query[name]);
                     if (file == null)
                     {
                         response.StatusCode = 404;
