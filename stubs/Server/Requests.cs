@@ -113,8 +113,12 @@ namespace EldaVio.Server
                     case "RequestTaskDetailedEntryReport":
                         return Wire.Reply(hex, TaskReport(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "ReviewAndSignPDF":
-                        Accept(device, request);
-                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", Wire.Tag(Wire.Tag(p, "Form"), "Guid")), "Name"), FieldLines(p)));
+                        // Only the document to sign: the entry itself (acknowledged then) follows once signed.
+                        // The form's ReviewAndSignPDF field says how many signatures the document takes.
+                        var formGuid = Wire.Tag(Wire.Tag(p, "Form"), "Guid");
+                        var signatures = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
+                            .Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
+                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures));
                     case "RequestChatSettings":
                         // CC: this server offers no chat.
                         return "<MsgType>CC</MsgType>";
@@ -524,10 +528,10 @@ namespace EldaVio.Server
             return Wire.Tags(Wire.Tag(payload, "Fields"), "Field").Select(f => $"{Wire.Tag(f, "Id")}: {System.Net.WebUtility.HtmlDecode(Wire.Tag(f, "Value"))}");
         }
 
-        string Report(string title, IEnumerable<string> lines)
+        string Report(string title, IEnumerable<string> lines, int signatureFields = 0)
         {
             var guid = Guid.NewGuid().ToString();
-            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines), Time = Wire.Now() };
+            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines, signatureFields), Time = Wire.Now() };
             return Wire.Element("DownloadGuid", PrepareDownload(guid));
         }
 

@@ -15,7 +15,10 @@ namespace Syncfusion.Pdf
     {
         internal PdfSharp.Pdf.PdfDocument Document { get; set; }
 
-        /// <summary>Appends every page of the source documents to the destination.</summary>
+        /// <summary>
+        /// Appends every page of the source documents to the destination; the form fields whose
+        /// widgets the pages carry become fields of the destination's form.
+        /// </summary>
         public static PdfDocumentBase Merge(PdfDocumentBase destination, params Stream[] sourceDocuments)
         {
             foreach (var source in sourceDocuments)
@@ -24,9 +27,37 @@ namespace Syncfusion.Pdf
                     source.Position = 0;
                 var imported = PdfReader.Open(source, PdfDocumentOpenMode.Import);
                 foreach (var page in imported.Pages)
-                    destination.Document.AddPage(page);
+                    AddFields(destination.Document, destination.Document.AddPage(page));
             }
             return destination;
+        }
+
+        static void AddFields(PdfSharp.Pdf.PdfDocument document, PdfPage page)
+        {
+            var widgets = page.Elements.GetArray("/Annots")?.Elements.Select(a => (a as PdfSharp.Pdf.Advanced.PdfReference)?.Value as PdfDictionary)
+                .Where(a => a != null && a.Elements.GetName("/Subtype") == "/Widget").ToList();
+            if (widgets == null || widgets.Count == 0)
+                return;
+            var catalog = document.Internals.Catalog;
+            var form = catalog.Elements.GetDictionary("/AcroForm");
+            if (form == null)
+            {
+                form = new PdfDictionary(document);
+                document.Internals.AddObject(form);
+                catalog.Elements["/AcroForm"] = form.Reference;
+            }
+            var fields = form.Elements.GetArray("/Fields");
+            if (fields == null)
+            {
+                fields = new PdfArray(document);
+                form.Elements["/Fields"] = fields;
+            }
+            foreach (var widget in widgets)
+            {
+                var field = widget.Elements.GetReference("/Parent")?.Value as PdfDictionary ?? widget;
+                if (field.Reference != null && !fields.Elements.Contains(field.Reference))
+                    fields.Elements.Add(field.Reference);
+            }
         }
 
         public void Save(Stream stream) => Document.Save(stream, false);

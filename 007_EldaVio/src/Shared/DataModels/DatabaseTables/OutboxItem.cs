@@ -36,7 +36,8 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
             Data = data;
             Name = name;
             CustomerName = customerName;
-            TaskNum = taskNum;
+            // An entry without a task has an empty task number.
+            TaskNum = taskNum ?? "";
             SentTime = sentTime;
             Status = status;
             Latitude = latitude;
