@@ -14,6 +14,7 @@ namespace DeviceHost
     {
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
+            "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
             "scan <barcode> | photo <file> | sign | network on|off | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
         /// <summary>
@@ -82,7 +83,7 @@ namespace DeviceHost
             if (args.Count == 0)
                 return "usage: type <entry> <text>";
             var text = string.Join(" ", args.Skip(1));
-            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") : null;
+            var widget = args.Count > 1 ? Screen.Find(args[0], w => w.Kind == "entry" || w.Kind == "date" || w.Kind == "time") ?? Screen.RowPart(args[0]) : null;
             if (widget == null && args.Count == 1)
             {
                 // With one entry on the page its name may be left out.
@@ -135,15 +136,28 @@ namespace DeviceHost
             var widget = Screen.Find(query, w => w.Kind != "list" && w.Kind != "picker");
             if (widget == null)
             {
+                // A tappable view inside a list row (a badge, an icon), named by its whole text.
+                widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
+                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
+            }
+            if (widget == null)
+            {
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row != null)
-                        return SelectRow(list, row);
+                    if (row == null)
+                        continue;
+                    // An icon or button of the row named by the query is tapped itself, else the row.
+                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
+                    return part != null ? Press(part, query) : SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }
+            return Press(widget, query);
+        }
 
+        private static string Press(Widget widget, string query)
+        {
             switch (widget.Element)
             {
                 case ToolbarItem item:

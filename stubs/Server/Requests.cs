@@ -120,8 +120,9 @@ namespace EldaVio.Server
                             .Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
                         return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures));
                     case "RequestChatSettings":
-                        // CC: this server offers no chat.
-                        return "<MsgType>CC</MsgType>";
+                        // The company's chat settings (XML content); CC: the company has no chat.
+                        var chat = Str(Data["Company"], "ChatSettings");
+                        return chat == "" ? "<MsgType>CC</MsgType>" : Wire.Reply(hex, "<ChatSettings>" + chat + "</ChatSettings>");
                     case "GetCurrentTime":
                         return Wire.Reply(hex, Wire.Element("UtcNow", Wire.Now().ToString()));
                     case "SetMyCMID":
@@ -299,8 +300,8 @@ namespace EldaVio.Server
             {
                 poi[element.Name.LocalName] = element.Value;
             }
-            poi["X"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
-            poi["Y"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["X"] = request.Longitude.ToString(CultureInfo.InvariantCulture);
+            poi["Y"] = request.Latitude.ToString(CultureInfo.InvariantCulture);
             Col("Pois").Add(poi);
             Changed("Pois", poi);
         }
@@ -548,7 +549,7 @@ namespace EldaVio.Server
                 var employee = Employee(device.EmployeeGuid);
                 sb.Append("<Mobile>").Append(Wire.Element("Guid", device.Id)).Append(Wire.Element("MobileNumber", Str(employee, "Phone")))
                     .Append(Wire.Element("LastPositionTimeStampFromEpoch", device.LocationTime.ToString())).Append(Wire.Element("BatLevel", device.Battery.ToString()))
-                    .Append(Wire.Element("X", device.Latitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Longitude.ToString(CultureInfo.InvariantCulture)))
+                    .Append(Wire.Element("X", device.Longitude.ToString(CultureInfo.InvariantCulture))).Append(Wire.Element("Y", device.Latitude.ToString(CultureInfo.InvariantCulture)))
                     .Append("<Employee>").Append(Wire.Element("Guid", Str(employee, "Guid"))).Append(Wire.Element("Name", Str(employee, "Name"))).Append("</Employee></Mobile>");
             }
             return sb.Append("</Mobiles>").ToString();
