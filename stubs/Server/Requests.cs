@@ -110,11 +110,17 @@ namespace EldaVio.Server
                     case "PreparePointOfInterestExternalFileForDownload":
                         return Wire.Reply(hex, DownloadGuid(Col("PoiFiles").FirstOrDefault(f => string.Equals(Str(f, "PointOfInterestGuid"), Wire.Tag(p, "PoiGuid"), StringComparison.OrdinalIgnoreCase)
                             && Str(f, "Code") == Wire.Tag(p, "FileId"))));
+                    case "RequestTaskCustomerVisits":
+                        return Wire.Reply(hex, CustomerVisits(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "RequestTaskDetailedEntryReport":
                         return Wire.Reply(hex, TaskReport(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "ReviewAndSignPDF":
-                        Accept(device, request);
-                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", Wire.Tag(Wire.Tag(p, "Form"), "Guid")), "Name"), FieldLines(p)));
+                        // Only the document to sign: the entry itself (acknowledged then) follows once signed.
+                        // The form's ReviewAndSignPDF field says how many signatures the document takes.
+                        var formGuid = Wire.Tag(Wire.Tag(p, "Form"), "Guid");
+                        var signatures = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
+                            .Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
+                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures));
                     case "RequestChatSettings":
                         // The company's chat settings (XML content); CC: the company has no chat.
                         var chat = Str(Data["Company"], "ChatSettings");
@@ -524,15 +530,33 @@ namespace EldaVio.Server
             return Report($"Task {Str(task, "TaskNum")}: {Str(task, "Description")}", lines);
         }
 
+        /// <summary>
+        /// RequestTaskCustomerVisits: every task at the task's customer is a visit, latest first.
+        /// </summary>
+        string CustomerVisits(JsonObject task)
+        {
+            var customer = Str(task, "PointOfInterestGuid");
+            var sb = new StringBuilder("<CustomerVisits>");
+            foreach (var visit in Col("Tasks").OfType<JsonObject>().Where(t => customer != "" && string.Equals(Str(t, "PointOfInterestGuid"), customer, StringComparison.OrdinalIgnoreCase))
+                .OrderByDescending(t => Wire.ParseDate(Str(t, "StartDate"))))
+            {
+                sb.Append("<CustomerVisit>").Append(Wire.Element("TaskGuid", Str(visit, "Guid"))).Append(Wire.Element("TaskNumber", Str(visit, "TaskNum")))
+                    .Append(Wire.Element("StartDate", Str(visit, "StartDate"))).Append(Wire.Element("ResourceName", Str(visit, "EmployeeName")))
+                    .Append(Wire.Element("Description", Str(visit, "Description"))).Append(Wire.Element("Status", Str(visit, "Status")))
+                    .Append(Wire.Element("TaskTypeGuid", Str(visit, "TaskTypeGuid"))).Append("</CustomerVisit>");
+            }
+            return sb.Append("</CustomerVisits>").ToString();
+        }
+
         static IEnumerable<string> FieldLines(string payload)
         {
             return Wire.Tags(Wire.Tag(payload, "Fields"), "Field").Select(f => $"{Wire.Tag(f, "Id")}: {System.Net.WebUtility.HtmlDecode(Wire.Tag(f, "Value"))}");
         }
 
-        string Report(string title, IEnumerable<string> lines)
+        string Report(string title, IEnumerable<string> lines, int signatureFields = 0)
         {
             var guid = Guid.NewGuid().ToString();
-            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines), Time = Wire.Now() };
+            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines, signatureFields), Time = Wire.Now() };
             return Wire.Element("DownloadGuid", PrepareDownload(guid));
         }
 
