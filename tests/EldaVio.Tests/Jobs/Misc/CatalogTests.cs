@@ -13,12 +13,12 @@ namespace EldaVio.Tests.Jobs.Misc
         {
             using (var session = new DeviceSession())
             {
-                var screens = session.Run("tap CATALOG", "type SearchBar filter", "select ListViewCatalogCategoriesAndItems 0");
+                var screens = session.Run("tap CATALOG", "type SearchBar valve", "select ListViewCatalogCategoriesAndItems 0");
 
-                Assert.Contains("[2 rows]", screens[1]);
+                Assert.Contains("Water filter | WF-10 | Replacement filter cartridge", screens[1]);
                 Assert.Contains("[1 row]", screens[2]);
-                Assert.Contains("0   Water filter - WF-10", screens[3]);
-                Assert.Contains("7   Global stock: 20", screens[3]);
+                Assert.Contains("0   Pressure valve - PV-2", screens[3]);
+                Assert.Contains("7   Global stock: 5", screens[3]);
             }
         }
     }
