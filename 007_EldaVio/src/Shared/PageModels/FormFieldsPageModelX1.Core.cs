@@ -470,7 +470,9 @@ namespace EldaVio.Shared.PageModels
                 _formToSend.UpdateTask(task);
                 var files = status == OutboxItemStatus.ReadyToSend ? _filesService.GetOutboxFilesWithoutData(oi.Guid, false) : null;
 
-                oi.Data = _formToSend.BuildXML(files, _isOneFormForAllTasks ? _tasks : null, status == OutboxItemStatus.ReadyToSend);
+                // The task's catalog items follow the form and its files, one CatItemN each.
+                oi.Data = _formToSend.BuildXML(files, _isOneFormForAllTasks ? _tasks : null, status == OutboxItemStatus.ReadyToSend)
+                          + string.Concat(task?.CatalogItems?.Select((catalogItem, index) => catalogItem.BuildCatalogItemDataXML(index)) ?? Enumerable.Empty<string>());
                 oi.Status = status;
                 oi.AppTime = MyUtils.GetCurrentDateTimeLong(true, false);
                 oi.TaskNum = isTaskEntry || task != null ? task?.Number : oi.TaskNum;
