@@ -85,6 +85,9 @@ namespace EldaVio.Server
             new[] { "TaskItems", "UpdateTaskItem", "DeleteTaskItem" },
             new[] { "TaskFiles", "UpdateTaskFile", "DeleteTaskFile" },
             new[] { "Bids", "UpdateBid", "DeleteBid" },
+            new[] { "Tickets", "UpdateTicket", "DeleteTicket" },
+            new[] { "TicketRelations", "UpdateTicketRelation", "DeleteTicketRelation" },
+            new[] { "TicketAdditionalCustomers", "UpdateTicketAdditionalCustomer", "DeleteTicketAdditionalCustomer" },
         };
 
         public readonly object Lock = new object();
@@ -284,7 +287,7 @@ namespace EldaVio.Server
 
             foreach (var property in item)
             {
-                if (property.Key == "Guid" || (collection == "Bids" && (property.Key == "TaskGuid" || property.Key == "Resources")))
+                if (property.Key == "Guid" || (collection == "Bids" && (property.Key == "TaskGuid" || property.Key == "WorkOrderGuid" || property.Key == "Resources")))
                 {
                     continue;
                 }
@@ -293,17 +296,37 @@ namespace EldaVio.Server
 
             if (collection == "Bids")
             {
-                var task = Find("Tasks", "Guid", Str(item, "TaskGuid"));
-                if (task != null)
-                {
-                    WriteNode(sb, "Task", task);
-                }
+                WriteBidObject(sb, item);
                 if (item["Resources"]?[employeeGuid ?? ""] is JsonObject resource)
                 {
                     sb.Append("<Resources>");
                     WriteNode(sb, "BidResource", resource);
                     sb.Append("</Resources>");
                 }
+            }
+        }
+
+        /// <summary>
+        /// What a bid is for: its work order with the work order's tasks, or its task.
+        /// </summary>
+        public void WriteBidObject(StringBuilder sb, JsonObject bid)
+        {
+            if (Find("WorkOrders", "Guid", Str(bid, "WorkOrderGuid")) is JsonObject workOrder)
+            {
+                sb.Append("<WorkOrder>");
+                foreach (var property in workOrder)
+                {
+                    WriteNode(sb, property.Key, property.Value);
+                }
+                foreach (var task in Col("Tasks").OfType<JsonObject>().Where(t => Str(t, "WorkOrderId") != "" && Str(t, "WorkOrderId") == Str(workOrder, "WorkOrderId")))
+                {
+                    WriteNode(sb, "Task", task);
+                }
+                sb.Append("</WorkOrder>");
+            }
+            else if (Find("Tasks", "Guid", Str(bid, "TaskGuid")) is JsonObject task)
+            {
+                WriteNode(sb, "Task", task);
             }
         }
 

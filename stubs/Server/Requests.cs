@@ -475,7 +475,7 @@ namespace EldaVio.Server
         }
 
         /// <summary>
-        /// QueryBid: the bid's task and every reply sent to it.
+        /// QueryBid: the bid's work order or task and every reply sent to it.
         /// </summary>
         string QueryBid(JsonObject bid)
         {
@@ -485,10 +485,7 @@ namespace EldaVio.Server
             }
 
             var sb = new StringBuilder("<Bid>");
-            if (Find("Tasks", "Guid", Str(bid, "TaskGuid")) is JsonObject task)
-            {
-                WriteNode(sb, "Task", task);
-            }
+            WriteBidObject(sb, bid);
             foreach (var entry in Entries.Where(e => string.Equals(e.BidGuid, Str(bid, "Guid"), StringComparison.OrdinalIgnoreCase)))
             {
                 sb.Append("<Entry>").Append(Wire.Element("Description", Str(Employee(entry.EmployeeGuid), "Name")))
