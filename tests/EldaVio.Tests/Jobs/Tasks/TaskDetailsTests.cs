@@ -1,0 +1,81 @@
+using System.Linq;
+using EldaVio.Tests.Jobs.Misc;
+using Xunit;
+
+namespace EldaVio.Tests.Jobs.Tasks
+{
+    public class TaskDetailsTests
+    {
+        /// <summary>
+        /// A catalog item with its quantity, added in a close entry's items, goes to the server
+        /// inside the entry after its form.
+        /// </summary>
+        [Fact]
+        public void ACatalogItemAddedInACloseEntryIsSentWithIt()
+        {
+            using (var session = new DeviceSession())
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Install", "select MenuListView Close", "tap barcode_scanner_white.png",
+                    "select ListViewCatalogCategoriesAndItems \"Water filter\"", "type Quantity/entry 3", "tap _imgOK", "back", "tap _imgSend", "wait 1");
+
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("</Form><CatItem0><Guid>e2bdc7c1-4363-45d6-b04d-697b6246d242</Guid><Quantity>3</Quantity><CatalogNumber>WF-10</CatalogNumber>", close.Payload);
+            }
+        }
+
+        /// <summary>
+        /// A task counted item by item: its task item is counted by the camera reading its catalog
+        /// number, and the count goes out as the close entry's item.
+        /// </summary>
+        [Fact]
+        public void ATaskItemCountedByScanningIsSentWithTheCloseEntry()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Repair", "select MenuListView Close", "tap barcode_scanner_white.png",
+                    "tap barcode_scanner.png", "scan PV-2", "tap Cancel", "tap checkmark_white.png", "wait 1");
+
+                Assert.Contains("Units scanned: 0/2", screens[6]);
+                Assert.Contains("Units scanned: 1/2", screens[9]);
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("<TaskItemGuid>6a3e0b52-7d1f-4c8e-9b2a-5f4d3c2b1a09</TaskItemGuid><Quantity>1</Quantity><CatalogNumber>PV-2</CatalogNumber>", close.Payload);
+            }
+        }
+
+        /// <summary>
+        /// The task's ticket opens from its info with the additional customer named; a bid's work
+        /// order opens with its task.
+        /// </summary>
+        [Fact]
+        public void TicketAndWorkOrderInfoShowTheirCustomersAndTasks()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Install", "select MenuListView Info", "select listView 5001",
+                    "back", "back", "back", "tap BIDS", "select _list Warehouse", "select _list 4");
+
+                Assert.Contains("2   C-200 | City Library", screens[6]);
+                Assert.Contains("0   Work order number | 7001", screens[12]);
+                Assert.Contains("Inspect warehouse pumps | 1003", screens[12]);
+            }
+        }
+
+        /// <summary>
+        /// In distribution mode a close is made by scanning the task's number: the close form
+        /// opens for that task and the entry reaches the server.
+        /// </summary>
+        [Fact]
+        public void DistributionClosesTheTaskWhoseNumberIsScanned()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap DISTRIBUTION", "tap Close", "scan 1001", "tap _imgSend", "wait 1");
+
+                Assert.Contains("link    Close", screens[1]);
+                Assert.Contains("Install water filter", screens[3]);
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Equal("b040722c-c35b-4b55-8b79-5573c4ad0013", close.TaskGuid);
+            }
+        }
+    }
+}
