@@ -23,6 +23,7 @@ namespace EldaVio.PageModels
         public ICommand BackCommand { get => backCommand; private set { if (Equals(backCommand, value)) { return; } backCommand = value; OnPropertyChanged(); } }
 
         private List<CatalogItem> catalogItems;
+        [PropertyChanged.DoNotCheckEquality]
         public List<CatalogItem> TaskCatalogItems { get => catalogItems; private set { if (Equals(catalogItems, value)) { return; } catalogItems = value; OnPropertyChanged(); } }
 
         private bool noTaskItems;

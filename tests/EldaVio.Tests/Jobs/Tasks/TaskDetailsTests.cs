@@ -43,6 +43,25 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
+        /// A close form's task item field lists the task's items for the entry; the item picked is
+        /// the field's value on the server.
+        /// </summary>
+        [Fact]
+        public void ATaskItemPickedInACloseFormIsSentAsTheFieldsValue()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Repair", "select MenuListView Close", "tap \"Select value\"",
+                    "select taskItemsListView 0", "tap _imgOK", "tap _imgSend", "wait 1");
+
+                Assert.Contains("#taskItemsListView [1 row]", screens[6]);
+                Assert.Contains("2   Replaced part | Pressure valve", screens[8]);
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("<Id>Part</Id>\n      <IsVisible>1</IsVisible>\n      <Value>6a3e0b52-7d1f-4c8e-9b2a-5f4d3c2b1a09</Value>", close.Payload);
+            }
+        }
+
+        /// <summary>
         /// The task's ticket opens from its info with the additional customer named; a bid's work
         /// order opens with its task.
         /// </summary>
