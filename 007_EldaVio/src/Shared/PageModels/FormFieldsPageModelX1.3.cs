@@ -320,7 +320,7 @@ namespace EldaVio.Shared.PageModels
             {
                 if (NeedToSendMessageForTaskListChanged)
                 {
-                    Device.BeginInvokeOnMainThread(() => MessagingCenter.Instance.Send((string)null, Messages.Message_SendMessageForTaskListChanged));
+                    Device.BeginInvokeOnMainThread(() => MessagingCenter.Instance.Send("", Messages.Message_SendMessageForTaskListChanged));
                 }
 
                 UnRegisterMessagingCenter();
