@@ -170,6 +170,12 @@ namespace EldaVio.Shared.Globals
                     {
                         field.SelectedIndex = Array.IndexOf(field.ItemsParsed, value);
                     }
+                    // The list shows the saved choice again.
+                    var choice = field.ComboboxItems?.FirstOrDefault(item => item.Title == valueBehind);
+                    if (choice != null)
+                    {
+                        field.SelectedItem = choice;
+                    }
                     break;
                 case FormFieldType.Signature:
                 case FormFieldType.Pictures:
