@@ -13,7 +13,7 @@ namespace DeviceHost
     public static class Commands
     {
         public const string Help =
-            "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | back | answer <button> [text] | wait <s> | quit\n" +
+            "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | pull | back | answer <button> [text] | wait <s> | quit\n" +
             "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
             "scan <barcode> | photo <file> | sign | network on|off | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
 
@@ -73,6 +73,8 @@ namespace DeviceHost
                     return Back();
                 case "answer":
                     return Answer(args);
+                case "pull":
+                    return Pull(Screen.VisiblePage);
                 default:
                     return "unknown command: " + verb + "\n" + Help;
             }
@@ -136,20 +138,17 @@ namespace DeviceHost
             var widget = Screen.Find(query, w => w.Kind != "list" && w.Kind != "picker");
             if (widget == null)
             {
-                // A tappable view inside a list row (a badge, an icon), named by its whole text.
+                // A tappable view or button inside a list row (a badge, an icon), named by its whole text.
                 widget = Screen.RowPart(query) ?? Screen.Widgets().Where(w => w.Element is ListView).SelectMany(w => w.Rows).Select(r => r.Cell).OfType<ViewCell>()
-                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => w.Kind == "link" && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
+                    .SelectMany(c => Screen.PartsOf(c.View)).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase));
             }
             if (widget == null)
             {
                 foreach (var list in Screen.Widgets().Where(w => w.Rows != null && !(w.Element is Picker)))
                 {
                     var row = FindRow(list, query);
-                    if (row == null)
-                        continue;
-                    // An icon or button of the row named by the query is tapped itself, else the row.
-                    var part = row.Cell is ViewCell cell ? Screen.WidgetsOf(cell.View).FirstOrDefault(w => (w.Kind == "link" || w.Kind == "button") && string.Equals(w.Text, query, StringComparison.OrdinalIgnoreCase)) : null;
-                    return part != null ? Press(part, query) : SelectRow(list, row);
+                    if (row != null)
+                        return SelectRow(list, row);
                 }
                 return "nothing to tap: " + query;
             }
@@ -275,6 +274,25 @@ namespace DeviceHost
                     selected.SetValue(list.Element, row.Item);
                     return null;
             }
+        }
+
+        /// <summary>
+        /// Pulls the page's list down: its pull-to-refresh view starts refreshing.
+        /// </summary>
+        private static string Pull(Element element)
+        {
+            if (element == null || element is VisualElement visual && !visual.IsVisible)
+                return "nothing to pull";
+            if (element is RefreshView refresh)
+            {
+                refresh.IsRefreshing = true;
+                return null;
+            }
+            var children = element is ContentPage page ? new Element[] { page.Content } : ((IElementController)element).LogicalChildren.ToArray();
+            foreach (var child in children)
+                if (Pull(child) == null)
+                    return null;
+            return "nothing to pull";
         }
 
         private static string Back()
