@@ -133,15 +133,9 @@ namespace EldaVio.Server
             {
                 foreach (var setting in overrides)
                 {
-                    settings[setting.Key] = setting.Value?.ToString() ?? "";
+                    // An address on this server (the time sheet service) is written {ServerUrl}<path>.
+                    settings[setting.Key] = (setting.Value?.ToString() ?? "").Replace("{ServerUrl}", Url);
                 }
-            }
-
-            // A relative time sheet address is one of this server's own.
-            var reportUrl = Wire.Tag(settings["AttendanceReportCustomization"], "Url");
-            if (reportUrl != "" && !Uri.IsWellFormedUriString(reportUrl, UriKind.Absolute))
-            {
-                settings["AttendanceReportCustomization"] = settings["AttendanceReportCustomization"].Replace($"<Url>{reportUrl}</Url>", $"<Url>{Url}{reportUrl}</Url>");
             }
             return settings;
         }

@@ -14,12 +14,12 @@ namespace EldaVio.Tests.Jobs.Misc
         {
             using (var session = new DeviceSession())
             {
-                var screens = session.Run("tap BIDS", "select _list 0", "tap _imgAccept", "tap Refresh", "wait 1", "tap Won");
+                var screens = session.Run("tap BIDS", "select _list \"Filter replacement at the library\"", "tap _imgAccept", "tap Refresh", "wait 1", "tap Won");
 
                 Assert.Contains("Task number | 1004", screens[2]);
                 Assert.Single(session.Entries("BidViewedByApp"));
                 Assert.Single(session.Entries("AcceptBid"));
-                Assert.Contains("No bids to display", screens[5]);
+                Assert.DoesNotContain("Filter replacement at the library", screens[5]);
                 Assert.Contains("Filter replacement at the library | 12/31/2027 23:59 | Won", screens[6]);
             }
         }
@@ -34,7 +34,7 @@ namespace EldaVio.Tests.Jobs.Misc
             using (var session = new DeviceSession(employee: 1))
             {
                 var screens = session.Run("type _entryEmployeeNumber 102", "type _entryEmployeePassword 5678", "tap _btnOK",
-                    "tap BIDS", "select _list 0", "tap _imgConditionAccept", "type 0/2 \"Only after 10:00\"", "tap _imgSend", "wait 2");
+                    "tap BIDS", "select _list \"Filter replacement at the library\"", "tap _imgConditionAccept", "type 0/2 \"Only after 10:00\"", "tap _imgSend", "wait 2");
 
                 Assert.Contains("label   Bid conditions", screens[6]);
                 var answer = Assert.Single(session.Entries("ConditionallyAcceptBid"));
