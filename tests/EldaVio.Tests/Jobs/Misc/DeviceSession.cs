@@ -3,14 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using EldaVio.Tests.Jobs.Start;
+using EldaVio.Tests.Services;
 using server::EldaVio.Server;
 
 namespace EldaVio.Tests.Jobs.Misc
 {
     /// <summary>
-    /// A job as the user runs it: the back-end server with the sample data, and the device host
-    /// on a new data folder, first started by opening the server's .otconfig file (an employee's
+    /// A job as the user runs it: the back-end server with the sample data (changed as a test
+    /// needs), and the device host on a new data folder, first started by opening the server's .otconfig file (an employee's
     /// invitation, the first one's unless named), then driven by typed commands.
     /// </summary>
     public sealed class DeviceSession : IDisposable
@@ -18,9 +20,11 @@ namespace EldaVio.Tests.Jobs.Misc
         private readonly string _folder = DeviceProcess.NewFolder();
         private readonly string _otconfig;
 
-        public DeviceSession(int employee = 0)
+        public DeviceSession(Action<JsonObject> changeData = null, int employee = 0)
         {
-            Server = DeviceProcess.StartServer();
+            var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json"))).AsObject();
+            changeData?.Invoke(data);
+            Server = new ServerHost(data.ToJsonString(), ProviderServer.FreePort());
             _otconfig = DeviceProcess.WriteOtconfig(Server, _folder);
             var invitation = BackEnd.Str(Server.BackEnd.Col("Employees")[employee], "InvitationCode");
             File.WriteAllText(_otconfig, File.ReadAllText(_otconfig).Replace(BackEnd.Str(Server.BackEnd.Col("Employees")[0], "InvitationCode"), invitation));
