@@ -122,13 +122,13 @@ namespace Xamarin.Forms.Platform.Android
             if (root != _shownRoot)
             {
                 var oldRoot = _shownRoot;
-                // A modal page closes with a 300 ms animation on Android, and until it ends the
-                // page still passes navigation on to the application (a page pushed from it then
-                // shows).
+                // A modal page closes with a 300 ms animation on Android, and until it ends a page
+                // pushed from it still goes to the application (it is closed already, so it closes
+                // nothing more).
                 if (oldRoot != null && oldRoot != Application.MainPage && !Application.NavigationProxy.ModalStack.Contains(oldRoot)
                     && oldRoot.Navigation is NavigationProxy closing && closing.Inner == null)
                 {
-                    closing.Inner = Application.NavigationProxy;
+                    closing.Inner = new ClosingNavigation { Inner = Application.NavigationProxy };
                     Queue.PostDelayed(TimeSpan.FromMilliseconds(300), () => closing.Inner = null);
                 }
                 _shownRoot = root;
@@ -174,6 +174,16 @@ namespace Xamarin.Forms.Platform.Android
                 return true;
             }
             return Application.MainPage != null && Application.MainPage.SendBackButtonPressed();
+        }
+
+        /// <summary>
+        /// The navigation of a modal page while it closes: pushes go on, pops are dropped.
+        /// </summary>
+        private sealed class ClosingNavigation : NavigationProxy
+        {
+            protected override System.Threading.Tasks.Task<Page> OnPopModal(bool animated) => System.Threading.Tasks.Task.FromResult<Page>(null);
+
+            protected override System.Threading.Tasks.Task<Page> OnPopAsync(bool animated) => System.Threading.Tasks.Task.FromResult<Page>(null);
         }
 
         /// <summary>
