@@ -115,9 +115,8 @@ namespace Xamarin.Forms.Platform.Android
                     page.IsPlatformEnabled = true;
             }
 
-            var leaf = root;
-            for (var inner = Inner(leaf); inner != null; inner = Inner(leaf))
-                leaf = inner;
+            var chain = Chain(root);
+            var leaf = chain.LastOrDefault();
 
             if (root != _shownRoot)
             {
@@ -133,7 +132,7 @@ namespace Xamarin.Forms.Platform.Android
                 }
                 _shownRoot = root;
                 _shownLeaf = leaf;
-                _shownChain = Chain(root);
+                _shownChain = chain;
                 oldRoot?.SendDisappearing();
                 root?.SendAppearing();
                 PageShown?.Invoke(leaf);
@@ -146,13 +145,13 @@ namespace Xamarin.Forms.Platform.Android
                 var oldLeaf = _shownLeaf;
                 _shownLeaf = leaf;
                 var oldChain = _shownChain;
-                var newChain = _shownChain = Chain(root);
+                _shownChain = chain;
                 var common = 0;
-                while (common < oldChain.Count && common < newChain.Count && oldChain[common] == newChain[common])
+                while (common < oldChain.Count && common < chain.Count && oldChain[common] == chain[common])
                     common++;
                 foreach (var page in oldChain.Skip(common).DefaultIfEmpty(oldLeaf).ToList())
                     page?.SendDisappearing();
-                foreach (var page in newChain.Skip(common).DefaultIfEmpty(leaf).ToList())
+                foreach (var page in chain.Skip(common).DefaultIfEmpty(leaf).ToList())
                     page?.SendAppearing();
                 PageShown?.Invoke(leaf);
             }
