@@ -1,6 +1,5 @@
-using System;
-using System.Diagnostics;
 using System.IO;
+using EldaVio.Tests.Jobs.Start;
 using Xunit;
 
 namespace EldaVio.Tests.Host
@@ -15,32 +14,11 @@ namespace EldaVio.Tests.Host
         [Fact]
         public void NewInstallShowsTheSplashThenTheWelcomePage()
         {
-            var data = Path.Combine(Path.GetTempPath(), "EldaVio.Tests.Start." + Guid.NewGuid().ToString("N"));
-            var start = new ProcessStartInfo("dotnet")
-            {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false
-            };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "DeviceHost.dll"));
-            start.ArgumentList.Add("--data");
-            start.ArgumentList.Add(data);
+            var data = DeviceProcess.NewFolder();
+            var screens = DeviceProcess.Run(data, new string[0], "tap Sign in", "type txtUserName demo");
 
-            using (var host = Process.Start(start))
-            {
-                host.StandardInput.WriteLine("tap Sign in");
-                host.StandardInput.WriteLine("type txtUserName demo");
-                host.StandardInput.WriteLine("quit");
-                var output = host.StandardOutput.ReadToEndAsync();
-                host.StandardError.ReadToEndAsync();
-
-                Assert.True(host.WaitForExit(120000), "the device host did not end on quit");
-                Assert.Equal(0, host.ExitCode);
-                var screens = output.Result.Split("> ");
-                Assert.Contains("== WelcomePage  (modal over SplashScreenPage)", screens[0]);
-                Assert.Contains("#txtUserName = demo", screens[2]);
-            }
+            Assert.Contains("== WelcomePage  (modal over SplashScreenPage)", screens[0]);
+            Assert.Contains("#txtUserName = demo", screens[2]);
             Assert.True(File.Exists(Path.Combine(data, "files", "EldaVio.db")));
             Directory.Delete(data, true);
         }

@@ -102,6 +102,7 @@ namespace EldaVio.Tests.Jobs.Start
             Type("quit");
             Assert.True(_host.WaitForExit(120000), "the device host did not end on quit");
             _host.WaitForExit();
+            Assert.Equal(0, _host.ExitCode);
             return Printout().Split("\n> ");
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
+using EldaVio.Tests.Jobs.Misc;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Start
@@ -55,14 +56,12 @@ namespace EldaVio.Tests.Jobs.Start
         [Fact]
         public void TheChatButtonFindsTheChatAppMissing()
         {
-            var folder = DeviceProcess.NewFolder();
-            using (var server = DeviceProcess.StartServer())
+            using (var session = new DeviceSession())
             {
-                var screens = DeviceProcess.Run(Path.Combine(folder, "device"), new[] { "--open", DeviceProcess.WriteOtconfig(server, folder) }, "tap chat.png");
+                var screens = session.Run("tap chat.png");
 
                 Assert.Contains("toast   NuanceChat is not installed!", screens[1]);
             }
-            Directory.Delete(folder, true);
         }
     }
 }

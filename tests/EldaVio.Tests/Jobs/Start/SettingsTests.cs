@@ -1,4 +1,4 @@
-using System.IO;
+using EldaVio.Tests.Jobs.Misc;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Start
@@ -12,21 +12,16 @@ namespace EldaVio.Tests.Jobs.Start
         [Fact]
         public void PrivacyOffReachesTheServerAndTheChosenStartupScreenOpensNextTime()
         {
-            var folder = DeviceProcess.NewFolder();
-            var data = Path.Combine(folder, "device");
-            using (var server = DeviceProcess.StartServer())
+            using (var session = new DeviceSession())
             {
-                var screens = DeviceProcess.Run(data, new[] { "--open", DeviceProcess.WriteOtconfig(server, folder) },
-                    "tap SETTINGS", "tap 1/2", "tap 2/2", "select _list Tasks", "tap _imgSend", "wait 1");
-                var next = DeviceProcess.Run(data, new string[0]);
+                var screens = session.Run("tap SETTINGS", "tap 1/2", "tap 2/2", "select _list Tasks", "tap _imgSend", "wait 1");
+                var next = session.Run();
 
                 Assert.Contains("1   Privacy | off", screens[2]);
                 Assert.Contains("2   Startup screen | Tasks", screens[4]);
-                lock (server.BackEnd.Lock)
-                    Assert.Contains(server.BackEnd.Entries, e => e.Type == "TurnAppOn");
+                Assert.NotEmpty(session.Entries("TurnAppOn"));
                 Assert.Contains("== TasksPageX1", next[0]);
             }
-            Directory.Delete(folder, true);
         }
     }
 }
