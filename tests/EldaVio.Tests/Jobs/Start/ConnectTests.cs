@@ -41,6 +41,7 @@ namespace EldaVio.Tests.Jobs.Start
             using (var database = new SQLiteConnection(Path.Combine(folder, "files", "EldaVio.db")))
             {
                 Assert.Equal(2, database.ExecuteScalar<int>("select count(*) from Task"));
+                Assert.Equal((int)TaskStatus.Acknowledged, database.ExecuteScalar<int>("select Status from Task where Number = ?", "1001"));
                 Assert.True(database.ExecuteScalar<int>("select count(*) from FormField") > 0);
                 Assert.True(database.ExecuteScalar<int>("select count(*) from Poi") > 0);
                 Assert.True(database.ExecuteScalar<int>("select count(*) from CatalogItem") > 0);
