@@ -2,6 +2,7 @@ using Autofac;
 using EldaVio.Globals;
 using EldaVio.Shared.Services.Database;
 using EldaVio.Tests.Database;
+using EldaVio.Tests.Jobs.Start;
 using Xunit;
 
 namespace EldaVio.Tests.Services
@@ -11,7 +12,7 @@ namespace EldaVio.Tests.Services
         [Fact]
         public void EveryRegistrationOfTheAppResolves()
         {
-            ProviderServer.UseProvider(ProviderServer.FreePort());
+            ServiceFixture.UseProvider(DeviceProcess.FreePort());
             // Builds the container with App.RegisterServicesAndRepositories, as the app does.
             DatabaseFixture.Resolve<IKeyValuePairsRepository>();
 

@@ -5,6 +5,7 @@ using EldaVio.Shared.DataModels;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services.Network;
+using EldaVio.Tests.Jobs.Start;
 using Xunit;
 
 namespace EldaVio.Tests.Services
@@ -25,7 +26,7 @@ namespace EldaVio.Tests.Services
         [InlineData(34, EntryType.AddTemporaryFile, false, "9,ZGV2aWNlLTc=,E7,0,0,0,0,0,0,0,1234,64,{0},,<TaskNum>7</TaskNum>")]
         public void RequestLineFollowsTheProtocolVersion(int serverProtocol, EntryType entryType, bool withLocationAndBeacon, string expected)
         {
-            ProviderServer.UseProvider(ProviderServer.FreePort());
+            ServiceFixture.UseProvider(DeviceProcess.FreePort());
             Config.ServerProtocol = serverProtocol;
             Config.EmployeeGuid = EmployeeGuid;
             var location = withLocationAndBeacon ? new Location(LocationType.GPS, 32.1, 34.8, 90, 3.5, 1000, true) : null;

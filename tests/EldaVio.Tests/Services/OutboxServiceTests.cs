@@ -1,3 +1,5 @@
+extern alias server;
+
 using System;
 using System.Linq;
 using Task = System.Threading.Tasks.Task;
@@ -5,6 +7,8 @@ using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Services;
 using EldaVio.Tests.Database;
+using EldaVio.Tests.Jobs.Start;
+using server::EldaVio.Server;
 using Xunit;
 
 namespace EldaVio.Tests.Services
@@ -14,8 +18,8 @@ namespace EldaVio.Tests.Services
         [Fact]
         public async Task EntryWaitsWhileTheServerIsUnreachableAndIsAcknowledgedAfterItIsSent()
         {
-            var port = ProviderServer.FreePort();
-            ProviderServer.UseProvider(port);
+            var port = DeviceProcess.FreePort();
+            ServiceFixture.UseProvider(port);
             var outboxService = DatabaseFixture.Resolve<IOutboxService>();
             var transactionsService = DatabaseFixture.Resolve<ITransactionsService>();
             var clockIn = new OutboxItem(DateTime.Now, EntryType.ClockIn, "", "", "", "<AdditionalInfo>Gate 3</AdditionalInfo>");
@@ -24,14 +28,13 @@ namespace EldaVio.Tests.Services
             Assert.False(await outboxService.SendAllOutboxItemsToServer());
             Assert.Equal(OutboxItemStatus.ReadyToSend, outboxService.GetWithoutChildren(clockIn.Guid).Status);
 
-            using var server = new ProviderServer(port);
+            using var server = new ServerHost(System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "sample-data.json")), port);
+            await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
             Assert.True(await outboxService.SendAllOutboxItemsToServer());
             Assert.Equal(OutboxItemStatus.Sent, outboxService.GetWithoutChildren(clockIn.Guid).Status);
-            // ClockIn is 21, 15 in hex; the entry carries the code the server acknowledges it by.
-            var line = server.Lines.Single(l => ProviderServer.EntryTypeOf(l) == "15" && ProviderServer.PayloadOf(l).Contains(clockIn.GuidForServer.ToString()));
-            Assert.Equal($"<AdditionalInfo>Gate 3</AdditionalInfo><EntryAckGuid>{clockIn.GuidForServer}</EntryAckGuid>", ProviderServer.PayloadOf(line));
+            // The entry carries the code the server acknowledges it by.
+            Assert.Equal($"<AdditionalInfo>Gate 3</AdditionalInfo><EntryAckGuid>{clockIn.GuidForServer}</EntryAckGuid>", server.BackEnd.Entries.Single(e => e.Type == "ClockIn").Payload);
 
-            server.Transactions.Add($"<Transaction><TransactionId>1</TransactionId><TransactionOperation>AckEntry</TransactionOperation><Guid>{clockIn.GuidForServer}</Guid></Transaction>");
             await transactionsService.GetTransactionsAsync();
             Assert.Equal(OutboxItemStatus.AckFromServer, outboxService.GetWithoutChildren(clockIn.Guid).Status);
         }

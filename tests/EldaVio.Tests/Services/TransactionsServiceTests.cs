@@ -2,38 +2,43 @@ using System;
 using System.Threading.Tasks;
 using EldaVio.Shared.Services;
 using EldaVio.Tests.Database;
+using EldaVio.Tests.Jobs.Start;
 using Xunit;
 
 namespace EldaVio.Tests.Services
 {
     public class TransactionsServiceTests
     {
-        public static string TaskTransaction(int id, string operation, Guid guid, string description = "") =>
-            $"<Transaction><TransactionId>{id}</TransactionId><TransactionOperation>{operation}</TransactionOperation><Guid>{guid}</Guid>" +
-            $"<TaskNum>70{id}</TaskNum><Description>{description}</Description><Status>New</Status>" +
-            "<DueDate>010120300900</DueDate><StartDate>010120300800</StartDate></Transaction>";
+        private static readonly Guid WaterFilterTask = Guid.Parse("b040722c-c35b-4b55-8b79-5573c4ad0013");
 
         [Fact]
         public async Task TaskIsCreatedUpdatedAndDeletedAsTheServersTransactionsArrive()
         {
-            var port = ProviderServer.FreePort();
-            ProviderServer.UseProvider(port);
+            using var server = DeviceProcess.StartServer();
+            ServiceFixture.UseProvider(new Uri(server.Url).Port);
+            await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
             var transactionsService = DatabaseFixture.Resolve<ITransactionsService>();
             var tasksService = DatabaseFixture.Resolve<ITasksService>();
-            var taskGuid = Guid.NewGuid();
-            using var server = new ProviderServer(port);
+            var task = server.BackEnd.Find("Tasks", "Guid", WaterFilterTask.ToString());
 
-            server.Transactions.Add(TaskTransaction(1, "UpdateTask", taskGuid, "Fix the pump"));
             Assert.True(await transactionsService.GetTransactionsAsync());
-            Assert.Equal("Fix the pump", tasksService.GetTask(taskGuid).Description);
+            Assert.Equal("Install water filter", tasksService.GetTask(WaterFilterTask).Description);
 
-            server.Transactions.Add(TaskTransaction(2, "UpdateTask", taskGuid, "Fix the pump and the valve"));
+            lock (server.BackEnd.Lock)
+            {
+                task["Description"] = "Install water filter and valve";
+                server.BackEnd.Changed("Tasks", task);
+            }
             Assert.True(await transactionsService.GetTransactionsAsync());
-            Assert.Equal("Fix the pump and the valve", tasksService.GetTask(taskGuid).Description);
+            Assert.Equal("Install water filter and valve", tasksService.GetTask(WaterFilterTask).Description);
 
-            server.Transactions.Add(TaskTransaction(3, "DeleteTask", taskGuid));
+            lock (server.BackEnd.Lock)
+            {
+                server.BackEnd.Col("Tasks").Remove(task);
+                server.BackEnd.Changed("Tasks", task, true);
+            }
             Assert.True(await transactionsService.GetTransactionsAsync());
-            Assert.Null(tasksService.GetTask(taskGuid));
+            Assert.Null(tasksService.GetTask(WaterFilterTask));
         }
     }
 }

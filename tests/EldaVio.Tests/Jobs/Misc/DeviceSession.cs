@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
 using EldaVio.Tests.Jobs.Start;
-using EldaVio.Tests.Services;
 using server::EldaVio.Server;
 
 namespace EldaVio.Tests.Jobs.Misc
@@ -24,7 +23,7 @@ namespace EldaVio.Tests.Jobs.Misc
         {
             var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json"))).AsObject();
             changeData?.Invoke(data);
-            Server = new ServerHost(data.ToJsonString(), ProviderServer.FreePort());
+            Server = new ServerHost(data.ToJsonString(), DeviceProcess.FreePort());
             _otconfig = DeviceProcess.WriteOtconfig(Server, _folder);
             var invitation = BackEnd.Str(Server.BackEnd.Col("Employees")[employee], "InvitationCode");
             File.WriteAllText(_otconfig, File.ReadAllText(_otconfig).Replace(BackEnd.Str(Server.BackEnd.Col("Employees")[0], "InvitationCode"), invitation));

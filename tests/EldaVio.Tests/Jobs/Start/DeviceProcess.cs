@@ -2,11 +2,12 @@ extern alias server;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading;
 using server::EldaVio.Server;
-using EldaVio.Tests.Services;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Start
@@ -46,7 +47,19 @@ namespace EldaVio.Tests.Jobs.Start
 
         public static ServerHost StartServer()
         {
-            return new ServerHost(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json")), ProviderServer.FreePort());
+            return new ServerHost(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json")), FreePort());
+        }
+
+        /// <summary>
+        /// A port on 127.0.0.1 that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         /// <summary>
