@@ -57,7 +57,6 @@ namespace EldaVio.Shared.Globals
         // A sent form entry tells the task list as the form page does when it closes.
         public static readonly string Message_SendMessageForTaskListChanged = "TaskListChangedInTransactions";
         public static readonly string Message_SaveAndCloseButtonClicked = "SaveAndCloseButtonClicked";
-        public static readonly string Message_SyteriaAfterSendingEntry = "SyteriaAfterSendingEntry";
 
 
 
