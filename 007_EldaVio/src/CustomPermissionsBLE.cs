@@ -7,7 +7,7 @@ using Xamarin.Essentials;
 /// </summary>
 public class CustomPermissionsBLE : Permissions.BasePlatformPermission
 {
-    public (string androidPermission, bool isRuntime)[] RequiredPermissions => new System.Collections.Generic.List<(string androidPermission, bool isRuntime)>
+    public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new System.Collections.Generic.List<(string androidPermission, bool isRuntime)>
     {
         (Android.Manifest.Permission.BluetoothScan, true),
 

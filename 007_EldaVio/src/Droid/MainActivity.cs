@@ -85,6 +85,7 @@ namespace EldaVio.Droid
 
             Plugin.CurrentActivity.CrossCurrentActivity.Current.Init(this, bundle);
 
+            Xamarin.Essentials.Platform.Init(this, bundle);
             Xamarin.Forms.Forms.Init(this, bundle);
             
 
@@ -276,7 +277,7 @@ namespace EldaVio.Droid
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
         {
-            if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
+            if (DeviceInfo.Version.Major >= 13)
             {
                 if (permissions.Where(p => p.Equals(Android.Manifest.Permission.WriteExternalStorage)).Any() || permissions.Where(p => p.Equals(Android.Manifest.Permission.ReadExternalStorage)).Any())
                 {
@@ -295,6 +296,7 @@ namespace EldaVio.Droid
                 }
             }
             
+            Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
             for (var i = 0; i < permissions.Length; i++)
             {

@@ -126,7 +126,7 @@ namespace EldaVio.Droid
             // The app counts as running if any of up to 1024 tasks has its base activity in this
             // package. On newer Android versions GetRunningTasks may return only the caller's own
             // tasks, which is enough for this check.
-            return ((ActivityManager)GetSystemService(ActivityService)).GetRunningTasks(1024).Any(info => info.BaseActivity.PackageName.Equals(PackageName));
+            return ((ActivityManager)GetSystemService(ActivityService)).GetRunningTasks(1024).Any(info => info.BaseActivity.PackageName.Equals(Xamarin.Essentials.AppInfo.PackageName));
         }
 
         // Returns the localized text for a resource-key name. Unknown or null keys give an empty

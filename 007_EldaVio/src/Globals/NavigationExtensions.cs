@@ -20,7 +20,7 @@ namespace EldaVio.Globals
 
                 // Pushing must happen on the UI thread; off it the push is marshalled and awaited
                 // there.
-                if (!Device.IsInvokeRequired)
+                if (MainThread.IsMainThread)
                 {
                     // The short delay runs before every modal push, on either thread path.
                     await Task.Delay(100);
@@ -50,7 +50,7 @@ namespace EldaVio.Globals
             {
                 Logger.GetLogger().Information($"PushAsync of {page}");
 
-                if (!Device.IsInvokeRequired)
+                if (MainThread.IsMainThread)
                 {
                     await nav.PushAsync(page, animated);
                 }

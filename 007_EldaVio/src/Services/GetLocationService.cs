@@ -77,8 +77,7 @@ namespace EldaVio.Services
                             // The timestamp is updated before the fetch, so a failed or timed-out
                             // fetch still waits a full interval before the next try.
                             _lastLocationOperationTime = DateTime.UtcNow;
-                            var position = await Plugin.Geolocator.CrossGeolocator.Current.GetPositionAsync(TimeSpan.FromSeconds(10));
-                            Location location = new Location(position.Latitude, position.Longitude, position.Timestamp) { Accuracy = position.Accuracy, Speed = position.Speed };
+                            Location location = await Geolocation.GetLocationAsync(new GeolocationRequest(GeolocationAccuracy.Medium, TimeSpan.FromSeconds(10)));
                             if (location != null)
                             {
                                 // Mock locations are logged but still sent.
@@ -114,7 +113,7 @@ namespace EldaVio.Services
                                 {
                                     // Bluetooth is switched on only when the custom BLE permission
                                     // is granted and the user confirms the prompt.
-                                    bool allow = await Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Plugin.Permissions.Abstractions.Permission.Location) == Plugin.Permissions.Abstractions.PermissionStatus.Granted;
+                                    bool allow = await Xamarin.Essentials.Permissions.CheckStatusAsync<CustomPermissionsBLE>() == PermissionStatus.Granted;
                                     if (allow)
                                     {
                                         allow = await MyUtils.ConfirmAsync("Do you allow activating bluetooth?", null, Strings.Yes, Strings.No);

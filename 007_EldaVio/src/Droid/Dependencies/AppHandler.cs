@@ -70,7 +70,7 @@ namespace EldaVio.Droid.Dependencies
                     // Under this package id the metering app is refused. Subscribers to
                     // Message_AfterDorviNorCall still get an empty-string message, so they are not
                     // left waiting.
-                    if (string.Equals(Android.App.Application.Context.PackageName, "com.EldaVio.Droid"))
+                    if (string.Equals(AppInfo.PackageName, "com.EldaVio.Droid"))
                     {
                         Toast.MakeText(CrossCurrentActivity.Current.Activity, "You must be running SYTERIA version of EldaVio", ToastLength.Long).Show();
                         MessagingCenter.Send("", EldaVio.Shared.Globals.Messages.Message_AfterDorviNorCall);

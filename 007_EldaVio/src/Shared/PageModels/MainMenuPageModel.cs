@@ -31,6 +31,7 @@ using Application = Xamarin.Forms.Application;
 using Color = Xamarin.Forms.Color;
 using Device = Xamarin.Forms.Device;
 using EldaVio.Shared.Specifications;
+using NetworkConnection = Xamarin.Essentials.NetworkConnection;
 using EldaVio.DataModels;
 using ZXing;
 using BarcodeFormat = ZXing.BarcodeFormat;
@@ -166,13 +167,13 @@ namespace EldaVio.Shared.PageModels
                 await _locationService.StartListening((uint) (Config.GPSDelay * 1000));
                 if (Config.CheckPermissions(Enums.Permissions.SendBeaconDataToServer))
                 {
-                    await Plugin.Permissions.CrossPermissions.Current.RequestPermissionsAsync(Permission.Location);
+                    await Xamarin.Essentials.Permissions.RequestAsync<CustomPermissionsBLE>();
                 }
-                var status = Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationWhenInUse).GetAwaiter().GetResult();
+                var status = Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.LocationWhenInUse>().GetAwaiter().GetResult();
                 // Only with the "always" location permission are location messages turned into
                 // outbox items. Otherwise a timer queues a bare location entry every
                 // ServerUpdateFrequency seconds while the app is on.
-                if (Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationAlways).GetAwaiter().GetResult() == Plugin.Permissions.Abstractions.PermissionStatus.Granted)
+                if (Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.LocationAlways>().GetAwaiter().GetResult() == Xamarin.Essentials.PermissionStatus.Granted)
                 {
                     // When the geolocation service stops, both subscriptions are removed so that
                     // no more location entries are queued.

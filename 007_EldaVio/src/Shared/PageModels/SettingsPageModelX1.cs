@@ -205,7 +205,7 @@ namespace EldaVio.Shared.PageModels
                             // platform launch must start from the UI thread.
                             Device.BeginInvokeOnMainThread(async () =>
                             {
-                                Device.OpenUri(new Uri(Strings.PrivacyPolicyUrl));
+                                await Browser.OpenAsync(Strings.PrivacyPolicyUrl);
                             });
                         });
 

@@ -15,8 +15,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Exception = System.Exception;
+using Permissions = EldaVio.Shared.Enums.Permissions;
 using Task = EldaVio.Shared.DataModels.DatabaseTables.Task;
 
 namespace EldaVio.Shared.PageModels

@@ -13,7 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Location = EldaVio.Shared.DataModels.Location;
-using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
+using PermissionStatus = Xamarin.Essentials.PermissionStatus;
 using Permissions = Xamarin.Essentials.Permissions;
 
 namespace EldaVio.Shared.Services
@@ -163,12 +163,12 @@ namespace EldaVio.Shared.Services
 
         public async Task<bool> ShouldRequestLocationAlwaysPermission()
         {
-            var statusLocationAlways = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationAlways);
+            var statusLocationAlways = await Permissions.CheckStatusAsync<Permissions.LocationAlways>();
             if (statusLocationAlways == PermissionStatus.Granted)
             {
                 return false;
             }
-            else if (statusLocationAlways == PermissionStatus.Denied && Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.iOS)
+            else if (statusLocationAlways == PermissionStatus.Denied && DeviceInfo.Platform == DevicePlatform.iOS)
             {
                 return false;
             }
@@ -218,7 +218,7 @@ namespace EldaVio.Shared.Services
 
                     Logger.GetLogger().Debug("StartListening IsNeedToDisplayLocationPermission:{IsNeedToDisplayLocationPermission}", Config.IsNeedToDisplayLocationPermission);
 
-                    var statusLocationAlways = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationAlways);
+                    var statusLocationAlways = await Permissions.CheckStatusAsync<Permissions.LocationAlways>();
                     Logger.GetLogger().Debug("StartListening StatusLocationAlways:{StatusLocationAlways}", statusLocationAlways);
                     var locationPermissionStatus = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Location);
                     Logger.GetLogger().Debug("StartListening locationPermissionStatus:{LocationPermissionStatus}", locationPermissionStatus);
@@ -232,7 +232,7 @@ namespace EldaVio.Shared.Services
                         bool mayStartLocation = true;
                         try
                         {
-                            var locationData = await _locator.GetLastKnownLocationAsync();
+                            var locationData = await Geolocation.GetLastKnownLocationAsync();
                             if (locationData != null)
                             {
                                 _lastKnownLocation.Latitude = locationData.Latitude;
@@ -282,11 +282,11 @@ namespace EldaVio.Shared.Services
                             {
                                 // The When In Use permission is checked here, not Always, because
                                 // Always may only be requested once When In Use has been granted.
-                                statusLocationAlways = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationWhenInUse);
+                                statusLocationAlways = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
                                 if (statusLocationAlways == PermissionStatus.Granted)
                                 {
                                     Logger.GetLogger().Debug("StartListening will request permission for location allways");
-                                    await CrossPermissions.Current.RequestPermissionsAsync(Permission.LocationAlways);
+                                    await Permissions.RequestAsync<Permissions.LocationAlways>();
                                 }
                             }
                         }
@@ -360,7 +360,7 @@ namespace EldaVio.Shared.Services
             // synchronously, and the start itself is not awaited.
             if (_alreadyStarted && !_locator.IsListening && _locator.IsGeolocationAvailable && _locator.IsGeolocationEnabled)
             {
-                var statusLocationAlways = CrossPermissions.Current.CheckPermissionStatusAsync(Permission.LocationAlways).GetAwaiter().GetResult();
+                var statusLocationAlways = Permissions.CheckStatusAsync<Permissions.LocationAlways>().GetAwaiter().GetResult();
                 Logger.GetLogger().Debug("StartListeningAsync from GetLastKnownLocation");
                 _ = _locator.StartListeningAsync(TimeSpan.FromSeconds(Config.GPSDelay), 0, true, new ListenerSettings
                 {

@@ -204,7 +204,7 @@ namespace EldaVio.Shared.Services
                 case PoiFileType.UrlOpenInBrowser:
                     // Hands the link to the external browser and returns without touching the
                     // download state.
-                    Xamarin.Forms.Device.OpenUri(new Uri(poiFile.URL));
+                    await Browser.OpenAsync(poiFile.URL, BrowserLaunchMode.External);
                     MyUtils.HideLoading();
                     return;
             }
