@@ -169,13 +169,16 @@ namespace EldaVio.Shared.PageModels
 
         /// <summary>
         /// The layers holding POIs of the chosen types; a customer number keeps only that
-        /// customer's layer, and the search text keeps the layers whose name holds it.
+        /// customer's layer, and the search text keeps the layers holding POIs whose fields hold it.
         /// </summary>
         private void Refresh()
         {
             var layers = _poisService.GetPoiLayers(_isPrivate, _onlyPoisWithLocation, _typeMask, _limitToPoiCustomerNumber, _filterByRequireParentPois) ?? new List<PoiLayer>();
             if (!string.IsNullOrWhiteSpace(TextToSearch))
-                layers = layers.Where(l => l.Name != null && l.Name.IndexOf(TextToSearch.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0).ToList();
+            {
+                var layerGuids = _poisService.GetPoisForDisplay(_isPrivate, _onlyPoisWithLocation, _typeMask, TextToSearch.Trim()).Select(p => p.LayerGuid).ToList();
+                layers = layers.Where(l => layerGuids.Contains(l.Guid)).ToList();
+            }
             DisplayPoiLayers = layers;
         }
 
@@ -199,7 +202,7 @@ namespace EldaVio.Shared.PageModels
             if (poiLayer == null)
                 return;
             await _navigation.PushModalAsyncSingle(new PoisPageX1(_isPrivate, _onlyPoisWithLocation, _typeMask, _radius,
-                string.IsNullOrWhiteSpace(TextToSearch) ? null : TextToSearch, poiLayer, !CanChangeFilter));
+                string.IsNullOrWhiteSpace(TextToSearch) ? null : TextToSearch.Trim(), poiLayer, !CanChangeFilter));
         }
 
         /// <summary>

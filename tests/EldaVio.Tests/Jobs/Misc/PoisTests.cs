@@ -31,6 +31,21 @@ namespace EldaVio.Tests.Jobs.Misc
         }
     
         /// <summary>
+        /// The POIs tile's search finds a POI by part of its name: the layer holding it opens on
+        /// that POI.
+        /// </summary>
+        [Fact]
+        public void APoiIsFoundByPartOfItsName()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("location 32.8190 34.9980", "tap POIS", "type Search harb", "select ListViewParentPois 0");
+
+                Assert.Contains("#ListViewPois [1 row]\n          0   Harbor Cafe", screens[4]);
+            }
+        }
+
+        /// <summary>
         /// A new POI added from the POIs tile reaches the server as an AddPoi entry naming the
         /// chosen layer and type by their values, and becomes a POI of that layer there.
         /// </summary>
