@@ -17,7 +17,7 @@ namespace EldaVio.Shared.Services.Network
 	/// Every server call goes through here. A request line is built by MessageBuilderService and
 	/// posted as the form field Data to the provider's URL, and to URL2 when URL gives no answer.
 	/// The reply is returned as the server wrote it, so callers read MsgType and Data themselves;
-	/// null means that neither URL answered.
+	/// null means that neither URL answered (the signup calls then give an empty ResultCode).
 	/// </summary>
 	public class NetworkConnectionWrapperService : INetworkConnectionWrapperService
 	{
@@ -26,6 +26,12 @@ namespace EldaVio.Shared.Services.Network
 		/// this key, like the other provider settings, or else the provider's own URLs.
 		/// </summary>
 		public const string Key_ProviderDirectoryURL = "ProviderDirectoryURL";
+
+		/// <summary>
+		/// What the signup calls give when no directory answers: an empty ResultCode, which the
+		/// signup pages take as an error they show.
+		/// </summary>
+		private const string NoAnswerResult = "<ResultCode></ResultCode>";
 
 		private readonly IMessageBuilderService _messageBuilderService;
 		private readonly INetworkConnectionService _networkConnectionService;
@@ -109,25 +115,25 @@ namespace EldaVio.Shared.Services.Network
 		/// <summary>
 		/// Asks the directory to text a code to the number; answered with ResultCode and SessionId.
 		/// </summary>
-		public Task<string> VerifyMobile(string mobileNumber)
+		public async Task<string> VerifyMobile(string mobileNumber)
 		{
-			return GetAsync(GetDirectoryURLs(), "VerifyMobile", $"MobileNumber={Uri.EscapeDataString(mobileNumber ?? "")}");
+			return await GetAsync(GetDirectoryURLs(), "VerifyMobile", $"MobileNumber={Uri.EscapeDataString(mobileNumber ?? "")}") ?? NoAnswerResult;
 		}
 
 		/// <summary>
 		/// Answered with ResultCode and the ProviderName elements the number may connect to.
 		/// </summary>
-		public Task<string> VerifyCode(string sessionId, string code)
+		public async Task<string> VerifyCode(string sessionId, string code)
 		{
-			return GetAsync(GetDirectoryURLs(), "VerifyCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&Code={Uri.EscapeDataString(code ?? "")}");
+			return await GetAsync(GetDirectoryURLs(), "VerifyCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&Code={Uri.EscapeDataString(code ?? "")}") ?? NoAnswerResult;
 		}
 
 		/// <summary>
 		/// Answered with ResultCode and ConnectionCode.
 		/// </summary>
-		public Task<string> GenerateConnectionCode(string sessionId, int providerId)
+		public async Task<string> GenerateConnectionCode(string sessionId, int providerId)
 		{
-			return GetAsync(GetDirectoryURLs(), "GenerateConnectionCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&ProviderId={providerId}");
+			return await GetAsync(GetDirectoryURLs(), "GenerateConnectionCode", $"SessionId={Uri.EscapeDataString(sessionId ?? "")}&ProviderId={providerId}") ?? NoAnswerResult;
 		}
 
 		private List<string> GetProviderURLs()
