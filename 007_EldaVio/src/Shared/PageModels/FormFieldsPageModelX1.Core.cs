@@ -59,6 +59,11 @@ namespace EldaVio.Shared.PageModels
         /// </summary>
         private bool IsEditingMode => _oldOutboxItemGuid != Guid.Empty;
 
+        /// <summary>
+        /// The title bar's chat button: the chat opens with the form's task.
+        /// </summary>
+        public ICommand ChatCommand => new Command(() => OpenChat(_task));
+
         private readonly INetworkConnectionService _networkConnectionService = IOCContainer.Container.Resolve<INetworkConnectionService>();
 
         private void VerifyPropertyChangedHandler([CallerMemberName] string propertyName = "")
