@@ -36,8 +36,9 @@ namespace EldaVio.Server
                 device.LoggedIn = true;
             }
 
-            // An employee who signs in with an external OAuth provider is asked to first.
-            if (Employee(device.EmployeeGuid)?["ExternalOAuthAuthenticationSettings"] != null)
+            // An employee who signs in with an external OAuth provider is asked to first, until the
+            // provider's callback has signed the device in.
+            if (!device.LoggedIn && Employee(device.EmployeeGuid)?["ExternalOAuthAuthenticationSettings"] != null)
             {
                 return Wire.Reply(AuthenticationRequired, "");
             }

@@ -48,6 +48,10 @@ namespace EldaVio.Server
                         return "<GenerateConnectionCodeResult>" + GenerateConnectionCode(arg("SessionId") ?? "", arg("ProviderId") ?? "", provider) + "</GenerateConnectionCodeResult>";
                     case "SerialLookup":
                         return SerialLookup(arg("Form"));
+                    case "OAuthToken":
+                        return OAuthToken(arg);
+                    case "OAuthCallback":
+                        return OAuthCallback(arg("AccessToken"));
                     default:
                         return null;
                 }

@@ -89,6 +89,11 @@ namespace EldaVio.Server
                     response.StatusCode = 404;
                     return;
                 }
+                // An OAuth error is answered 400, as OAuth 2.0 answers it.
+                if (text.StartsWith("{\"error\"", StringComparison.Ordinal))
+                {
+                    response.StatusCode = 400;
+                }
                 var bytes = Encoding.UTF8.GetBytes(text);
                 response.ContentType = "text/plain; charset=utf-8";
                 response.OutputStream.Write(bytes, 0, bytes.Length);

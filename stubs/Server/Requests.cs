@@ -125,6 +125,8 @@ namespace EldaVio.Server
                         // The company's chat settings (XML content); CC: the company has no chat.
                         var chat = Str(Data["Company"], "ChatSettings");
                         return chat == "" ? "<MsgType>CC</MsgType>" : Wire.Reply(hex, "<ChatSettings>" + chat + "</ChatSettings>");
+                    case "RequestOAuthCallbackSettings":
+                        return Wire.Reply(hex, OAuthCallbackSettings(device));
                     case "GetCurrentTime":
                         return Wire.Reply(hex, Wire.Element("UtcNow", Wire.Now().ToString()));
                     case "SetMyCMID":

@@ -46,6 +46,16 @@ namespace Android.App {
 			return true;
 		}
 
+		// The activity closes: it is paused, stopped and destroyed, and the one it was started from
+		// (left running by Start) is in front again.
+		public void Finish ()
+		{
+			PerformPause ();
+			PerformStop ();
+			PerformDestroy ();
+			resumed = Running.LastOrDefault ();
+		}
+
 		public void StartActivityForResult (Intent intent, int requestCode)
 		{
 			Start (this, intent, requestCode);

@@ -20,7 +20,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             _application = application;
             Application.Current = application;
-            HeadlessPlatform.Load(application);
+            HeadlessPlatform.Load(application, this);
         }
 
         protected override void OnStart()

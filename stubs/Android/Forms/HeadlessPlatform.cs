@@ -18,10 +18,12 @@ namespace Xamarin.Forms.Platform.Android
         private Page _shownLeaf;
         private List<Page> _shownChain = new List<Page>();
         private readonly List<Dialog> _dialogs = new List<Dialog>();
+        private readonly global::Android.Content.Context _context;
 
-        private HeadlessPlatform(Application application)
+        private HeadlessPlatform(Application application, global::Android.Content.Context context)
         {
             Application = application;
+            _context = context;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, args) => _dialogs.Add(new Dialog(page, args)));
@@ -64,7 +66,8 @@ namespace Xamarin.Forms.Platform.Android
 
         /// <summary>
         /// What Forms.Init does: the platform services on a main-thread queue of the calling thread,
-        /// the device, the idiom, and the system resources and property store.
+        /// the device, the idiom, the system resources and property store, and the renderers the
+        /// loaded assemblies export.
         /// </summary>
         public static void Init()
         {
@@ -79,13 +82,14 @@ namespace Xamarin.Forms.Platform.Android
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             DependencyService.Register<IDeserializer, Deserializer>();
+            Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
         }
 
         /// <summary>
         /// Takes the application in place of the one shown before; its page shows at the next
-        /// Update.
+        /// Update. Renderers are created with the context (the activity that loads it).
         /// </summary>
-        public static HeadlessPlatform Load(Application application)
+        public static HeadlessPlatform Load(Application application, global::Android.Content.Context context = null)
         {
             if (Queue == null)
                 throw new InvalidOperationException("Forms.Init has not been called");
@@ -97,7 +101,7 @@ namespace Xamarin.Forms.Platform.Android
                 Queue.AfterWork -= Current.Update;
                 Current._shownRoot?.SendDisappearing();
             }
-            Current = new HeadlessPlatform(application);
+            Current = new HeadlessPlatform(application, context);
             return Current;
         }
 
@@ -112,7 +116,12 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var page in new[] { Application.MainPage }.Concat(Application.NavigationProxy.ModalStack).SelectMany(Pages).ToList())
             {
                 if (!page.IsPlatformEnabled)
+                {
                     page.IsPlatformEnabled = true;
+                    // The renderer registered for the page's type, as Android creates one for a page
+                    // it puts on the screen.
+                    Internals.Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(page, _context)?.SetElement(page);
+                }
             }
 
             var chain = Chain(root);

@@ -142,17 +142,24 @@ namespace EldaVio.Tests.Jobs.Start
 
         /// <summary>
         /// The server answers AuthenticationRequired for an employee who signs in elsewhere: the
-        /// splash opens the authentication page, whose sign-in view the platform would add.
+        /// authentication page's renderer opens the provider's sign-in view, and the employee's own
+        /// password there brings his main menu and config.
         /// </summary>
         [Fact]
-        public void AnEmployeeWhoSignsInElsewhereIsShownTheAuthenticationPage()
+        public void AnEmployeeWhoSignsInElsewhereSignsInAtTheProviderAndGetsHisMainMenu()
         {
             var folder = DeviceProcess.NewFolder();
             using (var server = DeviceProcess.StartServer())
             {
-                var screens = DeviceProcess.Run(folder, new[] { "--directory", server.Url }, SignIn, "type txtPassword SMPL1003", "tap btnLogin");
+                var screens = DeviceProcess.Run(folder, new[] { "--directory", server.Url }, SignIn, "type txtPassword SMPL1003", "tap btnLogin",
+                    "type \"User name\" 103", "type Password 4321", "tap \"Sign in\"");
 
-                Assert.Contains("== AuthenticationPage  (modal over SplashScreenPage)", screens[3]);
+                Assert.Contains("== SignInPage \"Sign in\"  (modal over AuthenticationPage)", screens[3]);
+                Assert.Contains("== MainMenuPage", screens[6]);
+            }
+            using (var database = new SQLiteConnection(Path.Combine(folder, "files", "EldaVio.db")))
+            {
+                Assert.Equal("Lior Katz", database.ExecuteScalar<string>("select Value from KeyValuePair where Key = 'EmployeeName'"));
             }
             Directory.Delete(folder, true);
         }
