@@ -37,6 +37,7 @@ namespace EldaVio.Tests.Pages
             Strings.Initialize();
             // The settings a config reply sets before any page opens, at their defaults.
             Config.TaskSentEntryDisplayCustomization = new List<string>(3) { "[EntryType]", "[EntryDate]", "[TaskNum]" };
+            Config.FormSentEntryDisplayCustomization = new List<string>(3) { "[EntryType]", "[EntryDate]", "[CustomerName]" };
             Config.FreeBusyStatusRules = new Dictionary<EntryType, BusyStatus>();
             var application = new Application { MainPage = new NavigationPage(new ContentPage()) };
             HeadlessPlatform.Load(application);

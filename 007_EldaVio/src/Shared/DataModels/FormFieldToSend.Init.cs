@@ -114,6 +114,9 @@ namespace EldaVio.Shared.DataModels
           if (InitialValueDate != null) {
             UpdateDateTimeFromData(InitialValueDate.Value.Date, InitialValueDate.Value.TimeOfDay);
             Value = InitialValueDate.Value.ToString("ddMMyyyyHHmm");
+          } else {
+            // An untouched date stays empty; its pickers show a day and time just before now.
+            SetFieldTimeDate(this, DateTime.Now, true);
           }
           break;
         case FormFieldType.ComboBox:

@@ -100,9 +100,9 @@ namespace EldaVio.Shared.PageModels
             ViewedFormFieldsListPageX1 = FormFieldsListPages.FirstOrDefault();
             LastOutboxItemData = _outboxItem?.Data;
 
-            // A barcode that opened the form activates the first barcode field.
-            if (!string.IsNullOrEmpty(_barcode))
-                FormFieldToActivate = AllFormFields.Find(f => f.Type == FormFieldType.Barcode);
+            // The field the form names opens as the form opens.
+            if (!string.IsNullOrEmpty(SelectedForm.AutoActivateFieldId))
+                FormFieldToActivate = AllFormFields.Find(f => f.ID == SelectedForm.AutoActivateFieldId);
 
             // The form is saved as a draft every minute while it is open.
             _timerSaveForm = new Globals.Timer(o => UpdateOutboxItem(OutboxItemStatus.InProgress, MyUtils.IsTaskEntry(_entryType)), null, 60000, 60000);
@@ -239,7 +239,7 @@ namespace EldaVio.Shared.PageModels
             hasVisibleExpression = false;
             hasLabelWithFormula = false;
 
-            var formFields = form.FormFields ?? _formsService.GetFormFields(form.Guid, Guid.Empty);
+            var formFields = form.FormFields?.FindAll(f => f.ParentFieldGuid == Guid.Empty) ?? _formsService.GetFormFields(form.Guid, Guid.Empty);
             var page = new FormFieldsListPageX1("", false) { FormFieldsVisible = new List<FormFieldToSend>() };
             var pages = new List<FormFieldsListPageX1> { page };
             var allFields = new List<FormFieldToSend>();
@@ -323,12 +323,13 @@ namespace EldaVio.Shared.PageModels
                 return;
             }
 
+            var display = _task != null ? Config.TaskSentEntryDisplayCustomization : Config.FormSentEntryDisplayCustomization;
             var outboxItem = new OutboxItem(
                 MyUtils.GetCurrentDateTime(true, false),
                 _entryType,
-                MyUtils.GetDisplayValue(Config.TaskSentEntryDisplayCustomization[0], form, _entryType, _task, null),
-                MyUtils.GetDisplayValue(Config.TaskSentEntryDisplayCustomization[1], form, _entryType, _task, null),
-                MyUtils.GetDisplayValue(Config.TaskSentEntryDisplayCustomization[2], form, _entryType, _task, null),
+                MyUtils.GetDisplayValue(display[0], form, _entryType, _task, null),
+                MyUtils.GetDisplayValue(display[1], form, _entryType, _task, null),
+                MyUtils.GetDisplayValue(display[2], form, _entryType, _task, null),
                 _formToSend.BuildXML(null, _tasks),
                 form.Name,
                 customerPoi?.Name ?? _task?.Poi?.Name,
@@ -642,7 +643,7 @@ namespace EldaVio.Shared.PageModels
                 case FormFieldType.ExternalInterfaces:
                     // The meter-reading app; its answer comes back as Message_AfterDorviNorCall.
                     MessagingCenter.Subscribe<string>(this, Messages.Message_AfterDorviNorCall, result => Message_AfterDorviNorCall(ffts, result));
-                    await DependencyService.Get<IAppHandler>().LaunchApp(MyUtils.GetDorviNorPackageName(), ffts.Label);
+                    await DependencyService.Get<IAppHandler>().LaunchApp(MyUtils.GetDorviNorPackageName(), ffts.Label, requestCode: 103);
                     break;
             }
         }
