@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using EldaVio.Tests.Jobs.Misc;
 using Xunit;
 
@@ -37,6 +39,25 @@ namespace EldaVio.Tests.Jobs.Forms
                 Assert.EndsWith("_Signature.png", signature.Name);
                 Assert.True(session.Server.BackEnd.Files[signature.Guid].Bytes.Length > 0);
                 Assert.Equal(3, FormEntry.OutboxStatus(session.DataFolder, 60));
+            }
+        }
+
+        /// <summary>
+        /// The equipment check filled for a task: its table's columns are fields of the table
+        /// only, and the date left untouched is sent empty.
+        /// </summary>
+        [Fact]
+        public void ATaskFormSendsItsTableOnceAndAnUntouchedDateEmpty()
+        {
+            using (var session = new DeviceSession(data => data["FormLinks"].AsArray().Add(new JsonObject { ["Guid"] = "3f0a9c1e-2b7d-4e58-9a61-5c4d8e2f7b10",
+                ["FormGuid"] = "00e298b5-93c3-4abe-ac29-67dd476ac077", ["Type"] = "Task", ["SpecificEntryType"] = "TaskFormFill", ["ObjectType"] = "WholeCompany" })))
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Install", "select MenuListView \"Form fill\"", "tap \"Equipment check\"",
+                    "type \"Meter reading/entry\" 5", "tap \"Readings/button\"", "type Point/entry Inlet", "tap imgCheckmark", "tap _imgSend", "wait 2");
+
+                var entry = Assert.Single(session.Entries("TaskFormFill"));
+                Assert.Single(Regex.Matches(entry.Payload, "<Id>Point</Id>"));
+                Assert.Matches(@"<Id>VisitDate</Id>\s*<IsVisible>1</IsVisible>\s*<Value />", entry.Payload);
             }
         }
 
