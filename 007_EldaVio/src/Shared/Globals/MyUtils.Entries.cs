@@ -11,6 +11,7 @@ using EldaVio.Shared.DataModels;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.DataModels.DatabaseTables.Forms;
 using EldaVio.Shared.Enums;
+using EldaVio.Shared.PageModels;
 using EldaVio.Shared.Services;
 using EldaVio.Shared.Services.Database;
 using EldaVio.Shared.Services.Network;
@@ -319,46 +320,17 @@ namespace EldaVio.Shared.Globals
         }
 
         /// <summary>
-        /// Queues the entry for each task (or the single task) with its counted catalog items,
-        /// as the task list does for a status entry: display rows, the task's number and guid and
-        /// one CatItemN element per item. The task takes the entry's status; a closed task also
-        /// counts toward today's total and is hidden.
+        /// Sends the entry of the form the task's items were counted from: the items page closes
+        /// and the form sends its values with the task's catalog items, one CatItemN each, as its
+        /// send button does; the task takes the entry's status, and a closed task is counted and
+        /// hidden.
         /// </summary>
-        public static System.Threading.Tasks.Task SendDataAsync(ITaskItemsService taskItemsService, Task task, EntryType entryType, List<Task> tasks = null, bool justClosedTask = false)
+        public static async System.Threading.Tasks.Task SendDataAsync(ITaskItemsService taskItemsService, Task task, EntryType entryType, List<Task> tasks = null, bool justClosedTask = false)
         {
-            var outboxService = IOCContainer.Container.Resolve<IOutboxService>();
-            var tasksService = IOCContainer.Container.Resolve<ITasksService>();
-            var tasksToSend = tasks != null && tasks.Count > 0 ? tasks : new List<Task> { task };
-            foreach (var taskToSend in tasksToSend)
-            {
-                var catalogItems = taskToSend.CatalogItems ?? new ObservableCollection<CatalogItem>(
-                    TaskItemsToCatalogItems(taskItemsService.GetTaskItems(taskToSend.Guid, entryType), IOCContainer.Container.Resolve<ICatalogItemsService>()));
-                var data = "<TaskNum>" + taskToSend.Number + "</TaskNum>" + "<TaskGuid>" + taskToSend.Guid + "</TaskGuid>" +
-                           string.Concat(catalogItems.Select((catalogItem, index) => catalogItem.BuildCatalogItemDataXML(index)));
-
-                var outboxItem = new OutboxItem(GetCurrentDateTime(true),
-                    entryType,
-                    GetDisplayValue(Config.TaskSentEntryDisplayCustomization[0], null, entryType, taskToSend),
-                    GetDisplayValue(Config.TaskSentEntryDisplayCustomization[1], null, entryType, taskToSend),
-                    GetDisplayValue(Config.TaskSentEntryDisplayCustomization[2], null, entryType, taskToSend),
-                    data,
-                    "",
-                    "",
-                    taskToSend.Number,
-                    null,
-                    OutboxItemStatus.ReadyToSend);
-                outboxService.Insert(ref outboxItem, true);
-                tasksService.SetTaskStatus(taskToSend, entryType);
-
-                if (justClosedTask)
-                {
-                    IncreaseTodayeClosedTaskCounter();
-                    tasksService.SetTaskHiddenToTrue(taskToSend);
-                }
-            }
-
-            Toast(Config.IsOfflineMode ? Strings.EntryWillBeSentLater : Strings.EntryWillBeSentSoon);
-            return System.Threading.Tasks.Task.CompletedTask;
+            var navigation = Application.Current.MainPage.Navigation;
+            var formFieldsPageModel = navigation.ModalStack.Select(page => page.BindingContext).OfType<FormFieldsPageModelX1>().LastOrDefault();
+            await NavigationPopModalAsync(navigation);
+            formFieldsPageModel.SendCommand.Execute(null);
         }
 
         /// <summary>

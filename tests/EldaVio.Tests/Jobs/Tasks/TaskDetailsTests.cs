@@ -25,7 +25,7 @@ namespace EldaVio.Tests.Jobs.Tasks
 
         /// <summary>
         /// A task counted item by item: its task item is counted by the camera reading its catalog
-        /// number, and the count goes out as the close entry's item.
+        /// number, and the count goes out as the close entry's item after its form.
         /// </summary>
         [Fact]
         public void ATaskItemCountedByScanningIsSentWithTheCloseEntry()
@@ -38,7 +38,7 @@ namespace EldaVio.Tests.Jobs.Tasks
                 Assert.Contains("Units scanned: 0/2", screens[6]);
                 Assert.Contains("Units scanned: 1/2", screens[9]);
                 var close = Assert.Single(session.Entries("CloseTask"));
-                Assert.Contains("<TaskItemGuid>6a3e0b52-7d1f-4c8e-9b2a-5f4d3c2b1a09</TaskItemGuid><Quantity>1</Quantity><CatalogNumber>PV-2</CatalogNumber>", close.Payload);
+                Assert.Contains("</Form><CatItem0><Guid>52d74d74-0162-4520-a88c-78a3fac744a0</Guid><TaskItemGuid>6a3e0b52-7d1f-4c8e-9b2a-5f4d3c2b1a09</TaskItemGuid><Quantity>1</Quantity><CatalogNumber>PV-2</CatalogNumber>", close.Payload);
             }
         }
 
