@@ -165,8 +165,11 @@ namespace EldaVio.Shared.Globals
                     break;
                 case FormFieldType.ComboBox:
                 case FormFieldType.RadioButtons:
-                    field.ValueBehind = valueBehind;
-                    field.Value = value;
+                    // A multi-selection box is written with its Value and ValueBehind the other way
+                    // round.
+                    var multiSelection = field.CheckFlags(FormFieldFlags.MultiSelection);
+                    field.ValueBehind = multiSelection ? value : valueBehind;
+                    field.Value = multiSelection ? valueBehind : value;
                     if (field.ItemsParsed != null)
                     {
                         field.SelectedIndex = Array.IndexOf(field.ItemsParsed, value);
@@ -193,6 +196,12 @@ namespace EldaVio.Shared.Globals
                             field.SignatureThumbnail = thumbnail;
                         }
                     }
+                    break;
+                case FormFieldType.LinkedSelectionBoxes:
+                    // The box shows and sends the chosen rows' text; one saved without a choice
+                    // keeps its prompt.
+                    field.FormDataTableText = valueBehind ?? field.FormDataTableText;
+                    field.Value = value;
                     break;
                 default:
                     field.ValueBehind = valueBehind;
