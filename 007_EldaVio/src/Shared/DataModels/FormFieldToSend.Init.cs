@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Autofac;
 using EldaVio.Globals;
+using EldaVio.PageModels;
 using EldaVio.Pages;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
@@ -198,7 +199,7 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.LinkedSelectionBoxes:
           Command1 = new Command(async () => {
             if (CheckFlags(FormFieldFlags.MultiSelection))
-              await _navigation.PushModalAsyncSingle(new DataTableMultiSelectionPageX1(ref field));
+              await _navigation.PushModalAsyncSingle(DataTableMultiSelectionPage());
             else
               await _navigation.PushModalAsyncSingle(new FormDataTablePage(ref field));
           });
@@ -246,6 +247,29 @@ namespace EldaVio.Shared.DataModels
           break;
       }
       PropertyChangedCommand = new Command(() => onChanged?.Invoke());
+    }
+
+    /// <summary>
+    /// The rows of a multi-selection box: the data table page it opens writes the row chosen over
+    /// the field, so the rows listed when it opened are kept and the new one is added to them, a
+    /// text per line and a key per comma as the page reads them; a cancelled choice adds nothing.
+    /// </summary>
+    private DataTableMultiSelectionPageX1 DataTableMultiSelectionPage() {
+      var field = this;
+      var page = new DataTableMultiSelectionPageX1(ref field);
+      string texts = null, keys = null;
+      page.Disappearing += (sender, e) => {
+        texts = FormDataTableText;
+        keys = Value;
+      };
+      page.Appearing += (sender, e) => {
+        if (keys == null || Value == keys)
+          return;
+        FormDataTableText = Value == null ? texts : texts + "\n" + FormDataTableText;
+        Value = Value == null ? keys : keys + "," + Value;
+        ((DataTableMultiSelectionPageModelX1)page.BindingContext).ParseDataTableItems();
+      };
+      return page;
     }
 
     private async System.Threading.Tasks.Task FieldCommand(object parameter) {
