@@ -319,10 +319,11 @@ namespace EldaVio.PageModels
         private string BuildAddPoiDataXML()
         {
             // The fields are read by AddPoiTypeFields index, so the list order built in
-            // GetAddTaskFFTS must hold. Layer and type send the chosen item's value.
+            // GetAddTaskFFTS must hold. Layer and type use ValueBehind; free-text fields use
+            // Value.
             string name = FormFieldsToSend[(int)AddPoiTypeFields.Name].Value ?? "";
-            string layerID = FormFieldsToSend[(int)AddPoiTypeFields.ParentPoi].Value ?? "";
-            string type = FormFieldsToSend[(int)AddPoiTypeFields.PoiType].Value ?? "";
+            string layerID = FormFieldsToSend[(int)AddPoiTypeFields.ParentPoi].ValueBehind ?? "";
+            string type = FormFieldsToSend[(int)AddPoiTypeFields.PoiType].ValueBehind ?? "";
             string customerNumber = FormFieldsToSend[(int)AddPoiTypeFields.Code].Value ?? "";
             string tel1 = FormFieldsToSend[(int)AddPoiTypeFields.Tel1].Value ?? "";
             string tel2 = FormFieldsToSend[(int)AddPoiTypeFields.Tel2].Value ?? "";

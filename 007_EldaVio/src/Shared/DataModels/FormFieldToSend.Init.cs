@@ -72,8 +72,11 @@ namespace EldaVio.Shared.DataModels
       if (!fromSetSideMenuItems && string.IsNullOrEmpty(Value))
         SetInitialValue(task, customerPoi, barcode, tokens, rowFields);
 
-      if (Type == FormFieldType.ComboBox || Type == FormFieldType.RadioButtons)
+      if (Type == FormFieldType.ComboBox || Type == FormFieldType.RadioButtons) {
         ComboboxItems = BuildComboboxItems(onValueChanged);
+        // The stored choice shows as chosen.
+        SetSelectedItemValue(ComboboxItems.FirstOrDefault(item => item.Title == Value));
+      }
 
       SetCommands(onValueChanged, onChanged);
     }
@@ -122,8 +125,8 @@ namespace EldaVio.Shared.DataModels
           // The initial number picks the choice at that position, counted from 1.
           if (InitialValueNumber != null && ItemsParsed != null && InitialValueNumber > 0 && InitialValueNumber <= ItemsParsed.Length) {
             var index = (int)InitialValueNumber - 1;
-            ValueBehind = ItemsParsed[index];
-            Value = ValuesParsed != null && index < ValuesParsed.Length ? ValuesParsed[index] : ItemsParsed[index];
+            Value = ItemsParsed[index];
+            ValueBehind = ValuesParsed != null && index < ValuesParsed.Length ? ValuesParsed[index] : ItemsParsed[index];
           } else {
             Value = Strings.SelectValue;
             ValueBehind = string.IsNullOrEmpty(InitialValueString) ? Strings.SelectValue : InitialValueString;
@@ -145,8 +148,8 @@ namespace EldaVio.Shared.DataModels
     }
 
     /// <summary>
-    /// Choosing an item sets the field's value (its value line, or its text when there is none)
-    /// and its text.
+    /// Choosing an item sets the field's text (Value) and its value line, or its text when there
+    /// is none (ValueBehind).
     /// </summary>
     private ObservableCollection<MyMenuItem> BuildComboboxItems(Action<FormFieldToSend> onValueChanged) {
       var items = new ObservableCollection<MyMenuItem>();
@@ -157,8 +160,8 @@ namespace EldaVio.Shared.DataModels
         var text = ItemsParsed[i];
         var value = ValuesParsed != null && i < ValuesParsed.Length ? ValuesParsed[i] : text;
         items.Add(new MyMenuItem(text, null, () => {
-          ValueBehind = text;
-          Value = value;
+          Value = text;
+          ValueBehind = value;
           onValueChanged?.Invoke(this);
           MessagingCenter.Send(this, Messages.Message_SelectedItem);
         }));

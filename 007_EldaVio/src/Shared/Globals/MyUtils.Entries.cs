@@ -175,7 +175,7 @@ namespace EldaVio.Shared.Globals
                         field.SelectedIndex = Array.IndexOf(field.ItemsParsed, value);
                     }
                     // The list shows the saved choice again.
-                    var choice = field.ComboboxItems?.FirstOrDefault(item => item.Title == valueBehind);
+                    var choice = field.ComboboxItems?.FirstOrDefault(item => item.Title == value);
                     if (choice != null)
                     {
                         field.SelectedItem = choice;

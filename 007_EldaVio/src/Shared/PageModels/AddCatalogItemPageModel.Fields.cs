@@ -36,12 +36,13 @@ namespace EldaVio.Shared.PageModels
                 fields.Add(new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.PrivateStock), Label = $"{Strings.PrivateStock}: {_catalogItem.UnitsInStockPrivate}" });
 
             // A serial number is chosen from the item's serial numbers: the text is the number and
-            // the value its Guid.
+            // the value its Guid, which the list page hands back as the field's Value.
             if (_catalogItem.SerialNumbers != null && _catalogItem.SerialNumbers.Any())
             {
                 fields.Add(new FormField
                 {
                     Type = FormFieldType.ComboBox,
+                    SubType = (int)FormFieldSubType.ComboboxSubType_AutoCompleteTextbox,
                     ID = nameof(AddCatalogItemFields.SerialNumber),
                     Label = Strings.SerialNumber,
                     Items = string.Join("\n", _catalogItem.SerialNumbers.Select(sn => sn.SN)),

@@ -451,7 +451,7 @@ namespace EldaVio.Shared.PageModels
             if (taskTypeFFTS?.Type != FormFieldType.None)
             {
                 //label is user visible value, value is actual guid value
-                int selectedIndex = Array.IndexOf(taskTypeFFTS?.ItemsParsed, taskTypeFFTS?.ValueBehind);
+                int selectedIndex = Array.IndexOf(taskTypeFFTS?.ItemsParsed, taskTypeFFTS?.Value);
                 taskTypeGuidStr = selectedIndex > -1 ? taskTypeFFTS.ValuesParsed[selectedIndex] : "";
             }
 

@@ -29,7 +29,7 @@ namespace EldaVio.Tests.Jobs.Forms
                 Assert.Contains("0   Equipment\n", screens[3]);
                 Assert.Contains("1   Fill in every reading\n", screens[3]);
                 var entry = Assert.Single(session.Entries("FormFilled"));
-                Assert.Equal(("4521", "141220260000", "1", "F", "1"), (FormEntry.Value(entry, "Meter"), FormEntry.Value(entry, "VisitDate"),
+                Assert.Equal(("4521", "141220260000", "1", "Fail", "1"), (FormEntry.Value(entry, "Meter"), FormEntry.Value(entry, "VisitDate"),
                     FormEntry.Value(entry, "Safety"), FormEntry.Value(entry, "Result"), FormEntry.Value(entry, "ReportNo")));
                 Assert.StartsWith("32.8191,34.9983,", FormEntry.Value(entry, "Location"));
                 Assert.Equal(("Inlet", "3.5"), (FormEntry.Value(entry, "Point"), FormEntry.Value(entry, "Value")));

@@ -40,7 +40,7 @@ namespace EldaVio.Tests.Jobs.Misc
             using (var session = new DeviceSession())
             {
                 session.Run("location 32.8190 34.9980", "tap POIS", "tap plus.png", "type 0/3 \"Port Kiosk\"",
-                    "tap 1/chevron_down_grey.png", "select _list Customers", "tap 2/chevron_down_grey.png", "select _list Customer",
+                    "tap 1/chevron_down_grey.png", "select _list Customers", "tap 2/2", "select _list Customer",
                     "type 3/3 C-300", "tap _imgSend", "wait 1");
 
                 Assert.Single(session.Entries("AddPoi"));
