@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Autofac;
 using EldaVio.Globals;
+using EldaVio.PageModels;
 using EldaVio.Pages;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.Enums;
@@ -71,8 +72,11 @@ namespace EldaVio.Shared.DataModels
       if (!fromSetSideMenuItems && string.IsNullOrEmpty(Value))
         SetInitialValue(task, customerPoi, barcode, tokens, rowFields);
 
-      if (Type == FormFieldType.ComboBox || Type == FormFieldType.RadioButtons)
+      if (Type == FormFieldType.ComboBox || Type == FormFieldType.RadioButtons) {
         ComboboxItems = BuildComboboxItems(onValueChanged);
+        // The stored choice shows as chosen.
+        SetSelectedItemValue(ComboboxItems.FirstOrDefault(item => item.Title == Value));
+      }
 
       SetCommands(onValueChanged, onChanged);
     }
@@ -124,8 +128,8 @@ namespace EldaVio.Shared.DataModels
           // The initial number picks the choice at that position, counted from 1.
           if (InitialValueNumber != null && ItemsParsed != null && InitialValueNumber > 0 && InitialValueNumber <= ItemsParsed.Length) {
             var index = (int)InitialValueNumber - 1;
-            ValueBehind = ItemsParsed[index];
-            Value = ValuesParsed != null && index < ValuesParsed.Length ? ValuesParsed[index] : ItemsParsed[index];
+            Value = ItemsParsed[index];
+            ValueBehind = ValuesParsed != null && index < ValuesParsed.Length ? ValuesParsed[index] : ItemsParsed[index];
           } else {
             Value = Strings.SelectValue;
             ValueBehind = string.IsNullOrEmpty(InitialValueString) ? Strings.SelectValue : InitialValueString;
@@ -147,8 +151,8 @@ namespace EldaVio.Shared.DataModels
     }
 
     /// <summary>
-    /// Choosing an item sets the field's value (its value line, or its text when there is none)
-    /// and its text.
+    /// Choosing an item sets the field's text (Value) and its value line, or its text when there
+    /// is none (ValueBehind).
     /// </summary>
     private ObservableCollection<MyMenuItem> BuildComboboxItems(Action<FormFieldToSend> onValueChanged) {
       var items = new ObservableCollection<MyMenuItem>();
@@ -159,8 +163,8 @@ namespace EldaVio.Shared.DataModels
         var text = ItemsParsed[i];
         var value = ValuesParsed != null && i < ValuesParsed.Length ? ValuesParsed[i] : text;
         items.Add(new MyMenuItem(text, null, () => {
-          ValueBehind = text;
-          Value = value;
+          Value = text;
+          ValueBehind = value;
           onValueChanged?.Invoke(this);
           MessagingCenter.Send(this, Messages.Message_SelectedItem);
         }));
@@ -201,7 +205,7 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.LinkedSelectionBoxes:
           Command1 = new Command(async () => {
             if (CheckFlags(FormFieldFlags.MultiSelection))
-              await _navigation.PushModalAsyncSingle(new DataTableMultiSelectionPageX1(ref field));
+              await _navigation.PushModalAsyncSingle(DataTableMultiSelectionPage());
             else
               await _navigation.PushModalAsyncSingle(new FormDataTablePage(ref field));
           });
@@ -249,6 +253,29 @@ namespace EldaVio.Shared.DataModels
           break;
       }
       PropertyChangedCommand = new Command(() => onChanged?.Invoke());
+    }
+
+    /// <summary>
+    /// The rows of a multi-selection box: the data table page it opens writes the row chosen over
+    /// the field, so the rows listed when it opened are kept and the new one is added to them, a
+    /// text per line and a key per comma as the page reads them; a cancelled choice adds nothing.
+    /// </summary>
+    private DataTableMultiSelectionPageX1 DataTableMultiSelectionPage() {
+      var field = this;
+      var page = new DataTableMultiSelectionPageX1(ref field);
+      string texts = null, keys = null;
+      page.Disappearing += (sender, e) => {
+        texts = FormDataTableText;
+        keys = Value;
+      };
+      page.Appearing += (sender, e) => {
+        if (keys == null || Value == keys)
+          return;
+        FormDataTableText = Value == null ? texts : texts + "\n" + FormDataTableText;
+        Value = Value == null ? keys : keys + "," + Value;
+        ((DataTableMultiSelectionPageModelX1)page.BindingContext).ParseDataTableItems();
+      };
+      return page;
     }
 
     private async System.Threading.Tasks.Task FieldCommand(object parameter) {
