@@ -15,6 +15,7 @@ using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
 using SignaturePad.Forms;
+using Syncfusion.SfPdfViewer.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
@@ -143,11 +144,16 @@ namespace DeviceHost
                     CrossConnectivity.SetConnected(args[0] == "on");
                     return null;
                 case "sign":
-                    // A finger draws a scribble on the signature pad shown.
+                    // A finger draws a scribble on the signature pad shown, or on the pad of a PDF
+                    // viewer in signature mode, which places it at the foot of the page shown.
                     var pad = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SignaturePadView>().FirstOrDefault();
-                    if (pad == null)
+                    var viewer = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SfPdfViewer>().FirstOrDefault(v => v.AnnotationMode == AnnotationMode.HandwrittenSignature && v.PageNumber > 0);
+                    if (pad != null)
+                        pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
+                    else if (viewer != null)
+                        viewer.AddAnnotation(new HandwrittenSignature(new List<List<float>> { new List<float> { 10, 40, 30, 10, 50, 40, 70, 10, 90, 40 } }, viewer.PageNumber, new Point(60, 720)));
+                    else
                         return "no signature pad on the screen";
-                    pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
                     return null;
                 default:
                     return null;

@@ -1,6 +1,8 @@
+using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
 using EldaVio.Tests.Jobs.Misc;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Forms
@@ -12,27 +14,29 @@ namespace EldaVio.Tests.Jobs.Forms
     /// </summary>
     public class ReviewAndSignTests
     {
-        private static readonly string[] SendAgreement =
+        private static readonly string[] OpenAgreement =
         {
-            "tap Forms", "tap \"Service agreement\"", "type \"Customer name/entry\" \"Harbor Cafe\"", "tap _imgSend", "wait 1", "tap imgSend", "wait 2"
+            "tap Forms", "tap \"Service agreement\"", "type \"Customer name/entry\" \"Harbor Cafe\"", "tap _imgSend", "wait 1"
         };
 
         /// <summary>
-        /// The agreement has a signature field, which the viewer here cannot draw into: the app
-        /// says the signature is missing and sends nothing.
+        /// The agreement has two signature fields: signed once, the app says the signature is
+        /// missing and sends nothing; signed again, the entry is sent and the server has the
+        /// document with both signatures on its page.
         /// </summary>
         [Fact]
-        public void AnUnsignedAgreementIsNotSent()
+        public void TheAgreementIsSentOnceBothSignaturesAreDrawn()
         {
             using (var session = new DeviceSession())
             {
-                var screens = session.Run(SendAgreement);
+                var screens = session.Run(OpenAgreement.Concat(new[] { "sign", "tap imgSend", "wait 2", "answer OK", "sign", "tap imgSend", "wait 2" }).ToArray());
 
                 Assert.Contains("== PdfViewerSignaturePage", screens[5]);
                 Assert.Contains("1 pages", screens[5]);
-                Assert.Contains("alert   \"\" Missing signature", screens[6]);
-                Assert.Empty(session.Entries("FormFilled"));
-                Assert.Equal(0, FormEntry.OutboxStatus(session.DataFolder, 60));
+                Assert.Contains("alert   \"\" Missing signature", screens[7]);
+                var entry = Assert.Single(session.Entries("FormFilled"));
+                var annotations = PdfReader.Open(new MemoryStream(session.Server.BackEnd.Files[Assert.Single(entry.Files).Guid].Bytes), PdfDocumentOpenMode.Import).Pages[0].Annotations;
+                Assert.Equal(new[] { "/Ink", "/Ink" }, Enumerable.Range(0, annotations.Count).Select(i => annotations[i].Elements.GetName("/Subtype")));
             }
         }
 
@@ -45,7 +49,7 @@ namespace EldaVio.Tests.Jobs.Forms
         {
             using (var session = new DeviceSession(data => data["FormFields"].AsArray().OfType<JsonObject>().Single(f => (string)f["Id"] == "Agreement").Remove("SignatureFields")))
             {
-                session.Run(SendAgreement);
+                session.Run(OpenAgreement.Concat(new[] { "tap imgSend", "wait 2" }).ToArray());
 
                 var entry = Assert.Single(session.Entries("FormFilled"));
                 Assert.Equal("Service agreement.pdf", FormEntry.Value(entry, "Agreement"));
