@@ -7,9 +7,11 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Com.Rscja.Barcode;
 using EldaVio.Droid;
 using EldaVio.Shared.Services.Network;
 using Firebase.Messaging;
+using Honeywell.AIDC.CrossPlatform;
 using Plugin.Connectivity;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
@@ -162,7 +164,8 @@ namespace DeviceHost
 
         /// <summary>
         /// A code read: by the camera when the app shows its scanner page (a picture file is shown
-        /// to the camera), else by the device's own scanner, whose DataWedge broadcast Android hands
+        /// to the camera), else by the device's own scanner: on a Honeywell or Chainway device its
+        /// reader that MainActivity opened, on others its DataWedge broadcast, which Android hands
         /// to the receiver MainActivity declares.
         /// </summary>
         private string Scan(string code)
@@ -172,6 +175,16 @@ namespace DeviceHost
                 if (File.Exists(code))
                     return scanner.ScanPicture(Path.GetFullPath(code)) == null ? "no code in the picture" : null;
                 scanner.ScanText(code);
+                return null;
+            }
+            if (Build.Manufacturer.Contains("Honeywell"))
+            {
+                BarcodeReader.ReportScan(code);
+                return null;
+            }
+            if (Build.Manufacturer.Contains("CHAINWAY"))
+            {
+                BarcodeDecoder.ReportScan(code);
                 return null;
             }
             var intent = new Intent("com.eldavio.ACTION");

@@ -31,15 +31,19 @@ namespace DeviceHost
                     open = args[++i];
                 else if (args[i] == "--directory" && i + 1 < args.Length)
                     directory = args[++i];
+                else if (args[i] == "--manufacturer" && i + 1 < args.Length)
+                    Android.OS.Build.Manufacturer = args[++i];
+                else if (args[i] == "--model" && i + 1 < args.Length)
+                    Android.OS.Build.Device = args[++i];
                 else
                 {
-                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
+                    Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>] [--manufacturer <name>] [--model <name>]");
                     return 2;
                 }
             }
             if (data == null)
             {
-                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>]");
+                Console.Error.WriteLine("usage: DeviceHost --data <folder> [--open <file.otconfig>] [--directory <url>] [--manufacturer <name>] [--model <name>]");
                 return 2;
             }
 

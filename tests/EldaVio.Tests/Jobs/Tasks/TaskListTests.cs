@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using EldaVio.Tests.Jobs.Misc;
+using EldaVio.Tests.Jobs.Start;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Tasks
@@ -32,6 +34,27 @@ namespace EldaVio.Tests.Jobs.Tasks
                     Assert.Equal("1", session.Server.BackEnd.Find("Tasks", "TaskNum", "1001")["OrderInRoute"].ToString());
                 }
             }
+        }
+
+        /// <summary>
+        /// On a Honeywell or Chainway device the app opens the built-in reader: a code it reads
+        /// goes into the task list's search and into a form's barcode field.
+        /// </summary>
+        [Theory]
+        [InlineData("Honeywell")]
+        [InlineData("CHAINWAY")]
+        public void TheBuiltInReaderFillsTheSearchAndABarcodeField(string manufacturer)
+        {
+            var folder = DeviceProcess.NewFolder();
+            using (var server = DeviceProcess.StartServer())
+            {
+                var screens = DeviceProcess.Run(Path.Combine(folder, "device"), new[] { "--open", DeviceProcess.WriteOtconfig(server, folder), "--manufacturer", manufacturer },
+                    "tap TASKS", "scan 1001", "answer OK", "tap back.png", "tap Forms", "tap \"Site survey\"", "scan WF10-0001");
+
+                Assert.Contains("entry   (Search) = 1001", screens[2]);
+                Assert.Contains("Serial number | WF10-0001", screens[7]);
+            }
+            Directory.Delete(folder, true);
         }
 
         /// <summary>
