@@ -280,7 +280,8 @@ namespace DeviceHost
         }
 
         /// <summary>
-        /// Pulls the page's list down: its pull-to-refresh view starts refreshing.
+        /// Pulls the page's list down: its pull-to-refresh view starts refreshing, or a list that
+        /// can be pulled is told so, as the Android list tells it (IsRefreshing, RefreshCommand).
         /// </summary>
         private static string Pull(Element element)
         {
@@ -289,6 +290,11 @@ namespace DeviceHost
             if (element is RefreshView refresh)
             {
                 refresh.IsRefreshing = true;
+                return null;
+            }
+            if (element is ListView list && list.IsPullToRefreshEnabled && ((IListViewController)list).RefreshAllowed)
+            {
+                ((IListViewController)list).SendRefreshing();
                 return null;
             }
             var children = element is ContentPage page ? new Element[] { page.Content } : ((IElementController)element).LogicalChildren.ToArray();

@@ -32,17 +32,20 @@ namespace EldaVio.Tests.Jobs.Misc
     
         /// <summary>
         /// A new POI added from the POIs tile reaches the server as an AddPoi entry naming the
-        /// chosen layer and type by their values, and becomes a POI of that layer there.
+        /// chosen layer and type by their values, and becomes a POI of that layer there; pulling
+        /// the layer's list brings it to the device.
         /// </summary>
         [Fact]
         public void ANewPoiIsAddedToTheChosenLayer()
         {
             using (var session = new DeviceSession())
             {
-                session.Run("location 32.8190 34.9980", "tap POIS", "tap plus.png", "type 0/3 \"Port Kiosk\"",
+                var screens = session.Run("location 32.8190 34.9980", "tap POIS", "tap plus.png", "type 0/3 \"Port Kiosk\"",
                     "tap 1/chevron_down_grey.png", "select _list Customers", "tap 2/chevron_down_grey.png", "select _list Customer",
-                    "type 3/3 C-300", "tap _imgSend", "wait 1");
+                    "type 3/3 C-300", "tap _imgSend", "wait 1", "select ListViewParentPois Customers", "pull");
 
+                Assert.DoesNotContain("Port Kiosk", screens[12]);
+                Assert.Contains("2   Port Kiosk", screens[13]);
                 Assert.Single(session.Entries("AddPoi"));
                 var poi = session.Server.BackEnd.Find("Pois", "Name", "Port Kiosk");
                 Assert.Equal(("df7cc0ac-d98a-498c-b4a4-ac484d2d6ac7", "2", "C-300"),
