@@ -440,8 +440,7 @@ namespace EldaVio.Server
             var from = DateTime.ParseExact(Wire.Tag(p, "FromDate"), "ddMMyyyy", CultureInfo.InvariantCulture);
             var to = DateTime.ParseExact(Wire.Tag(p, "ToDate"), "ddMMyyyy", CultureInfo.InvariantCulture).AddDays(1);
             var sb = new StringBuilder("<Entries>");
-            foreach (var entry in Entries.Where(e => (e.Type == "ClockIn" || e.Type == "ClockOut")
-                && (string.Equals(e.EmployeeGuid, employee, StringComparison.OrdinalIgnoreCase) || Wire.Tag(e.Payload, "EmployeeGuids").Contains(employee, StringComparison.OrdinalIgnoreCase))).OrderBy(e => e.Time))
+            foreach (var entry in Entries.Where(e => (e.Type == "ClockIn" || e.Type == "ClockOut") && CountsFor(e, employee)).OrderBy(e => e.Time))
             {
                 var time = DateTimeOffset.FromUnixTimeMilliseconds(entry.Time).LocalDateTime;
                 if (time >= from && time < to)
@@ -450,6 +449,17 @@ namespace EldaVio.Server
                 }
             }
             return sb.Append("</Entries>").ToString();
+        }
+
+        /// <summary>
+        /// An attendance entry sent on behalf of other employees (EmployeeGuids) counts for those
+        /// it names; any other counts for its sender.
+        /// </summary>
+        static bool CountsFor(Entry entry, string employee)
+        {
+            var named = Wire.Tag(entry.Payload, "EmployeeGuids");
+            return named == "" ? string.Equals(entry.EmployeeGuid, employee, StringComparison.OrdinalIgnoreCase)
+                : named.Split(',').Contains(employee, StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -30,8 +30,7 @@ namespace EldaVio.Server
                 var day = DateTime.ParseExact(Str(request, "timeSheetDateAsString"), "yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture).Date;
                 var rows = new List<Dictionary<string, object>>();
                 Dictionary<string, object> period = null;
-                foreach (var entry in Entries.Where(e => (e.Type == "ClockIn" || e.Type == "ClockOut")
-                    && (string.Equals(e.EmployeeGuid, Str(employee, "Guid"), StringComparison.OrdinalIgnoreCase) || Wire.Tag(e.Payload, "EmployeeGuids").Contains(Str(employee, "Guid"), StringComparison.OrdinalIgnoreCase))).OrderBy(e => e.Time))
+                foreach (var entry in Entries.Where(e => (e.Type == "ClockIn" || e.Type == "ClockOut") && CountsFor(e, Str(employee, "Guid"))).OrderBy(e => e.Time))
                 {
                     var time = DateTimeOffset.FromUnixTimeMilliseconds(entry.Time).LocalDateTime;
                     if (time.Date != day)

@@ -65,5 +65,24 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Contains("1   GAP", screens[11]);
             }
         }
+
+        /// <summary>
+        /// A clock-in the manager sends for an employee he picks counts for her: his own report of
+        /// the day stays empty.
+        /// </summary>
+        [Fact]
+        public void AClockInForAnotherEmployeeIsNotTheManagersOwn()
+        {
+            using (var session = new DeviceSession(employee: 1))
+            {
+                var screens = session.Run("type _entryEmployeeNumber 102", "type _entryEmployeePassword 5678", "tap _btnOK",
+                    "tap ATTENDANCE", "tap users_white.png", "select _list \"Dana Levi\"", "tap checkmark_white.png", "tap \"Clock in\"", "wait 2",
+                    "tap \"ATTENDANCE REPORTS\"");
+
+                Assert.Contains("<EmployeeGuids>", Assert.Single(session.Entries("ClockIn")).Payload);
+                Assert.Contains("AttendanceReportWithGapsPageX1", screens[10]);
+                Assert.Contains("[0 rows]", screens[10]);
+            }
+        }
     }
 }
