@@ -7,14 +7,17 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Com.Rscja.Barcode;
 using EldaVio.Droid;
 using EldaVio.Shared.Services.Network;
 using Firebase.Messaging;
+using Honeywell.AIDC.CrossPlatform;
 using Plugin.Connectivity;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
 using SignaturePad.Forms;
+using Syncfusion.SfPdfViewer.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
@@ -143,11 +146,16 @@ namespace DeviceHost
                     CrossConnectivity.SetConnected(args[0] == "on");
                     return null;
                 case "sign":
-                    // A finger draws a scribble on the signature pad shown.
+                    // A finger draws a scribble on the signature pad shown, or on the pad of a PDF
+                    // viewer in signature mode, which places it at the foot of the page shown.
                     var pad = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SignaturePadView>().FirstOrDefault();
-                    if (pad == null)
+                    var viewer = Screen.VisiblePage == null ? null : Screen.VisiblePage.Descendants().OfType<SfPdfViewer>().FirstOrDefault(v => v.AnnotationMode == AnnotationMode.HandwrittenSignature && v.PageNumber > 0);
+                    if (pad != null)
+                        pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
+                    else if (viewer != null)
+                        viewer.AddAnnotation(new HandwrittenSignature(new List<List<float>> { new List<float> { 10, 40, 30, 10, 50, 40, 70, 10, 90, 40 } }, viewer.PageNumber, new Point(60, 720)));
+                    else
                         return "no signature pad on the screen";
-                    pad.Strokes = new[] { new[] { new Point(10, 40), new Point(30, 10), new Point(50, 40), new Point(70, 10), new Point(90, 40) } };
                     return null;
                 default:
                     return null;
@@ -156,7 +164,8 @@ namespace DeviceHost
 
         /// <summary>
         /// A code read: by the camera when the app shows its scanner page (a picture file is shown
-        /// to the camera), else by the device's own scanner, whose DataWedge broadcast Android hands
+        /// to the camera), else by the device's own scanner: on a Honeywell or Chainway device its
+        /// reader that MainActivity opened, on others its DataWedge broadcast, which Android hands
         /// to the receiver MainActivity declares.
         /// </summary>
         private string Scan(string code)
@@ -166,6 +175,16 @@ namespace DeviceHost
                 if (File.Exists(code))
                     return scanner.ScanPicture(Path.GetFullPath(code)) == null ? "no code in the picture" : null;
                 scanner.ScanText(code);
+                return null;
+            }
+            if (Build.Manufacturer.Contains("Honeywell"))
+            {
+                BarcodeReader.ReportScan(code);
+                return null;
+            }
+            if (Build.Manufacturer.Contains("CHAINWAY"))
+            {
+                BarcodeDecoder.ReportScan(code);
                 return null;
             }
             var intent = new Intent("com.eldavio.ACTION");
