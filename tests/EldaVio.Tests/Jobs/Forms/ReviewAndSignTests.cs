@@ -16,7 +16,7 @@ namespace EldaVio.Tests.Jobs.Forms
     {
         private static readonly string[] OpenAgreement =
         {
-            "tap Forms", "tap \"Service agreement\"", "type \"Customer name/entry\" \"Harbor Cafe\"", "tap _imgSend", "wait 1"
+            "tap Forms", "tap \"Service agreement\"", "type \"Customer name/entry\" \"Harbor Cafe\"", "tap _imgSend", "wait 2"
         };
 
         /// <summary>

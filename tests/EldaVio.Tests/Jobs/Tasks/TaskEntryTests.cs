@@ -22,7 +22,7 @@ namespace EldaVio.Tests.Jobs.Tasks
             {
                 var commands = new[] { "tap TASKS", "tap filter.png", "tap Clear", "select listView Repair", "select MenuListView \"Ready for review\"" }
                     .Concat(titles.SelectMany(title => new[] { "select listView Install", $"select MenuListView \"{title}\"" }))
-                    .Concat(new[] { "wait 1", "pull", "wait 1" }).ToArray();
+                    .Concat(new[] { "wait 2", "pull", "wait 2" }).ToArray();
                 session.Run(commands);
 
                 lock (session.Server.BackEnd.Lock)
