@@ -35,7 +35,10 @@ namespace EldaVio.Controls
             get => _isSelected;
             set
             {
-                if (_isSelected == value) return;
+                if (_isSelected == value)
+                {
+                    return;
+                }
                 _isSelected = value;
                 OnPropertyChanged();
             }

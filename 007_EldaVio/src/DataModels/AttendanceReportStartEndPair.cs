@@ -23,7 +23,10 @@ namespace EldaVio.DataModels
             get => _start;
             set
             {
-                if (_start == value) return;
+                if (_start == value)
+                {
+                    return;
+                }
                 _start = value;
                 OnPropertyChanged();
             }
@@ -34,7 +37,10 @@ namespace EldaVio.DataModels
             get => _end;
             set
             {
-                if (_end == value) return;
+                if (_end == value)
+                {
+                    return;
+                }
                 _end = value;
                 OnPropertyChanged();
             }

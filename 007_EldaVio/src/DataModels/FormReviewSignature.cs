@@ -52,7 +52,10 @@ namespace EldaVio.DataModels
             get => _signatureThumbnail;
             set
             {
-                if (Equals(_signatureThumbnail, value)) return;
+                if (Equals(_signatureThumbnail, value))
+                {
+                    return;
+                }
                 _signatureThumbnail = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(IsDisplayCaptureButton));
@@ -64,7 +67,10 @@ namespace EldaVio.DataModels
             get => _signatureText;
             set
             {
-                if (string.Equals(_signatureText, value)) return;
+                if (string.Equals(_signatureText, value))
+                {
+                    return;
+                }
                 _signatureText = value;
                 OnPropertyChanged();
             }

@@ -22,7 +22,10 @@ namespace EldaVio.DataModels
             get => _rowDisplayText;
             set
             {
-                if (string.Equals(_rowDisplayText, value)) return;
+                if (string.Equals(_rowDisplayText, value))
+                {
+                    return;
+                }
                 _rowDisplayText = value;
                 OnPropertyChanged();
             }
@@ -33,7 +36,10 @@ namespace EldaVio.DataModels
             get => _rowDisplayNumber;
             set
             {
-                if (string.Equals(_rowDisplayNumber, value)) return;
+                if (string.Equals(_rowDisplayNumber, value))
+                {
+                    return;
+                }
                 _rowDisplayNumber = value;
                 OnPropertyChanged();
             }
@@ -44,7 +50,10 @@ namespace EldaVio.DataModels
             get => _isSelected;
             set
             {
-                if (_isSelected == value) return;
+                if (_isSelected == value)
+                {
+                    return;
+                }
                 _isSelected = value;
                 OnPropertyChanged();
             }

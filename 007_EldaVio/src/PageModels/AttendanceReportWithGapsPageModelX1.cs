@@ -36,7 +36,10 @@ namespace EldaVio.PageModels
 			get => _isOfflineMode;
 			set
 			{
-				if (_isOfflineMode == value) return;
+				if (_isOfflineMode == value)
+				{
+					return;
+				}
 				_isOfflineMode = value;
 				OnPropertyChanged();
 			}
@@ -48,7 +51,10 @@ namespace EldaVio.PageModels
 			get => _attendanceReportDate;
 			set
 			{
-				if (_attendanceReportDate == value) return;
+				if (_attendanceReportDate == value)
+				{
+					return;
+				}
 				_attendanceReportDate = value;
 				OnPropertyChanged();
 			}
@@ -60,7 +66,10 @@ namespace EldaVio.PageModels
 			get => _timeSheetEntriesForGaps;
 			set
 			{
-				if (Equals(_timeSheetEntriesForGaps, value)) return;
+				if (Equals(_timeSheetEntriesForGaps, value))
+				{
+					return;
+				}
 				_timeSheetEntriesForGaps = value;
 				OnPropertyChanged();
 			}
@@ -72,7 +81,10 @@ namespace EldaVio.PageModels
 			get => _isRefreshing;
 			set
 			{
-				if (_isRefreshing == value) return;
+				if (_isRefreshing == value)
+				{
+					return;
+				}
 				_isRefreshing = value;
 				OnPropertyChanged();
 			}
@@ -95,7 +107,9 @@ namespace EldaVio.PageModels
 		public async void OnDateSelected(DateTime? date)
 		{
 			if (date.HasValue)
+			{
 				AttendanceReportDate = date.Value.Date;
+			}
 			await LoadTimeSheet(AttendanceReportDate);
 		}
 
@@ -105,17 +119,23 @@ namespace EldaVio.PageModels
 		public async void OnItemSelected(TimeSheetEntryForGaps entry)
 		{
 			if (entry?.TaskGuid == null || entry.TaskGuid == Guid.Empty)
+			{
 				return;
+			}
 
 			var task = _tasksService.GetTask(entry.TaskGuid.Value);
 			if (task != null)
+			{
 				await _navigation.PushModalAsyncSingle(new TaskInfoPageX1(task));
+			}
 		}
 
 		private async Task LoadTimeSheet(DateTime date)
 		{
 			if (IsRefreshing)
+			{
 				return;
+			}
 			IsRefreshing = true;
 			try
 			{

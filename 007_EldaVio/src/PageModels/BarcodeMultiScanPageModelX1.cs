@@ -29,7 +29,10 @@ namespace EldaVio.PageModels
 			get => _addedBarcode;
 			set
 			{
-				if (string.Equals(_addedBarcode, value, StringComparison.Ordinal)) return;
+				if (string.Equals(_addedBarcode, value, StringComparison.Ordinal))
+				{
+					return;
+				}
 				_addedBarcode = value;
 				OnPropertyChanged();
 			}
@@ -41,7 +44,10 @@ namespace EldaVio.PageModels
 			get => _barcodeItems;
 			set
 			{
-				if (Equals(_barcodeItems, value)) return;
+				if (Equals(_barcodeItems, value))
+				{
+					return;
+				}
 				_barcodeItems = value;
 				OnPropertyChanged();
 			}
@@ -75,14 +81,18 @@ namespace EldaVio.PageModels
 		{
 			// An integrated scanner sends its codes by message while the page is open.
 			if (MyUtils.IsIntegratedBarcodeScanner)
+			{
 				return;
+			}
 			_scannerPage = await ScannerUtils.GetScannerPage((s, e) =>
 			{
 				_scannerPage.IsScanning = false;
 				Device.BeginInvokeOnMainThread(async () => await MyUtils.NavigationPopModalAsync(_navigation));
 			});
 			if (_scannerPage == null)
+			{
 				return;
+			}
 			// The camera keeps scanning: each code read is added until the user cancels.
 			_scannerPage.OnScanResult += result => Device.BeginInvokeOnMainThread(() => OnScanResult(result?.Text));
 			await _navigation.PushModalAsyncSingle(_scannerPage);
@@ -102,14 +112,18 @@ namespace EldaVio.PageModels
 		public void OnScanResult(string barcode)
 		{
 			if (string.IsNullOrWhiteSpace(barcode) || BarcodeItems.Contains(barcode.Trim()))
+			{
 				return;
+			}
 			BarcodeItems.Add(barcode.Trim());
 		}
 
 		public void OnDeleteClick(string barcode)
 		{
 			if (CanDelete)
+			{
 				BarcodeItems.Remove(barcode);
+			}
 		}
 	}
 }

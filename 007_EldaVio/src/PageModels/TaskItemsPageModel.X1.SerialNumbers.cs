@@ -27,7 +27,9 @@ namespace EldaVio.PageModels
                 .Select(ci => ci.SerialNumber)
                 .ToList();
             if (missing == null || !missing.Any() || allowMissing)
+            {
                 return true;
+            }
 
             Xamarin.Forms.Device.BeginInvokeOnMainThread(async () =>
             {

@@ -16,7 +16,9 @@ namespace EldaVio.Pages
         private static int? GetTaskPriorityByColor(Brush fill)
         {
             if (!(fill is SolidColorBrush brush))
+            {
                 return null;
+            }
 
             var colors = new[]
             {
@@ -27,7 +29,9 @@ namespace EldaVio.Pages
             for (var priority = 0; priority < colors.Length; priority++)
             {
                 if (colors[priority] == brush.Color)
+                {
                     return priority;
+                }
             }
             return null;
         }
@@ -53,11 +57,17 @@ namespace EldaVio.Pages
         {
             var file = (image as FileImageSource)?.File;
             if (file == StyleKit.Icons.Confirm.File)
+            {
                 return TaskStatus.New;
+            }
             if (file == StyleKit.Icons.Start.File)
+            {
                 return TaskStatus.InProgress;
+            }
             if (file == StyleKit.Icons.Checkmark.File)
+            {
                 return TaskStatus.Closed;
+            }
             return null;
         }
     }

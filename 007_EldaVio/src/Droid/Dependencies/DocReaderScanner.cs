@@ -82,7 +82,9 @@ namespace EldaVio.Droid.Dependencies
         public void OnCompleted(int action, DocumentReaderResults results, DocumentReaderException error)
         {
             if (action == ActionProcess)
+            {
                 return;
+            }
 
             var eventArgs = new DocReaderScannerEvent { IsSuccess = action == ActionComplete && results != null };
             if (eventArgs.IsSuccess)
@@ -110,7 +112,9 @@ namespace EldaVio.Droid.Dependencies
         private static byte[] ToBytes(Bitmap bitmap)
         {
             if (bitmap == null)
+            {
                 return null;
+            }
             using (var stream = new MemoryStream())
             {
                 return bitmap.Compress(Bitmap.CompressFormat.Jpeg, 90, stream) ? stream.ToArray() : null;

@@ -65,12 +65,14 @@ namespace EldaVio.Shared.DataModels
       CurrentFormFieldToSendGuid = Guid.ToString();
       CurrentFormFieldToSendID = ID;
       CurrentPostParameter = postParameter ?? CurrentPostParameter ?? PostParameter;
-      if (rowFields != null && Type != FormFieldType.Table && Type != FormFieldType.StaticTable)
+      if (rowFields != null && Type != FormFieldType.Table && Type != FormFieldType.StaticTable) {
         RelatedFormFields = rowFields;
+      }
 
       // Only the first Init of a field sets its starting value, so a reopened row keeps its own.
-      if (!fromSetSideMenuItems && string.IsNullOrEmpty(Value))
+      if (!fromSetSideMenuItems && string.IsNullOrEmpty(Value)) {
         SetInitialValue(task, customerPoi, barcode, tokens, rowFields);
+      }
 
       if (Type == FormFieldType.ComboBox || Type == FormFieldType.RadioButtons) {
         ComboboxItems = BuildComboboxItems(onValueChanged);
@@ -100,8 +102,9 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.TextBox:
         case FormFieldType.Number:
           // A value bound to a linked selection box is filled when a row is chosen there.
-          if (IsFieldBoundedToLinkedSelectionBoxes(this, rowFields))
+          if (IsFieldBoundedToLinkedSelectionBoxes(this, rowFields)) {
             return;
+          }
           if (!string.IsNullOrEmpty(InitialValueString)) {
             // "[Token]" takes the task's value of that token, then the customer's.
             if (InitialValueString.StartsWith("[") && InitialValueString.EndsWith("]")) {
@@ -156,8 +159,9 @@ namespace EldaVio.Shared.DataModels
     /// </summary>
     private ObservableCollection<MyMenuItem> BuildComboboxItems(Action<FormFieldToSend> onValueChanged) {
       var items = new ObservableCollection<MyMenuItem>();
-      if (ItemsParsed == null)
+      if (ItemsParsed == null) {
         return items;
+      }
 
       for (var i = 0; i < ItemsParsed.Length; i++) {
         var text = ItemsParsed[i];
@@ -185,8 +189,9 @@ namespace EldaVio.Shared.DataModels
           });
           Command2 = new Command(() => ValueChanged(onValueChanged));
           UnfocusedCommand = new Command(() => {
-            if (!IsTextChanged)
+            if (!IsTextChanged) {
               return;
+            }
             IsTextChanged = false;
             ValueChanged(onValueChanged);
           });
@@ -204,18 +209,20 @@ namespace EldaVio.Shared.DataModels
           break;
         case FormFieldType.LinkedSelectionBoxes:
           Command1 = new Command(async () => {
-            if (CheckFlags(FormFieldFlags.MultiSelection))
+            if (CheckFlags(FormFieldFlags.MultiSelection)) {
               await _navigation.PushModalAsyncSingle(DataTableMultiSelectionPage());
-            else
+            } else {
               await _navigation.PushModalAsyncSingle(new FormDataTablePage(ref field));
+            }
           });
           break;
         case FormFieldType.Barcode:
           Command1 = new Command(async () => {
-            if (_onFieldCommand != null)
+            if (_onFieldCommand != null) {
               await _onFieldCommand(this, null);
-            else
+            } else {
               _onBarCodeScanRequest?.Invoke(this);
+            }
           });
           // Typed codes count once typing stops.
           Command2 = new Command(() => ValueChanged(onValueChanged));
@@ -231,8 +238,9 @@ namespace EldaVio.Shared.DataModels
             ShowTableRowsLeftMenu = !ShowTableRowsLeftMenu;
           });
           Command3 = new Command(async () => {
-            if (!await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToDeleteThisRecord, Strings.Attention, Strings.Yes, Strings.No))
+            if (!await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToDeleteThisRecord, Strings.Attention, Strings.Yes, Strings.No)) {
               return;
+            }
             DeleteTableRows(this);
             ValueChanged(onValueChanged);
           });
@@ -269,8 +277,9 @@ namespace EldaVio.Shared.DataModels
         keys = Value;
       };
       page.Appearing += (sender, e) => {
-        if (keys == null || Value == keys)
+        if (keys == null || Value == keys) {
           return;
+        }
         FormDataTableText = Value == null ? texts : texts + "\n" + FormDataTableText;
         Value = Value == null ? keys : keys + "," + Value;
         ((DataTableMultiSelectionPageModelX1)page.BindingContext).ParseDataTableItems();
@@ -279,8 +288,9 @@ namespace EldaVio.Shared.DataModels
     }
 
     private async System.Threading.Tasks.Task FieldCommand(object parameter) {
-      if (_onFieldCommand != null)
+      if (_onFieldCommand != null) {
         await _onFieldCommand(this, parameter);
+      }
     }
 
     private void ValueChanged(Action<FormFieldToSend> onValueChanged) {
@@ -323,10 +333,11 @@ namespace EldaVio.Shared.DataModels
           await _navigation.PushModalAsyncSingle(new CatalogCategoriesAndItemsPageX1(ref field, LimitToCatalogCategoryCode));
           break;
         default:
-          if (CheckFlags(FormFieldFlags.MultiSelection))
+          if (CheckFlags(FormFieldFlags.MultiSelection)) {
             await _navigation.PushModalAsyncSingle(new ComboboxMultiSelectionPageX1(ref field));
-          else
+          } else {
             await _navigation.PushModalAsyncSingle(new ComboboxAutoCompletePageX1(ref field));
+          }
           break;
       }
     }

@@ -282,15 +282,24 @@ namespace EldaVio.Shared.Globals
                 switch (mask[i])
                 {
                     case '#':
-                        if (!char.IsDigit(value[i])) return false;
+                        if (!char.IsDigit(value[i]))
+                        {
+                            return false;
+                        }
                         break;
                     case '@':
-                        if (!char.IsLetter(value[i])) return false;
+                        if (!char.IsLetter(value[i]))
+                        {
+                            return false;
+                        }
                         break;
                     case '*':
                         break;
                     default:
-                        if (value[i] != mask[i]) return false;
+                        if (value[i] != mask[i])
+                        {
+                            return false;
+                        }
                         break;
                 }
             }

@@ -22,7 +22,9 @@ namespace EldaVio.Shared.PageModels
                 new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.NameAndCatalogNumber), Label = $"{_catalogItem.Name} - {_catalogItem.CatalogNumber}" },
             };
             if (!string.IsNullOrEmpty(_catalogItem.Description))
+            {
                 fields.Add(new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.Description), Label = _catalogItem.Description });
+            }
             fields.Add(new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.Price), Label = $"{Strings.Price}: {MyUtils.DoubleToStringFormat(_catalogItem.Price)}" });
             fields.Add(new FormField { Type = FormFieldType.Number, ID = nameof(AddCatalogItemFields.Quantity), Label = Strings.Quantity, Flags = FormFieldFlags.Required, InitialValueNumber = _catalogItem.DefaultQuantity });
 
@@ -33,7 +35,9 @@ namespace EldaVio.Shared.PageModels
             fields.Add(new FormField { Type = FormFieldType.TextBox, ID = nameof(AddCatalogItemFields.Notes), Label = Strings.Notes });
             fields.Add(new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.GlobalStock), Label = $"{Strings.GlobalStock}: {_catalogItem.UnitsInStock}" });
             if (_task != null)
+            {
                 fields.Add(new FormField { Type = FormFieldType.Label, ID = nameof(AddCatalogItemFields.PrivateStock), Label = $"{Strings.PrivateStock}: {_catalogItem.UnitsInStockPrivate}" });
+            }
 
             // A serial number is chosen from the item's serial numbers: the text is the number and
             // the value its Guid, which the list page hands back as the field's Value.
@@ -51,7 +55,9 @@ namespace EldaVio.Shared.PageModels
             }
 
             if (taskItem != null)
+            {
                 AddTaskItemFields(ref fields);
+            }
             return fields;
         }
 
@@ -65,7 +71,9 @@ namespace EldaVio.Shared.PageModels
             var discountField = FormFieldsToSend.ToList().Find(field => string.Equals(field.ID, nameof(AddCatalogItemFields.Discount)));
             var totalPriceField = FormFieldsToSend.ToList().Find(field => string.Equals(field.ID, nameof(AddCatalogItemFields.TotalPrice)));
             if (quantityField == null || discountField == null || totalPriceField == null)
+            {
                 return;
+            }
 
             if (double.TryParse(string.IsNullOrEmpty(totalPriceField.Value) ? "0" : totalPriceField.Value, out double totalPrice) &&
                 double.TryParse(string.IsNullOrEmpty(quantityField.Value) ? "0" : quantityField.Value, out double quantity) &&

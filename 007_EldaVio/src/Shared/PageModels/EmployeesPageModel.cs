@@ -36,7 +36,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (Equals(_employees, value))
+                {
                     return;
+                }
                 _employees = value;
                 OnPropertyChanged();
             }
@@ -48,10 +50,14 @@ namespace EldaVio.Shared.PageModels
         public ICommand ItemTappedCommand => new Command<ItemTappedEventArgs>(args =>
         {
             if (!(args?.Item is Tuple<Guid, string, bool, string> employee))
+            {
                 return;
+            }
             var index = Employees.IndexOf(employee);
             if (index < 0)
+            {
                 return;
+            }
             Employees[index] = new Tuple<Guid, string, bool, string>(employee.Item1, employee.Item2, !employee.Item3, employee.Item4);
             _afterRefreshList?.Invoke();
         });
@@ -82,15 +88,21 @@ namespace EldaVio.Shared.PageModels
                     foreach (var employee in Employees.ToList())
                     {
                         if (cancellation.IsCancellationRequested)
+                        {
                             return;
+                        }
                         var count = await _tasksService.GetTasksCountAsync(employee.Item1);
                         if (count == null)
+                        {
                             continue;
+                        }
                         Device.BeginInvokeOnMainThread(() =>
                         {
                             var index = Employees.FindIndex(e => e.Item1 == employee.Item1);
                             if (index < 0 || cancellation.IsCancellationRequested)
+                            {
                                 return;
+                            }
                             var current = Employees[index];
                             Employees[index] = new Tuple<Guid, string, bool, string>(current.Item1, current.Item2, current.Item3, count);
                             _afterRefreshList?.Invoke();
@@ -125,7 +137,9 @@ namespace EldaVio.Shared.PageModels
                 ? string.Format(Strings.ReassignTaskQuestion, tasks[0].Number, employee.Item2)
                 : string.Format(Strings.ReassignTasksQuestion, tasks.Count, employee.Item2);
             if (!await MyUtils.ConfirmAsync(question, Strings.Attention, Strings.Yes, Strings.No))
+            {
                 return;
+            }
 
             foreach (var task in tasks)
             {
@@ -140,7 +154,9 @@ namespace EldaVio.Shared.PageModels
                 // The task leaves the list until the reassignment is processed.
                 var storedTask = _tasksService.GetTask(task.Guid);
                 if (storedTask != null)
+                {
                     _tasksService.SetTaskHiddenToTrue(storedTask);
+                }
             }
 
             MessagingCenter.Send("", Messages.Message_TaskListChangedInTransactions);

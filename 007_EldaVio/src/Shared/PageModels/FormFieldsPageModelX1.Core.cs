@@ -95,7 +95,9 @@ namespace EldaVio.Shared.PageModels
         public async Task PreLoad()
         {
             if (_preLoaded)
+            {
                 return;
+            }
 
             InitCommands();
             RegisterMessagingCenter();
@@ -107,7 +109,9 @@ namespace EldaVio.Shared.PageModels
 
             // The field the form names opens as the form opens.
             if (!string.IsNullOrEmpty(SelectedForm.AutoActivateFieldId))
+            {
                 FormFieldToActivate = AllFormFields.Find(f => f.ID == SelectedForm.AutoActivateFieldId);
+            }
 
             // The form is saved as a draft every minute while it is open.
             _timerSaveForm = new Globals.Timer(o => UpdateOutboxItem(OutboxItemStatus.InProgress, MyUtils.IsTaskEntry(_entryType)), null, 60000, 60000);
@@ -123,11 +127,15 @@ namespace EldaVio.Shared.PageModels
         public void RefreshFields(bool firstLoad)
         {
             if (FormFieldsListPages == null)
+            {
                 return;
+            }
 
             EvaluateVisibilityAndCalcFormulaOnFormFields();
             if (firstLoad || ViewedFormFieldsListPageX1 == null)
+            {
                 ViewedFormFieldsListPageX1 = FormFieldsListPages.FirstOrDefault();
+            }
         }
 
         private void InitCommands()
@@ -136,7 +144,9 @@ namespace EldaVio.Shared.PageModels
             SendCommand = new Command(async () =>
             {
                 if (_isOnSending)
+                {
                     return;
+                }
                 _isOnSending = true;
                 try
                 {
@@ -151,13 +161,17 @@ namespace EldaVio.Shared.PageModels
             {
                 var index = FormFieldsListPages.IndexOf(ViewedFormFieldsListPageX1);
                 if (index > 0)
+                {
                     ViewedFormFieldsListPageX1 = FormFieldsListPages[index - 1];
+                }
             });
             PageForwardCommand = new Command(async () =>
             {
                 var index = FormFieldsListPages.IndexOf(ViewedFormFieldsListPageX1);
                 if (index < 0 || index >= FormFieldsListPages.Count - 1)
+                {
                     return;
+                }
 
                 // A page that asks for validation is left only with its fields valid.
                 if (ViewedFormFieldsListPageX1.IsPageRequiredValidation)
@@ -179,11 +193,17 @@ namespace EldaVio.Shared.PageModels
             CatalogItemsCommand = new Command(async () =>
             {
                 if (_task == null)
+                {
                     return;
+                }
                 if (_task.CheckFlags(TaskFlags.UseQuantityOnlyCatalogItemEntryForm))
+                {
                     await _navigation.PushModalAsyncSingle(new TaskItemsPageX1(this, ref _task, _entryType, _tasks, ref _isBTBeaconInRange));
+                }
                 else
+                {
                     await _navigation.PushModalAsyncSingle(new TaskCatalogItemsPageX1(ref _task, _entryType));
+                }
             });
             DownlodPhotosFromGalleryCommand = new Command(async () => await DownloadEditedImages());
         }
@@ -197,9 +217,13 @@ namespace EldaVio.Shared.PageModels
             var picturesField = AllFormFields.Find(f => f.Type == FormFieldType.Pictures && f.IsVisible);
             var paths = GetEditedImagesPaths().ToList();
             if (picturesField == null || !paths.Any())
+            {
                 return;
+            }
             if (!await MyUtils.ConfirmAsync(Strings.SureWantToReplacePicturesWithEditedPictures, Strings.Attention, Strings.Yes, Strings.No))
+            {
                 return;
+            }
 
             _filesService.GetFormFieldFilesWithoutData(_outboxItem.Guid, picturesField.Guid).ForEach(f => _filesService.Delete(f));
             foreach (var path in paths)
@@ -217,9 +241,13 @@ namespace EldaVio.Shared.PageModels
         {
             Title = form.Name;
             if (_tasks != null && _tasks.Count > 1)
+            {
                 CurrentTaskTitle = $"{_task?.DisplayRow1} ({_tasks.Count})";
+            }
             else
+            {
                 CurrentTaskTitle = _task?.DisplayRow1;
+            }
         }
 
         /// <summary>
@@ -229,7 +257,9 @@ namespace EldaVio.Shared.PageModels
         private void InitCatalogItems()
         {
             if (_task != null && _task.CatalogItems == null)
+            {
                 _task.CatalogItems = new System.Collections.ObjectModel.ObservableCollection<CatalogItem>();
+            }
             catalogItemsTotalPriceField = null;
         }
 
@@ -261,7 +291,9 @@ namespace EldaVio.Shared.PageModels
                 var ffts = new FormFieldToSend(formField);
                 // A table's first row holds its columns, which every row it gets copies.
                 if (ffts.Type == FormFieldType.Table)
+                {
                     ffts.TableRows.Add(_formsService.GetFormFields(form.Guid, ffts.Guid).Select(column => new FormFieldToSend(column, ffts.Guid.ToString())).OrderBy(column => column.Order).ToList());
+                }
                 hasVisibleExpression |= !string.IsNullOrEmpty(ffts.VisibleExpression);
                 hasLabelWithFormula |= ffts.Type == FormFieldType.Label && ffts.Label != null && ffts.Label.Contains("{") && ffts.Label.Contains("}");
                 page.FormFields.Add(ffts);
@@ -274,7 +306,9 @@ namespace EldaVio.Shared.PageModels
                     form.Guid, _task, _entryType, customerPoi, null, _bid, null, allFields);
 
                 if (tokensId != null && !string.IsNullOrEmpty(ffts.ID) && tokensId.ContainsKey(ffts.ID))
+                {
                     ffts.Value = ffts.GetStringByTokenId(ffts.ID, tokensId);
+                }
             }
 
             // A barcode that opened the form fills its first barcode field.
@@ -282,7 +316,9 @@ namespace EldaVio.Shared.PageModels
             {
                 var barcodeField = allFields.Find(f => f.Type == FormFieldType.Barcode);
                 if (barcodeField != null)
+                {
                     barcodeField.Value = barcode;
+                }
             }
 
             // Pages without fields are dropped, keeping at least one.
@@ -300,7 +336,9 @@ namespace EldaVio.Shared.PageModels
             if (_outboxItem != null && _outboxItems == null)
             {
                 if (!string.IsNullOrEmpty(_outboxItem.Data))
+                {
                     _formToSend.FillFromData(_outboxItem.Data);
+                }
 
                 // A sent or saved entry is edited in a new item; the old one goes once it is
                 // replaced.
@@ -373,7 +411,9 @@ namespace EldaVio.Shared.PageModels
             int currentRowPosition = -1, bool needToEvaluateTable = false, string currentTableGuid = null, bool currentTableIsReferenced = true)
         {
             if (FormFieldsListPages == null)
+            {
                 return;
+            }
 
             var allFormFields = AllFormFields;
             var key = id ?? idOrGuid;
@@ -393,7 +433,9 @@ namespace EldaVio.Shared.PageModels
                 // A full pass settles every field; a partial one repeats for the labels just
                 // recalculated.
                 if (ids == null && key == null)
+                {
                     break;
+                }
                 ids = newIds.Distinct().ToList();
                 passes++;
             } while (ids.Any() && passes < 10);
@@ -404,7 +446,9 @@ namespace EldaVio.Shared.PageModels
         private void EvaluateVisibilityAndCalcFormulaChangeAllNecesaryIfNeeded(FormFieldToSend ffts)
         {
             if (!string.IsNullOrEmpty(ffts.ID) || ffts.Guid != Guid.Empty)
+            {
                 EvaluateVisibilityAndCalcFormulaOnFormFields(ffts.ID, ffts, ffts.IDOrGuid, ffts.CurrentRowNum + 1, true, ffts.TableGuid);
+            }
         }
 
         /// <summary>
@@ -419,13 +463,17 @@ namespace EldaVio.Shared.PageModels
             {
                 await MyUtils.AlertAsync(errorData.ErrorMsg, Strings.Attention, Strings.OK);
                 if (errorData.FirstInvalidFormFieldToSend != null && FormFieldsListPages.Exists(p => p.FormFields.Contains(errorData.FirstInvalidFormFieldToSend)))
+                {
                     FocusOnFormField(errorData.FirstInvalidFormFieldToSend);
+                }
                 return false;
             }
 
             if (Config.IsWarningBeforeSendingFormOn &&
                 !await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToSendTheReport, Strings.Attention, Strings.Yes, Strings.No))
+            {
                 return false;
+            }
 
             UpdateOutboxItem(OutboxItemStatus.InProgress, MyUtils.IsTaskEntry(_entryType));
             return true;
@@ -438,7 +486,9 @@ namespace EldaVio.Shared.PageModels
         private async Task OnSendCommand()
         {
             if (SelectedForm.Flags.HasFlag(FormFlags.FormCannotBeSentToServer))
+            {
                 return;
+            }
 
             if (!NeedToDisplayFormReview && !NeedToDisplayPdfReview)
             {
@@ -447,13 +497,19 @@ namespace EldaVio.Shared.PageModels
             }
 
             if (!await SaveOutboxItemIfValidFormFieldsX1())
+            {
                 return;
+            }
 
             Action onSendEntry = () => Device.BeginInvokeOnMainThread(async () => await OnSendEntry());
             if (NeedToDisplayFormReview)
+            {
                 await _navigation.PushModalAsyncSingle(new FormReviewPageX1(onSendEntry, _formToSend, _outboxItem.Guid));
+            }
             else
+            {
                 await _navigation.PushModalAsyncSingle(new PdfViewerSignaturePage(onSendEntry, _formToSend, _outboxItem));
+            }
         }
 
         // ==========================================================================================================================================
@@ -466,7 +522,9 @@ namespace EldaVio.Shared.PageModels
         public void UpdateOutboxItem(OutboxItemStatus status, bool isTaskEntry = false, bool isSavedByUser = false)
         {
             if (_formToSend == null || _outboxItem == null)
+            {
                 return;
+            }
 
             var outboxItems = _outboxItems ?? new List<OutboxItem> { _outboxItem };
             foreach (var outboxItem in outboxItems)
@@ -495,12 +553,18 @@ namespace EldaVio.Shared.PageModels
             }
 
             if (status != OutboxItemStatus.ReadyToSend)
+            {
                 LastOutboxItemData = _outboxItem.Data;
+            }
             else
+            {
                 SendOutboxItems();
+            }
 
             if (isSavedByUser)
+            {
                 MyUtils.Toast(Strings.Save);
+            }
         }
 
         /// <summary>
@@ -509,7 +573,9 @@ namespace EldaVio.Shared.PageModels
         public void RollbackOutboxItem()
         {
             if (_outboxItem == null || string.IsNullOrEmpty(LastOutboxItemData))
+            {
                 return;
+            }
             var oi = _outboxItem;
             oi.Data = LastOutboxItemData;
             oi.Status = OutboxItemStatus.InProgress;
@@ -527,7 +593,9 @@ namespace EldaVio.Shared.PageModels
             MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_SelectedItem, async ffts =>
             {
                 if (!_preLoaded || !IsFieldOfThisForm(ffts))
+                {
                     return;
+                }
                 // A web-service field that another field activates is called as if pressed.
                 if (ffts.Type == FormFieldType.WebServiceCall && ffts.IsAutoActivated)
                 {
@@ -544,26 +612,34 @@ namespace EldaVio.Shared.PageModels
             MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_AfterWebServiceItemSelected, ffts =>
             {
                 if (IsFieldOfThisForm(ffts))
+                {
                     handleWebServiceCall1(true, ffts);
+                }
             });
 
             MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_AfterDataTableSelected, ffts =>
             {
                 if (IsFieldOfThisForm(ffts))
+                {
                     Message_AfterDataTableSelected(ffts, ffts);
+                }
             });
 
             MessagingCenter.Subscribe<FormFieldToSend>(this, Messages.Message_RefreshFormFieldsToDisplay, ffts =>
             {
                 if (IsFieldOfThisForm(ffts))
+                {
                     EvaluateVisibilityAndCalcFormulaOnFormFields();
+                }
             });
         }
 
         public void UnRegisterMessagingCenter()
         {
             if (alreadyUnregisteredMessages)
+            {
                 return;
+            }
             alreadyUnregisteredMessages = true;
 
             MessagingCenter.Unsubscribe<FormFieldToSend>(this, Messages.Message_SelectedItem);
@@ -587,7 +663,9 @@ namespace EldaVio.Shared.PageModels
         private bool IsFieldOfThisForm(FormFieldToSend ffts)
         {
             if (ffts == null || FormFieldsListPages == null)
+            {
                 return false;
+            }
             var allFormFields = AllFormFields;
             return allFormFields.Contains(ffts) ||
                    allFormFields.Exists(f => f.TableRows != null && f.TableRows.Exists(row => row.Contains(ffts)));
@@ -628,9 +706,13 @@ namespace EldaVio.Shared.PageModels
                     break;
                 case FormFieldType.Barcode:
                     if (ffts.IsMultiScan)
+                    {
                         await _navigation.PushModalAsyncSingle(new BarcodeMultiScanX1(ref ffts));
+                    }
                     else
+                    {
                         OnBarCodeScanRequest(ffts);
+                    }
                     break;
                 case FormFieldType.PictureWithAutomaticRecognition:
                     await _navigation.PushModalAsyncSingle(new DocumentReaderScannerPageX1(ref ffts, _outboxItem.Guid, _task, _entryType));
@@ -689,7 +771,9 @@ namespace EldaVio.Shared.PageModels
         {
             if (!string.IsNullOrEmpty(ffts.Value) && !ffts.Value.Equals(Strings.NewSequentialNumber) &&
                 !await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToGenerateNewSequentialNumber, Strings.Attention, Strings.Yes, Strings.No))
+            {
                 return;
+            }
 
             var response = await _networkConnectionWrapperService.SendMessageToServerAsync(EntryType.RequestNewSequentialNumber, data: $"<FormFieldGuid>{ffts.Guid}</FormFieldGuid>");
             var number = response.GetXMLTagValue("Data").DecodeData().GetXMLTagValue("SequentialNumber");
@@ -711,14 +795,18 @@ namespace EldaVio.Shared.PageModels
             _currFormFieldToSend = ffts;
             _barcodeFormFieldForIntegratedBarcodeScanner = ffts;
             if (MyUtils.IsIntegratedBarcodeScanner)
+            {
                 return;
+            }
 
             Device.BeginInvokeOnMainThread(async () =>
             {
                 _scannerPage = await ScannerUtils.GetScannerPage((s, e) =>
                 {
                     if (_isOnBarcodeCancelClick)
+                    {
                         return;
+                    }
                     _isOnBarcodeCancelClick = true;
                     _scannerPage.IsScanning = false;
                     Device.BeginInvokeOnMainThread(async () =>
@@ -728,7 +816,9 @@ namespace EldaVio.Shared.PageModels
                     });
                 });
                 if (_scannerPage == null)
+                {
                     return;
+                }
 
                 _scannerPage.OnScanResult += result =>
                 {
@@ -751,7 +841,9 @@ namespace EldaVio.Shared.PageModels
         {
             var ffts = _barcodeFormFieldForIntegratedBarcodeScanner ?? ViewedFormFieldsListPageX1?.FormFieldsVisible.Find(f => f.Type == FormFieldType.Barcode);
             if (ffts == null || scannerData == null)
+            {
                 return;
+            }
 
             if (ffts.IsMultiScan)
             {
@@ -771,7 +863,9 @@ namespace EldaVio.Shared.PageModels
         private void AutoActivateWebService(FormFieldToSend ffts)
         {
             if (ffts.Type != FormFieldType.Barcode || string.IsNullOrEmpty(ffts.Value) || string.IsNullOrEmpty(ffts.AutoActivateID))
+            {
                 return;
+            }
             ActivateFormFieldByID(ffts.AutoActivateID);
         }
 
@@ -781,16 +875,22 @@ namespace EldaVio.Shared.PageModels
         private async Task HandleDorviNorResult(string result)
         {
             if (string.IsNullOrEmpty(result))
+            {
                 return;
+            }
             foreach (var line in result.Split('\n'))
             {
                 var index = line.IndexOf('=');
                 if (index <= 0)
+                {
                     continue;
+                }
                 var id = line.Substring(0, index).Trim();
                 var field = AllFormFields.Find(f => string.Equals(f.ID, id, StringComparison.OrdinalIgnoreCase));
                 if (field != null)
+                {
                     field.Value = line.Substring(index + 1).Trim();
+                }
             }
             await MyUtils.ExecuteActionWithProgressDialogAsync(nameof(HandleDorviNorResult), () => EvaluateVisibilityAndCalcFormulaOnFormFields());
         }
@@ -813,14 +913,20 @@ namespace EldaVio.Shared.PageModels
             }
 
             if (res.IsDisplayMessage && !string.IsNullOrEmpty(res.MessageText))
+            {
                 alertErrorMessage(res.MessageText);
+            }
             if (!string.IsNullOrEmpty(res.Toast))
+            {
                 MyUtils.Toast(res.Toast);
+            }
 
             res.Fields?.ForEach(field =>
             {
                 if (field is WebServiceCallTableFieldResponse tableField && tableField.ID == ffts.ID && ffts.Type == FormFieldType.Table)
+                {
                     rowIndex = ffts.TableRows.Count;
+                }
                 fillFieldFromWebServiceResponse(res, ffts, field);
             });
 
@@ -844,7 +950,9 @@ namespace EldaVio.Shared.PageModels
                 await _navigation.PushModalAsyncSingle(new FormWebViewPage(res.Url, () =>
                 {
                     if (!string.IsNullOrEmpty(nextWebService))
+                    {
                         Device.BeginInvokeOnMainThread(async () => await handleWebServiceCall(ffts, nextWebService));
+                    }
                 }));
                 return;
             }
@@ -859,7 +967,9 @@ namespace EldaVio.Shared.PageModels
         {
             res = await CallWebService(currFFTS, webService ?? currFFTS.Url);
             if (res?.Fields == null)
+            {
                 return;
+            }
             rowIndex = currFFTS.TableRows.Count;
             foreach (var tableField in res.Fields.OfType<WebServiceCallTableFieldResponse>().Where(f => f.ID == currFFTS.ID))
             {
@@ -875,12 +985,16 @@ namespace EldaVio.Shared.PageModels
         private async Task<WebServiceCallResponse> CallWebService(FormFieldToSend ffts, string url)
         {
             if (string.IsNullOrEmpty(url))
+            {
                 return null;
+            }
 
             var reply = await _networkConnectionService.MakeWebServiceCallAsync(url, ffts.CurrentPostParameter,
                 _formToSend.BuildXML(null, _tasks, false, true, ffts.TableGuid, ffts.CurrentRowNum));
             if (string.IsNullOrEmpty(reply))
+            {
                 return null;
+            }
 
             try
             {

@@ -44,7 +44,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (Equals(_displayPoiLayers, value))
+                {
                     return;
+                }
                 _displayPoiLayers = value;
                 OnPropertyChanged();
             }
@@ -57,7 +59,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (string.Equals(_textToSearch, value, StringComparison.Ordinal))
+                {
                     return;
+                }
                 _textToSearch = value;
                 OnPropertyChanged();
                 Refresh();
@@ -71,7 +75,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (_isRefreshing == value)
+                {
                     return;
+                }
                 _isRefreshing = value;
                 OnPropertyChanged();
             }
@@ -89,7 +95,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (_isVisiblePoiTypeSelector == value)
+                {
                     return;
+                }
                 _isVisiblePoiTypeSelector = value;
                 OnPropertyChanged();
             }
@@ -128,10 +136,14 @@ namespace EldaVio.Shared.PageModels
         public ICommand BarcodeScanCommand => new Command(async () =>
         {
             if (MyUtils.IsIntegratedBarcodeScanner)
+            {
                 return;
+            }
             var scannerPage = await ScannerUtils.GetScannerPage((s, e) => Device.BeginInvokeOnMainThread(async () => await MyUtils.NavigationPopModalAsync(_navigation)));
             if (scannerPage == null)
+            {
                 return;
+            }
             scannerPage.OnScanResult += result =>
             {
                 scannerPage.IsScanning = false;
@@ -200,7 +212,9 @@ namespace EldaVio.Shared.PageModels
         public async Task OnItemTapped(PoiLayer poiLayer)
         {
             if (poiLayer == null)
+            {
                 return;
+            }
             await _navigation.PushModalAsyncSingle(new PoisPageX1(_isPrivate, _onlyPoisWithLocation, _typeMask, _radius,
                 string.IsNullOrWhiteSpace(TextToSearch) ? null : TextToSearch.Trim(), poiLayer, !CanChangeFilter));
         }
@@ -211,9 +225,18 @@ namespace EldaVio.Shared.PageModels
         public void SaveLastPoiSearchPageSelectedTypes()
         {
             var types = PoiType.None;
-            if (IsSwitchTypePOIToggled) types |= PoiType.POI;
-            if (IsSwitchTypeCustomerToggled) types |= PoiType.Customer;
-            if (IsSwitchTypeDistributionCenterToggled) types |= PoiType.DistributionCenter;
+            if (IsSwitchTypePOIToggled)
+            {
+                types |= PoiType.POI;
+            }
+            if (IsSwitchTypeCustomerToggled)
+            {
+                types |= PoiType.Customer;
+            }
+            if (IsSwitchTypeDistributionCenterToggled)
+            {
+                types |= PoiType.DistributionCenter;
+            }
 
             _typeMask = types;
             Config.LastPoiSearchPageSelectedTypes = types;

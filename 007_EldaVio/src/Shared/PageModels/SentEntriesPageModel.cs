@@ -33,7 +33,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (Equals(_outboxItems, value))
+                {
                     return;
+                }
                 _outboxItems = value;
                 OnPropertyChanged();
             }
@@ -46,7 +48,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (_isRefreshing == value)
+                {
                     return;
+                }
                 _isRefreshing = value;
                 OnPropertyChanged();
             }
@@ -86,7 +90,9 @@ namespace EldaVio.Shared.PageModels
         private async Task SendOutboxItemsAsync()
         {
             if (!_outboxService.IsRunning())
+            {
                 await Task.Run(() => _outboxService.SendAllOutboxItemsToServer());
+            }
             Device.BeginInvokeOnMainThread(RefreshOutboxItemsList);
         }
 
@@ -96,7 +102,9 @@ namespace EldaVio.Shared.PageModels
         public async Task OnOutboxItemClick(OutboxItem outboxItem)
         {
             if (outboxItem.Status == OutboxItemStatus.AckFromServer)
+            {
                 return;
+            }
             MyUtils.Toast(Config.IsOfflineMode ? Strings.EntryWillBeSentLater : Strings.EntryWillBeSentSoon);
             await SendOutboxItemsAsync();
         }
@@ -107,7 +115,9 @@ namespace EldaVio.Shared.PageModels
         public async Task DeleteAll()
         {
             if (!await MyUtils.ConfirmAsync(Strings.AreYouSureYouWantToDeleteAllSentForms, Strings.Attention, Strings.Yes, Strings.No))
+            {
                 return;
+            }
 
             OutboxItems?.Where(o => o.Status == OutboxItemStatus.Sent || o.Status == OutboxItemStatus.AckFromServer)
                 .ToList().ForEach(o => _outboxService.Delete(o.Guid));

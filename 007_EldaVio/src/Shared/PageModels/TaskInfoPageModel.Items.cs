@@ -53,12 +53,16 @@ namespace EldaVio.Shared.PageModels
                     return;
                 case "[Address]":
                     if (!string.IsNullOrEmpty(task.Address))
+                    {
                         TaskInfoItems.Add(new InfoItem(InfoItemType.Address, Strings.Address, task.Address, () => MyUtils.OnNavigationClick(task)));
+                    }
                     return;
                 case "[Tickets]":
                     var tickets = _ticketsService.GetTaskTickets(task.Guid);
                     if (tickets == null || !tickets.Any())
+                    {
                         return;
+                    }
                     TaskInfoItems.Add(new InfoItem(InfoItemType.Label, Strings.Tickets));
                     foreach (var ticket in tickets)
                     {
@@ -77,15 +81,21 @@ namespace EldaVio.Shared.PageModels
                     : null;
                 var data = task.GetStringByToken($"[Data{dataIndex}]");
                 if (!string.IsNullOrEmpty(label) && !string.IsNullOrEmpty(data))
+                {
                     MyUtils.AddUserDataLabelsToInfoItemsList(TaskInfoItems, data, label, _navigation);
+                }
                 return;
             }
 
             if (!TaskInfoLabels.TryGetValue(token, out var getLabel))
+            {
                 return;
+            }
             var value = task.GetStringByToken(token);
             if (!string.IsNullOrWhiteSpace(value))
+            {
                 MyUtils.AddUserDataLabelsToInfoItemsList(TaskInfoItems, value, getLabel(), _navigation);
+            }
         }
 
         /// <summary>
@@ -94,15 +104,21 @@ namespace EldaVio.Shared.PageModels
         private void AddPhoneItem(string label, string phone)
         {
             if (string.IsNullOrEmpty(phone))
+            {
                 return;
+            }
 
             TaskInfoItems.Add(new InfoItem(InfoItemType.PhoneNumber, label, phone, () =>
             {
                 var phoneDialer = CrossMessaging.Current.PhoneDialer;
                 if (phoneDialer.CanMakePhoneCall)
+                {
                     MyUtils.MakeAPhoneCall(System.Net.WebUtility.UrlEncode(phone), phoneDialer);
+                }
                 else
+                {
                     MyUtils.Toast(Strings.ErrorOccurred);
+                }
             }, () =>
             {
                 SmsTemplates = _smsTemplatesService.GetTemplates()?.Select(template => MyUtils.ReplaceSmsTokens(template.Message, _task, _task.Poi)).ToList() ?? new List<string>();
@@ -116,9 +132,13 @@ namespace EldaVio.Shared.PageModels
                 {
                     var smsMessenger = CrossMessaging.Current.SmsMessenger;
                     if (smsMessenger.CanSendSms)
+                    {
                         smsMessenger.SendSms(System.Net.WebUtility.UrlEncode(phone));
+                    }
                     else
+                    {
                         MyUtils.Toast(Strings.ErrorOccurred);
+                    }
                 }
             }, async () =>
             {

@@ -94,7 +94,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (Equals(tasks, value))
+                {
                     return;
+                }
                 tasks = value;
                 OnPropertyChanged();
             }
@@ -107,7 +109,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (string.Equals(textToSearch, value, StringComparison.Ordinal))
+                {
                     return;
+                }
                 textToSearch = value;
                 OnPropertyChanged();
             }
@@ -120,7 +124,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (string.Equals(title, value, StringComparison.Ordinal))
+                {
                     return;
+                }
                 title = value;
                 OnPropertyChanged();
             }
@@ -133,7 +139,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (pageModelType == value)
+                {
                     return;
+                }
                 pageModelType = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CanSwipeLeft));
@@ -150,7 +158,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (isGrouped == value)
+                {
                     return;
+                }
                 isGrouped = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(GroupLevel2));
@@ -170,7 +180,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (isClosedAndNotDone == value)
+                {
                     return;
+                }
                 isClosedAndNotDone = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CanSwipeLeft));
@@ -184,7 +196,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (isEditable == value)
+                {
                     return;
+                }
                 isEditable = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CanSwipeLeft));
@@ -199,11 +213,15 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (isMultiSelectionMode == value)
+                {
                     return;
+                }
                 isMultiSelectionMode = value;
                 // Leaving multi-selection clears every mark, so the next selection starts empty.
                 if (!value)
+                {
                     Tasks?.ForEach(t => t.IsSelected = false);
+                }
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CanSwipeLeft));
                 OnPropertyChanged(nameof(CanSwipeRight));
@@ -217,7 +235,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (isShowReadyForReview == value)
+                {
                     return;
+                }
                 isShowReadyForReview = value;
                 OnPropertyChanged();
             }
@@ -230,7 +250,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (newTasksCount == value)
+                {
                     return;
+                }
                 newTasksCount = value;
                 OnPropertyChanged();
             }
@@ -243,7 +265,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (inProgrTasksCount == value)
+                {
                     return;
+                }
                 inProgrTasksCount = value;
                 OnPropertyChanged();
             }
@@ -256,7 +280,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (todaysCompTasksCount == value)
+                {
                     return;
+                }
                 todaysCompTasksCount = value;
                 OnPropertyChanged();
             }
@@ -275,7 +301,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (tmpTasksFilterPriority == value)
+                {
                     return;
+                }
                 tmpTasksFilterPriority = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CurrPriorityStatusLbl));
@@ -291,7 +319,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (tasksFilterDate == value)
+                {
                     return;
+                }
                 tasksFilterDate = value;
                 OnPropertyChanged();
                 OnPropertyChanged(nameof(CurrDateLbl));
@@ -345,7 +375,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (string.Equals(selectedTaskFirstRow, value, StringComparison.Ordinal))
+                {
                     return;
+                }
                 selectedTaskFirstRow = value;
                 OnPropertyChanged();
             }
@@ -371,7 +403,9 @@ namespace EldaVio.Shared.PageModels
             get
             {
                 if (SelectedTaskSwiped == null)
+                {
                     return null;
+                }
                 var commands = GetValidCommands(new List<Task> { SelectedTaskSwiped }, TaskCommands.Suspend).ToList();
                 return commands.Any() ? TaskCommandToFileImageSource(commands[0]) : null;
             }
@@ -395,7 +429,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (displayRightMenu == value)
+                {
                     return;
+                }
                 displayRightMenu = value;
                 OnPropertyChanged();
             }
@@ -459,7 +495,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (metersPopupShowAll == value)
+                {
                     return;
+                }
                 metersPopupShowAll = value;
                 OnPropertyChanged();
             }
@@ -472,7 +510,9 @@ namespace EldaVio.Shared.PageModels
             set
             {
                 if (string.Equals(meterSelectSearchTxt, value, StringComparison.Ordinal))
+                {
                     return;
+                }
                 meterSelectSearchTxt = value;
                 OnPropertyChanged();
             }
@@ -512,7 +552,9 @@ namespace EldaVio.Shared.PageModels
         public ICommand ClearCommand => new Command(async () =>
         {
             if (string.IsNullOrEmpty(TextToSearch))
+            {
                 return;
+            }
             TextToSearch = "";
             await RefreshListWithProgressDialog(false);
         });
@@ -531,7 +573,9 @@ namespace EldaVio.Shared.PageModels
         {
             var scannerPage = await ScannerUtils.GetScannerPage();
             if (scannerPage == null)
+            {
                 return;
+            }
             scannerPage.OnScanResult += result =>
             {
                 scannerPage.IsScanning = false;
@@ -709,7 +753,9 @@ namespace EldaVio.Shared.PageModels
         {
             // A meter without a loaded task has nothing to enter.
             if (task == null && _tasks == null && _firstTask == null)
+            {
                 return;
+            }
             await HandleMessageAsync(serialNumber, actionNumber, newMeterMeterNumber, task);
         }
 
@@ -755,10 +801,14 @@ namespace EldaVio.Shared.PageModels
         private bool IsInsideRadius(Task task)
         {
             if (task.MaximalRadiusForEntriesKM <= 0 || !task.HasLocation)
+            {
                 return true;
+            }
 
             if (!_locationService.IsGeoLocationEnabled() || !_locationService.HasLocation())
+            {
                 return false;
+            }
 
             var location = _locationService.GetLastKnownLocation();
             return MyUtils.CalcHaversineDistance(location.Latitude, location.Longitude,
@@ -775,7 +825,9 @@ namespace EldaVio.Shared.PageModels
         public void OpenScanner()
         {
             if (!_isNeedToOpenScannerAccordingToTaskWorkflowStep)
+            {
                 return;
+            }
             _isNeedToOpenScannerAccordingToTaskWorkflowStep = false;
             Device.BeginInvokeOnMainThread(async () => await OpenScannerPage());
         }
@@ -787,7 +839,9 @@ namespace EldaVio.Shared.PageModels
         private async System.Threading.Tasks.Task OpenScannerPage()
         {
             if (MyUtils.IsIntegratedBarcodeScanner)
+            {
                 return;
+            }
 
             _scannerPage = await ScannerUtils.GetScannerPage((s, e) =>
             {
@@ -796,7 +850,9 @@ namespace EldaVio.Shared.PageModels
                 Device.BeginInvokeOnMainThread(async () => await MyUtils.NavigationPopModalAsync(_navigation));
             });
             if (_scannerPage == null)
+            {
                 return;
+            }
 
             _scannerPage.OnScanResult += OnScanResult;
             await _navigation.PushModalAsyncSingle(_scannerPage);
@@ -805,7 +861,9 @@ namespace EldaVio.Shared.PageModels
         private void FilterMeters()
         {
             if (MeterSelectMetersMain == null)
+            {
                 return;
+            }
             var source = MetersPopupShowAll ? MeterSelectAllMeters ?? MeterSelectMetersMain : MeterSelectMetersMain;
             MeterSelectMetersFiltered = new ObservableCollection<Tuple<string, bool, bool>>(string.IsNullOrEmpty(MeterSelectSearchTxt)
                 ? source

@@ -31,12 +31,16 @@ namespace EldaVio.Shared.Services
         {
             var response = await _networkConnectionWrapperService.SendMessageToServerAsync(EntryType.RequestTaskCustomerVisits, null, 0, $"<TaskGuid>{task.Guid}</TaskGuid>");
             if (response == null)
+            {
                 return null;
+            }
 
             var customerVisits = new List<CustomerVisit>();
             var data = MyUtils.DecodeData(MyUtils.GetXMLTagValue(response, "Data"));
             if (string.IsNullOrEmpty(data))
+            {
                 return customerVisits;
+            }
 
             var xDocument = XDocument.Parse(data);
             xDocument.StripNamespace();

@@ -55,11 +55,17 @@ namespace EldaVio.Shared.Services
         public void Insert(ref OutboxItem outboxItem, bool updateLocation = true, bool progressDialog = false, bool notifyPropertyChanged = true, bool generateSubmisionCodes = true, bool save = true)
         {
             if (outboxItem.Guid == Guid.Empty)
+            {
                 outboxItem.Guid = Guid.NewGuid();
+            }
             if (generateSubmisionCodes)
+            {
                 outboxItem.GuidForServer = Guid.NewGuid();
+            }
             if (updateLocation)
+            {
                 UpdateLocation(outboxItem, outboxItem.AppTime != 0 ? outboxItem.AppTime : MyUtils.GetCurrentDateTimeLong());
+            }
 
             if (!save)
             {
@@ -71,10 +77,14 @@ namespace EldaVio.Shared.Services
             _outboxRepository.InsertOrReplace(outboxItem);
 
             if (notifyPropertyChanged)
+            {
                 MessagingCenter.Send("", Messages.Message_SentEntriesListChangedInTransactions);
+            }
 
             if (outboxItem.Status == OutboxItemStatus.ReadyToSend)
+            {
                 SendAfterChange(progressDialog);
+            }
         }
 
         /// <summary>
@@ -84,12 +94,16 @@ namespace EldaVio.Shared.Services
         public void Update(ref OutboxItem outboxItem, bool updateLocation)
         {
             if (updateLocation)
+            {
                 UpdateLocation(outboxItem, MyUtils.GetCurrentDateTimeLong());
+            }
 
             _outboxRepository.Update(outboxItem);
 
             if (outboxItem.Status == OutboxItemStatus.ReadyToSend)
+            {
                 SendAfterChange(false);
+            }
         }
 
         /// <summary>
@@ -104,7 +118,9 @@ namespace EldaVio.Shared.Services
 
             var outboxItem = GetWithoutChildren(guid);
             if (outboxItem != null)
+            {
                 _outboxRepository.Delete(outboxItem);
+            }
         }
 
         public OutboxItem GetWithoutChildren(Guid guid)
@@ -146,11 +162,15 @@ namespace EldaVio.Shared.Services
         public async System.Threading.Tasks.Task<OutboxItem> GetOutboxItemFromPreviousTaskFormFill(Task task, Form form)
         {
             if (task == null)
+            {
                 return null;
+            }
 
             var outboxItem = GetLast(OutboxSpecification.LastSavedByTaskNumAndEntryTypeIsAndFormGuidIs(task.Number, EntryType.TaskFormFill, form.Guid));
             if (outboxItem != null)
+            {
                 return outboxItem;
+            }
 
             if (!Config.IsOfflineMode && task.CheckFlags(TaskFlags.AllowMobileToDownloadLatestEntriesAndContinueEditingThem))
             {
@@ -166,7 +186,9 @@ namespace EldaVio.Shared.Services
             }
 
             if (Config.CheckPermissions3(Permissions3.OpenSavedFormForTaskEntry))
+            {
                 return GetLast(OutboxSpecification.LastSentByTaskNumAndEntryTypeIsAndFormGuidIs(task.Number, EntryType.TaskFormFill, form.Guid));
+            }
 
             return null;
         }
@@ -204,7 +226,9 @@ namespace EldaVio.Shared.Services
         public async System.Threading.Tasks.Task<bool> SendAllOutboxItemsToServer(bool waitIfRunning = true)
         {
             if (!await _semaphoreSlim.WaitAsync(waitIfRunning ? Timeout.Infinite : 0).ConfigureAwait(false))
+            {
                 return false;
+            }
 
             _isRunning = true;
             var isAllSent = true;
@@ -216,7 +240,9 @@ namespace EldaVio.Shared.Services
                 {
                     var outboxItem = _outboxRepository.FindAllWithoutChildren(OutboxSpecification.ReadyToSend())?.FirstOrDefault(item => !triedGuids.Contains(item.Guid));
                     if (outboxItem == null)
+                    {
                         break;
+                    }
 
                     triedGuids.Add(outboxItem.Guid);
                     isAllSent = SendOutboxItemToServer(outboxItem);
@@ -241,7 +267,9 @@ namespace EldaVio.Shared.Services
 
             MessagingCenter.Send(this, Messages.Message_IsOnlineTrigger, Config.IsOfflineMode);
             if (isAnySent)
+            {
                 MessagingCenter.Send("", Messages.Message_SentEntriesListChangedInTransactions);
+            }
 
             return isAllSent;
         }
@@ -260,7 +288,9 @@ namespace EldaVio.Shared.Services
                     response => isSent = true,
                     exception => Logger.GetLogger().Information("File {FileGuid} of outbox item {OutboxGuid} was not sent", file.Guid, outboxItemGuid));
                 if (!isSent)
+                {
                     return false;
+                }
             }
 
             return true;
@@ -279,7 +309,9 @@ namespace EldaVio.Shared.Services
         private bool SendOutboxItemToServer(OutboxItem outboxItem)
         {
             if (!SendOutboxItemFilesToServer(outboxItem.Guid))
+            {
                 return false;
+            }
 
             var data = (string.IsNullOrEmpty(outboxItem.TaskNum) ? "" : $"<TaskNum>{outboxItem.TaskNum}</TaskNum>") + outboxItem.Data +
                        (outboxItem.GuidForServer == Guid.Empty ? "" : $"<EntryAckGuid>{outboxItem.GuidForServer}</EntryAckGuid>");
@@ -295,9 +327,13 @@ namespace EldaVio.Shared.Services
         private void SendAfterChange(bool waitForSend)
         {
             if (waitForSend)
+            {
                 SendAllOutboxItemsToServer().GetAwaiter().GetResult();
+            }
             else
+            {
                 System.Threading.Tasks.Task.Run(() => SendAllOutboxItemsToServer(false));
+            }
         }
 
         private void UpdateLocation(OutboxItem outboxItem, long appTime)

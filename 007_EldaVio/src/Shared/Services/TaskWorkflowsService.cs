@@ -33,11 +33,15 @@ namespace EldaVio.Shared.Services
             var steps = new List<TaskWorkflowStep>();
             var taskWorkflowTaskType = _taskWorkflowTaskTypeRepository.FindWithoutChildren(workflowTaskType => workflowTaskType.TaskTypeGuid == task.TaskTypeGuid);
             if (taskWorkflowTaskType == null)
+            {
                 return steps;
+            }
 
             var taskWorkflow = _taskWorkflowRepository.FindWithoutChildren(workflow => workflow.Id == taskWorkflowTaskType.TaskWorkflowId);
             if (taskWorkflow == null || taskWorkflow.Status != TaskWorkflowStatus.Enabled)
+            {
                 return steps;
+            }
 
             steps = (_taskWorkflowStepRepository.FindAllWithoutChildren(step => step.TaskWorkflowId == taskWorkflow.Id) ?? steps)
                 .Where(step => (step.Status & task.Status) != 0 && (entryType == null || step.EntryType == entryType))
@@ -59,13 +63,17 @@ namespace EldaVio.Shared.Services
         {
             var statusMask = (TaskStatus)step.TasksInWorkOrderAndPreviousInRouteMustHaveStatusMask;
             if (statusMask == TaskStatus.None)
+            {
                 return false;
+            }
 
             var otherTasks = _tasksService.GetTasks().Where(otherTask => !otherTask.Guid.Equals(task.Guid)).ToList();
             var relatedTasks = task.WorkOrderID != 0 ? otherTasks.Where(otherTask => otherTask.WorkOrderID == task.WorkOrderID).ToList() : new List<Task>();
             var previousInRoute = otherTasks.Where(otherTask => otherTask.OrderInRoute < task.OrderInRoute).OrderByDescending(otherTask => otherTask.OrderInRoute).FirstOrDefault();
             if (previousInRoute != null)
+            {
                 relatedTasks.Add(previousInRoute);
+            }
 
             return relatedTasks.Any(relatedTask => (relatedTask.Status & statusMask) == 0);
         }

@@ -200,7 +200,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         private string GetStringByToken(string token)
         {
             if (string.IsNullOrEmpty(token) || !token.Contains("["))
+            {
                 return token;
+            }
 
             var values = new Dictionary<string, string>
             {

@@ -157,7 +157,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public string GetStringByToken(string token)
         {
             if (string.IsNullOrEmpty(token) || !token.Contains("["))
+            {
                 return token;
+            }
 
             var values = new Dictionary<string, string>
             {

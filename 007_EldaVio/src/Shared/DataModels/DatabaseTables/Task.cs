@@ -373,7 +373,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public string GetStringByToken(string token, List<FormFieldToSend> formFieldsToSend = null)
         {
             if (string.IsNullOrEmpty(token) || !token.Contains("["))
+            {
                 return token;
+            }
 
             var values = new Dictionary<string, string>
             {
@@ -406,7 +408,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
             foreach (var pair in values)
             {
                 if (formFieldsToSend != null && formFieldsToSend.Any(field => string.Equals(field.ID, pair.Key)))
+                {
                     continue;
+                }
 
                 // A null value removes the token.
                 token = token.Replace($"[{pair.Key}]", pair.Value ?? string.Empty);
@@ -510,7 +514,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
                 : double.MaxValue;
 
             if (updateDisplayRows)
+            {
                 SetDisplayRows();
+            }
         }
 
         /// <summary>
@@ -520,13 +526,21 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public string GetKeyToGroupBy(string groupBy)
         {
             if (string.IsNullOrEmpty(groupBy))
+            {
                 return string.Empty;
+            }
             if (groupBy.StartsWith(GroupTaskByString.TaskType))
+            {
                 return TaskType?.Name ?? string.Empty;
+            }
             if (groupBy.StartsWith(GroupTaskByString.CustomerName))
+            {
                 return !string.IsNullOrEmpty(Poi?.Name) ? Poi.Name : CustomerName ?? string.Empty;
+            }
             if (groupBy.StartsWith(GroupTaskByString.WorkOrder))
+            {
                 return WorkOrder == null ? string.Empty : $"{WorkOrder.Description} - {WorkOrder.Number}";
+            }
 
             return GetDataToGroupBy(groupBy) ?? string.Empty;
         }
@@ -539,7 +553,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         {
             var labels = Config.TaskUserDataArrayForGroupBy;
             if (labels == null || string.IsNullOrEmpty(groupBy))
+            {
                 return null;
+            }
 
             var index = labels.FindIndex(label => !string.IsNullOrEmpty(label) && groupBy.StartsWith(label));
             return index < 0 ? null : GetData(index + 1);
@@ -555,7 +571,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         {
             AdditionalInfoParsed = null;
             if (string.IsNullOrWhiteSpace(AdditionalInfoXml))
+            {
                 return;
+            }
 
             try
             {
@@ -593,7 +611,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         {
             ExternalFiles = null;
             if (string.IsNullOrWhiteSpace(ExternalFilesXml))
+            {
                 return;
+            }
 
             try
             {
@@ -616,7 +636,9 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
         public bool EqualsToTask(ref Task other)
         {
             if (other == null)
+            {
                 return false;
+            }
 
             var mine = StoredValues();
             var theirs = other.StoredValues();

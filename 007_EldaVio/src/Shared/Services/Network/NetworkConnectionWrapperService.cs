@@ -140,9 +140,13 @@ namespace EldaVio.Shared.Services.Network
 		{
 			var urls = new List<string>();
 			if (!string.IsNullOrEmpty(Config.Provider?.URL))
+			{
 				urls.Add(Config.Provider.URL);
+			}
 			if (!string.IsNullOrEmpty(Config.Provider?.URL2) && !urls.Contains(Config.Provider.URL2))
+			{
 				urls.Add(Config.Provider.URL2);
+			}
 			return urls;
 		}
 
@@ -152,7 +156,9 @@ namespace EldaVio.Shared.Services.Network
 			{
 				var response = await _networkConnectionService.MakeRequestAsync(url, HttpMethod.Post, message);
 				if (response != null)
+				{
 					return response;
+				}
 			}
 
 			return null;
@@ -176,7 +182,9 @@ namespace EldaVio.Shared.Services.Network
 			{
 				var response = await _networkConnectionService.MakeRequestAsync($"{url.TrimEnd('/')}/{method}" + (query == "" ? "" : "?" + query), HttpMethod.Get);
 				if (response != null)
+				{
 					return response;
+				}
 			}
 
 			Logger.GetLogger().Information("No server answered {Method}", method);

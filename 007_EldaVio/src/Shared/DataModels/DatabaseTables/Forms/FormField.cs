@@ -328,9 +328,13 @@ namespace EldaVio.Shared.DataModels.DatabaseTables.Forms
             get
             {
                 if (CheckFlags(FormFieldFlags.DoNotSendDataToServer))
+                {
                     return SendDataToServerOptions.No;
+                }
                 if (CheckFlags(FormFieldFlags.AlwaysSendDataToServer))
+                {
                     return SendDataToServerOptions.Always;
+                }
                 return SendDataToServerOptions.WhenVisible;
             }
         }
