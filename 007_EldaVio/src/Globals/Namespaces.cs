@@ -127,6 +127,7 @@ namespace EldaVio.Shared.ViewModels { }
 namespace EldaVio.Shared.Views { }
 namespace EldaVio.Sqlite.Database { }
 namespace EldaVio.Sqlite.Models { }
+namespace EldaVio.ViewModels { }
 namespace EldaVio.Views { }
 namespace EldaVio.Views.LocationViews { }
 namespace EldaVio.XLabsHelpers { }

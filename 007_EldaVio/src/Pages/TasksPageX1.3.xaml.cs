@@ -18,7 +18,6 @@ using Syncfusion.XForms.PopupLayout;
 
 namespace EldaVio.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TasksPageX1 : ContentPage
     {
         /// <summary>
@@ -34,7 +33,7 @@ namespace EldaVio.Pages
                 { "TaskPriorityToImage", new TaskPriorityToImage() },
                 { "PageModelTypeToVisibility", new PageModelTypeToVisibility() },
                 { "IsReversedToImageConverter", new IsReversedToImageConverter() },
-                { "IecKeySubstringConverter", new IecKeySubstringConverter() }
+                { "SyteriaKeySubstringConverter", new IecKeySubstringConverter() }
             };
 
             Page = this;

@@ -1,6 +1,7 @@
 using EldaVio.Shared.Globals;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace EldaVio.Pages
 {
@@ -12,6 +13,12 @@ namespace EldaVio.Pages
     {
         private DataTemplate RightSwipeTemplate;
         private DataTemplate LeftSwipeTemplate;
+        private TasksPageX1 Page;
+        private Syncfusion.SfNavigationDrawer.XForms.SfNavigationDrawer navigationDrawer;
+        private Grid mainContentView;
+        private Syncfusion.SfPullToRefresh.XForms.SfPullToRefresh pullToRefresh;
+        private SfListView listView, MenuListView;
+        private Syncfusion.XForms.PopupLayout.SfPopupLayout popupLayout, MeterSelectPopup;
 
         // The template builders look names and resources up from the page.
         private sealed partial class fh
@@ -32,23 +39,16 @@ namespace EldaVio.Pages
             internal TasksPageX1 root;
         }
 
-        private void LoadTemplates()
+        /// <summary>
+        /// The row and group header templates look the page and its list up by name in the page's
+        /// name scope.
+        /// </summary>
+        private void RegisterNames()
         {
-            listView.DragDropController = new DragDropController { UpdateSource = true };
-
-            RightSwipeTemplate = new DataTemplate(LoadRightSwipeTemplate);
-            listView.RightSwipeTemplate = RightSwipeTemplate;
-            LeftSwipeTemplate = new DataTemplate(LoadLeftSwipeTemplate);
-            listView.LeftSwipeTemplate = LeftSwipeTemplate;
-            listView.ItemTemplate = new DataTemplate(LoadTaskItemTemplate);
-            listView.GroupHeaderTemplate = new DataTemplate(LoadGroupHeaderTemplate);
-
-            popupLayout.PopupView.HeaderTemplate = new DataTemplate(LoadPopupHeaderTemplate);
-            popupLayout.PopupView.ContentTemplate = new DataTemplate(LoadPopupContentTemplate);
-            MeterSelectPopup.PopupView.HeaderTemplate = new DataTemplate(LoadMeterSelectHeaderTemplate);
-            MeterSelectPopup.PopupView.ContentTemplate = new DataTemplate(LoadMeterSelectContentTemplate);
-
-            MenuListView.ItemTemplate = new DataTemplate(LoadMenuItemTemplate);
+            var names = new NameScope();
+            NameScope.SetNameScope(this, names);
+            ((INameScope)names).RegisterName("Page", this);
+            ((INameScope)names).RegisterName("listView", listView);
         }
 
         // A right swipe opens the task's info, a left swipe sends its next entry.

@@ -104,7 +104,7 @@ namespace EldaVio.Pages
             Tuple<Guid, string, bool, string> employee = null)
         {
             InitializeComponent();
-            LoadTemplates();
+            RegisterNames();
 
             // Groups are collapsed on the first ItemsSource load only. Later loads keep the state
             // the user set.
