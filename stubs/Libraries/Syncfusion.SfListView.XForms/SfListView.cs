@@ -43,10 +43,12 @@ namespace Syncfusion.ListView.XForms
         public static readonly BindableProperty PullToRefreshCommandProperty = Create<ICommand>(nameof(PullToRefreshCommand));
 
         bool _loaded;
+        readonly ObservableCollection<object> _rows = new ObservableCollection<object>();
 
         public SfListView()
         {
             base.ItemTemplate = new RowTemplateSelector(this);
+            base.ItemsSource = _rows;
             base.ItemTapped += OnRowTapped;
             DataSource.Changed += ShowRows;
             LayoutManager = new LinearLayout(this);
@@ -126,7 +128,9 @@ namespace Syncfusion.ListView.XForms
                 foreach (var group in DataSource.Groups)
                     group.Flatten(rows, true);
             VisibleRows = rows;
-            base.ItemsSource = rows;
+            // The list keeps one row collection, so the rows change without an ItemsSource change.
+            _rows.Clear();
+            rows.ForEach(_rows.Add);
         }
 
         void OnRowTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)

@@ -35,8 +35,10 @@ namespace EldaVio.Tests.Jobs.Misc
         {
             using (var session = new DeviceSession())
             {
+                // The pickers start at the time of day, and the start must stay before the end.
+                var times = System.DateTime.Now.Hour < 8 ? new[] { "type 0/7 12:30", "type 0/5 08:00" } : new[] { "type 0/5 08:00", "type 0/7 12:30" };
                 session.Run("tap \"ATTENDANCE REPORTS\"", "select _picker 1", "tap 2", "tap plus_white.png", "tap 0/2", "tap 0/3",
-                    "type 0/5 08:00", "type 0/7 12:30", "back", "tap Send", "wait 1");
+                    times[0], times[1], "back", "tap Send", "wait 1");
 
                 var screens = session.Run("tap \"ATTENDANCE REPORTS\"", "select _picker 1");
 
