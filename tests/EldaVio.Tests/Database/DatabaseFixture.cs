@@ -26,6 +26,8 @@ namespace EldaVio.Tests.Database
                     var home = Path.Combine(Path.GetTempPath(), "EldaVio.Tests." + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(home);
                     Environment.SetEnvironmentVariable("HOME", home);
+                    // .NET on Linux takes the Personal folder from XDG_DOCUMENTS_DIR.
+                    Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", home);
                     _homeSet = true;
                 }
 

@@ -30,6 +30,9 @@ namespace EldaVio.Tests.Services
 
             using var server = new ServerHost(System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "sample-data.json")), port);
             await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
+            // The app downloads once it is registered; a new device's first download marks where
+            // the acknowledgements it takes begin.
+            Assert.True(await transactionsService.GetTransactionsAsync());
             Assert.True(await outboxService.SendAllOutboxItemsToServer());
             Assert.Equal(OutboxItemStatus.Sent, outboxService.GetWithoutChildren(clockIn.Guid).Status);
             // The entry carries the code the server acknowledges it by.
