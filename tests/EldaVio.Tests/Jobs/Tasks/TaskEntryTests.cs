@@ -28,6 +28,9 @@ namespace EldaVio.Tests.Jobs.Tasks
                 lock (session.Server.BackEnd.Lock)
                     Assert.Equal(new[] { "ReadyForReview", "ConfirmTask", "EnRouteToTask", "ArrivedToTask", "StartTask", "SuspendTask", "Custom1", "Custom2", "Custom3", "Custom4", "RescheduleTaskRequest", "DeclineTask" },
                         session.Server.BackEnd.Entries.Select(e => e.Type).Where(type => type != "TurnMobileAppOn" && type != "BidReceivedByApp"));
+                // Pulled again once the server holds every entry, so the last one's
+                // acknowledgement is there however long the outbox took to send it.
+                session.Run("tap TASKS", "pull", "wait 2");
                 using (var database = new SQLiteConnection(Path.Combine(session.DataFolder, "files", "EldaVio.db")))
                     Assert.Equal(12, database.ExecuteScalar<int>("SELECT COUNT(*) FROM OutboxItem WHERE TaskNum <> '' AND Status = ?", (int)OutboxItemStatus.AckFromServer));
             }
