@@ -248,8 +248,7 @@ namespace EldaVio.Shared.Services
                     isAllSent = SendOutboxItemToServer(outboxItem);
                     if (isAllSent)
                     {
-                        outboxItem.Status = OutboxItemStatus.Sent;
-                        _outboxRepository.Update(outboxItem);
+                        _outboxRepository.RaiseStatus(outboxItem.Guid, OutboxItemStatus.Sent);
                         isAnySent = true;
                     }
                 }

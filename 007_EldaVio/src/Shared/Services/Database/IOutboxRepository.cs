@@ -1,4 +1,6 @@
+using System;
 using EldaVio.Shared.DataModels.DatabaseTables;
+using EldaVio.Shared.Enums;
 
 namespace EldaVio.Shared.Services.Database
 {
@@ -9,5 +11,7 @@ namespace EldaVio.Shared.Services.Database
         void Commit();
 
         void Rollback();
+
+        void RaiseStatus(Guid guid, OutboxItemStatus status);
     }
 }

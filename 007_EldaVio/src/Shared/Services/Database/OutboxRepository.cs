@@ -1,4 +1,6 @@
+using System;
 using EldaVio.Shared.DataModels.DatabaseTables;
+using EldaVio.Shared.Enums;
 
 namespace EldaVio.Shared.Services.Database
 {
@@ -21,6 +23,18 @@ namespace EldaVio.Shared.Services.Database
         public void Rollback()
         {
             _connection.Rollback();
+        }
+
+        /// <summary>
+        /// Moves the item to the status only from a lower one, in one statement, so an
+        /// acknowledgement a download took while the item was being sent is not written over.
+        /// </summary>
+        public void RaiseStatus(Guid guid, OutboxItemStatus status)
+        {
+            lock (locker)
+            {
+                _connection.Execute("UPDATE OutboxItem SET Status = ? WHERE Guid = ? AND Status < ?", status, guid, status);
+            }
         }
     }
 }
