@@ -41,9 +41,7 @@ namespace Com.Lorbevel.Common {
 			// A handle is already present when the Java side created the activity and only its
 			// managed peer is being made.
 			if (Handle != IntPtr.Zero)
-			{
 				return;
-			}
 
 			const string __id = "()V";
 			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
@@ -56,9 +54,7 @@ namespace Com.Lorbevel.Common {
 		static Delegate GetPerformBroadcast_Landroid_content_Intent_Handler ()
 		{
 			if (cb_performBroadcast_Landroid_content_Intent_ == null)
-			{
 				cb_performBroadcast_Landroid_content_Intent_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_PerformBroadcast_Landroid_content_Intent_);
-			}
 			return cb_performBroadcast_Landroid_content_Intent_;
 		}
 

@@ -67,9 +67,7 @@ namespace Com.Lorbevel.Documentreader.Api.Results {
 			// A handle is already present when the Java side made the results and only the
 			// managed peer is being built.
 			if (Handle != IntPtr.Zero)
-			{
 				return;
-			}
 
 			const string __id = "()V";
 			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);

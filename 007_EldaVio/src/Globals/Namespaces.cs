@@ -63,6 +63,7 @@ namespace EldaVio.Services.Notification.Tasks_Service { }
 namespace EldaVio.Services.OfflineUnitOfWork { }
 namespace EldaVio.Services.Repository { }
 namespace EldaVio.Services.SmartFormService.Abstraction { }
+namespace EldaVio.Settings.Pages { }
 namespace EldaVio.Shared.Components { }
 namespace EldaVio.Shared.Controls.AutoFilterCustomFilterPage { }
 namespace EldaVio.Shared.Converters { }
@@ -86,12 +87,14 @@ namespace EldaVio.Shared.DataModels.MSSQL { }
 namespace EldaVio.Shared.DataModels.Syteria { }
 namespace EldaVio.Shared.DataModels.TaskData { }
 namespace EldaVio.Shared.DataModels.UIViewModels { }
+namespace EldaVio.Shared.Dialogs { }
 namespace EldaVio.Shared.Dto { }
 namespace EldaVio.Shared.Effects { }
 namespace EldaVio.Shared.Entities { }
 namespace EldaVio.Shared.Entries { }
 namespace EldaVio.Shared.Enums.QrCode { }
 namespace EldaVio.Shared.Enums.RpmQueryEnums { }
+namespace EldaVio.Shared.Exceptions { }
 namespace EldaVio.Shared.ExtensionMethods { }
 namespace EldaVio.Shared.Extensions { }
 namespace EldaVio.Shared.Flows { }

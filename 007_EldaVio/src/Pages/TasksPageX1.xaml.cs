@@ -16,6 +16,7 @@ using EldaVio.Persistence;
 using EldaVio.Shared.DataModels;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.DataModels.MSSQL;
+using EldaVio.Shared.Dialogs;
 using EldaVio.Shared.Enums;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.PageModels;

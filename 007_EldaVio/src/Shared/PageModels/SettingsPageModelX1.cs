@@ -12,6 +12,7 @@ using Autofac;
 using Xamarin.Essentials;
 using EldaVio.Globals;
 using EldaVio.Pages;
+using EldaVio.Settings.Pages;
 using EldaVio.Shared.DataModels;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.DataModels.DatabaseTables.Forms;

@@ -14,6 +14,7 @@ using EldaVio.Globals;
 using EldaVio.Shared.DataModels.DatabaseTables;
 using EldaVio.Shared.DataModels.JsonModels;
 using EldaVio.Shared.Enums;
+using EldaVio.Shared.Exceptions;
 using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services.Database;
 using EldaVio.Shared.Services.Database.EntityFramework;

@@ -160,7 +160,7 @@ namespace EldaVio.Tests.Jobs.Start
             }
             using (var database = new SQLiteConnection(Path.Combine(folder, "files", "EldaVio.db")))
             {
-                Assert.Equal("Lior Katz", database.ExecuteScalar<string>("select Value from KeyValuePair where Key = 'EmployeeName'"));
+                Assert.Equal("Lior Katz", database.ExecuteScalar<string>("select Value from KeyValuePair where Key = ?", "EmployeeName"));
             }
             Directory.Delete(folder, true);
         }
