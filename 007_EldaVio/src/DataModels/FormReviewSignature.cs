@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using EldaVio.Globals;
 using EldaVio.Shared.DataModels;
+using EldaVio.Shared.Enums;
 using EldaVio.Shared.Globals;
 using SignaturePad.Forms;
 using Xamarin.Forms;
@@ -35,7 +36,9 @@ namespace EldaVio.DataModels
             _onDeleteFile = onDeleteFile;
 
             FormFieldToSendGuid = formFieldToSend.Guid;
-            IsRequired = formFieldToSend.IsRequiredByExpression;
+            // The form page leaves review signatures out, so their IsRequiredByExpression is never
+            // computed; the Required flag without a RequiredExpression counts as it does there.
+            IsRequired = (formFieldToSend.CheckFlags(FormFieldFlags.Required) && string.IsNullOrEmpty(formFieldToSend.RequiredExpression)) || formFieldToSend.IsRequiredByExpression;
             _signatureThumbnail = formFieldToSend.SignatureThumbnail;
             _signatureText = Strings.PressToCaptureSignature;
             SignatureCommand = new Command(async () => await OnSignatureTapped());

@@ -10,6 +10,8 @@ namespace EldaVio.Pages.Cells {
         
         public FormReviewDataGridDataTemplate() {
             this.InitializeComponent();
+            // The XAML's template is empty; its cell is the one DataGridCellTemplate builds.
+            ((global::Xamarin.Forms.Internals.IDataTemplate)this["FormReviewDataGridDataTemplate"]).LoadTemplate = new DataGridCellTemplate(this).LoadDataTemplate;
         }
 
         private sealed class DataGridCellTemplate {
