@@ -15,7 +15,7 @@ namespace DeviceHost
         public const string Help =
             "show | type <entry> <text> | tap <button or text> | select [list] <row> | hold <row> <menu item> | pull | back | answer <button> [text] | wait <s> | quit\n" +
             "(a part of a list row is named <row>/<n>, the n-th part its printout shows)\n" +
-            "scan <barcode> | photo <file> | sign | network on|off | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig>";
+            "scan <barcode> | photo <file> | sign | network on|off | location <latitude> <longitude> | push <key>=<value> ... | open <file.otconfig> | beacon <address> <rssi> [<temperature C> <battery mV>]";
 
         /// <summary>
         /// Splits a command line into words; "double quotes" keep spaces.

@@ -1,6 +1,7 @@
 // Stand-in for the Android device: its launcher, its data folder and the events that come from its hardware and services.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -18,6 +19,8 @@ using Plugin.Geolocator.Abstractions;
 using Plugin.Media;
 using SignaturePad.Forms;
 using Syncfusion.SfPdfViewer.XForms;
+using UniversalBeacon.Library;
+using UniversalBeacon.Library.Core.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
@@ -30,7 +33,7 @@ namespace DeviceHost
     /// </summary>
     public class Phone
     {
-        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign", "network" };
+        private static readonly string[] EventVerbs = { "scan", "photo", "location", "push", "open", "sign", "network", "beacon" };
 
         private readonly Instrumentation _instrumentation = new Instrumentation();
         private readonly string _data;
@@ -145,6 +148,13 @@ namespace DeviceHost
                         return "usage: network on|off";
                     CrossConnectivity.SetConnected(args[0] == "on");
                     return null;
+                case "beacon":
+                    double temperature = 0;
+                    uint battery = 0;
+                    if ((args.Count != 2 && args.Count != 4) || !TryAddress(args[0], out var address) || !short.TryParse(args[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out var rssi)
+                        || (args.Count == 4 && (!Commands.TryNumber(args[2], out temperature) || !uint.TryParse(args[3], NumberStyles.None, CultureInfo.InvariantCulture, out battery))))
+                        return "usage: beacon <address> <rssi> [<temperature C> <battery mV>]";
+                    return Beacon(address, rssi, args.Count == 4 ? new TlmEddystoneFrame { TemperatureInC = temperature, BatteryInMilliV = battery } : null);
                 case "sign":
                     // A finger draws a scribble on the signature pad shown, or on the pad of a PDF
                     // viewer in signature mode, which places it at the foot of the page shown.
@@ -165,8 +175,9 @@ namespace DeviceHost
         /// <summary>
         /// A code read: by the camera when the app shows its scanner page (a picture file is shown
         /// to the camera), else by the device's own scanner: on a Honeywell or Chainway device its
-        /// reader that MainActivity opened, on others its DataWedge broadcast, which Android hands
-        /// to the receiver MainActivity declares.
+        /// reader that MainActivity opened; on a Zebra, Motorola or Unitech device the broadcasts
+        /// its scanner sends, which Android hands to the receivers the app registered; on others
+        /// a DataWedge broadcast, handed to the receiver MainActivity declares.
         /// </summary>
         private string Scan(string code)
         {
@@ -187,10 +198,60 @@ namespace DeviceHost
                 BarcodeDecoder.ReportScan(code);
                 return null;
             }
+            if (Build.Manufacturer.Contains("Zebra Technologies") || Build.Manufacturer.Contains("Motorola Solutions"))
+            {
+                // DataWedge's intent output, set to the action the app listens for.
+                var dataWedge = new Intent("com.eldavio.ACTION");
+                dataWedge.PutExtra("com.symbol.datawedge.data_string", code);
+                Android.App.Application.Context.SendBroadcast(dataWedge);
+                return null;
+            }
+            if (Build.Manufacturer.Contains("Unitech_Electronics"))
+            {
+                // The scan service's intent output, set to the action the app listens for, and its
+                // decode broadcast.
+                var output = new Intent("com.eldavio.ACTION");
+                output.PutExtra("text", code);
+                Android.App.Application.Context.SendBroadcast(output);
+                var decoded = new Intent("android.intent.ACTION_DECODE_DATA");
+                decoded.PutExtra("barcode_string", code);
+                Android.App.Application.Context.SendBroadcast(decoded);
+                return null;
+            }
             var intent = new Intent("com.eldavio.ACTION");
             intent.PutExtra("com.symbol.datawedge.data_string", code);
             new MainActivity.myBroadcastReceiver().OnReceive(Activity, intent);
             return null;
+        }
+
+        /// <summary>
+        /// A beacon in range sends a packet: its address and signal, with telemetry its Eddystone
+        /// TLM frame; the app's Bluetooth scanner hears it while it scans.
+        /// </summary>
+        private static string Beacon(ulong address, short rssi, TlmEddystoneFrame telemetry)
+        {
+            var packet = new BLEAdvertisementPacket { BluetoothAddress = address, RawSignalStrengthInDBm = rssi };
+            if (telemetry != null)
+                packet.Frames.Add(telemetry);
+            return AndroidBluetoothPacketProvider.ReportPacket(packet) ? null : "no Bluetooth scan hears it";
+        }
+
+        /// <summary>
+        /// A Bluetooth address written as six hex bytes, e.g. AC:23:3F:A0:01:02.
+        /// </summary>
+        private static bool TryAddress(string text, out ulong address)
+        {
+            address = 0;
+            var parts = text.Split(':');
+            if (parts.Length != 6)
+                return false;
+            foreach (var part in parts)
+            {
+                if (part.Length != 2 || !byte.TryParse(part, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var b))
+                    return false;
+                address = (address << 8) | b;
+            }
+            return true;
         }
 
         /// <summary>

@@ -34,6 +34,7 @@ namespace EldaVio.Server
         public string TaskGuid;
         public string BidGuid;
         public string FormGuid;
+        public string Beacons;
         public string Payload;
         public List<(string Guid, string Name)> Files = new List<(string Guid, string Name)>();
     }

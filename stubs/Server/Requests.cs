@@ -51,7 +51,7 @@ namespace EldaVio.Server
             var request = Request.Parse(line);
             lock (Lock)
             {
-                Console.WriteLine($"{DateTime.Now:HH:mm:ss} {request.TypeName} ({request.Code:X}) from {(request.UniqueId == "" ? "a new device" : request.UniqueId)}");
+                Console.WriteLine($"{DateTime.Now:HH:mm:ss} {request.TypeName} ({request.Code:X}) from {(request.UniqueId == "" ? "a new device" : request.UniqueId)}{(request.Beacons == "" ? "" : " beacons " + request.Beacons)}");
                 if (request.TypeName == "VerifyInvitationNumber")
                 {
                     return Register(request.Payload);
@@ -187,6 +187,7 @@ namespace EldaVio.Server
                 TaskGuid = Str(task, "Guid"),
                 BidGuid = Wire.Tag(p, "BidGuid"),
                 FormGuid = Wire.Tag(Wire.Tag(p, "Form"), "Guid"),
+                Beacons = request.Beacons,
                 Payload = p,
             };
             foreach (Match file in Regex.Matches(p, @"<File(\d+)Guid>(.*?)</File\1Guid>"))

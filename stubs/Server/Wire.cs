@@ -23,6 +23,7 @@ namespace EldaVio.Server
         public long AppTime;
         public int Battery;
         public string EmployeeGuid;
+        public string Beacons;
         public string Payload;
 
         public static Request Parse(string line)
@@ -39,6 +40,7 @@ namespace EldaVio.Server
                 AppTime = long.Parse(f[10], CultureInfo.InvariantCulture),
                 Battery = int.Parse(f[11], NumberStyles.HexNumber, CultureInfo.InvariantCulture),
                 EmployeeGuid = marker >= 8 ? f[12] : "",
+                Beacons = marker >= 9 ? f[13] : "",
             };
             request.HasLocation = request.Latitude != 0 || request.Longitude != 0;
             request.TypeName = Enum.GetName(typeof(EntryType), request.Code) ?? request.Code.ToString(CultureInfo.InvariantCulture);

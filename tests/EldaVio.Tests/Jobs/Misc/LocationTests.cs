@@ -24,5 +24,21 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Contains("0   Me | 32.819,34.998", screens[9]);
             }
         }
+
+        /// <summary>
+        /// With the SendBeaconDataToServer permission the app asks to switch Bluetooth on and scans
+        /// for beacons; the next location entry carries the beacon it keeps, with its signal and
+        /// telemetry, and not the one whose address it skips.
+        /// </summary>
+        [Fact]
+        public void HeardBeaconsGoWithTheLocationEntry()
+        {
+            using (var session = new DeviceSession(data => data["Company"]["Config"]["Permissions"] = "42120DF9"))
+            {
+                session.Run("wait 34", "answer Yes", "beacon AC:23:3F:A0:01:02 -61 21.5 2950", "beacon 11:22:33:44:55:66 -70", "wait 31");
+
+                Assert.Equal("T;AC233FA00102;2.95;21.5;-61", Assert.Single(session.Entries("LocationResponse"), e => e.Beacons != "").Beacons);
+            }
+        }
     }
 }
