@@ -37,12 +37,14 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
-        /// On a Honeywell or Chainway device the app opens the built-in reader: a code it reads
-        /// goes into the task list's search and into a form's barcode field.
+        /// On a Honeywell or Chainway device the app opens the built-in reader, and a Unitech
+        /// device's reader broadcasts its codes: a code read goes into the task list's search and
+        /// into a form's barcode field.
         /// </summary>
         [Theory]
         [InlineData("Honeywell")]
         [InlineData("CHAINWAY")]
+        [InlineData("Unitech_Electronics")]
         public void TheBuiltInReaderFillsTheSearchAndABarcodeField(string manufacturer)
         {
             var folder = DeviceProcess.NewFolder();
