@@ -239,11 +239,12 @@ namespace EldaVio {
         }
 
         /// <summary>
-        /// Despite its name, this method only clears TaskRouteJobGuid. It shows no notification and
-        /// does no refresh.
+        /// Clears TaskRouteJobGuid and downloads the transactions, so the new task order arrives
+        /// even when the progress dialog was hidden. The caller shows the notification.
         /// </summary>
         public static void ShowTaskRouteCompleteNotificationAndRefreshTransactionsAsync() {
             Config.TaskRouteJobGuid = "";
+            _ = RefreshTransactionListAsync();
         }
 
         /// <summary>

@@ -913,15 +913,14 @@ namespace EldaVio.PageModels
             TelveraAddTasksCatalogNumbers(currentTasksCatalogNumbers, new List<Task>() {_task});
             privateCatalogItems?.ForEach((item) =>
             {
-                // catalogNumbersAlreadyIncluded is not updated inside these loops, so an item that
-                // matches both conditions is added twice. _task.CatalogItems is changed as well,
-                // so later rebuilds keep these items.
+                // _task.CatalogItems is changed as well, so later rebuilds keep these items.
                 if (currentTasksCatalogNumbers.Contains(item.CatalogNumber) && !catalogNumbersAlreadyIncluded.Contains(item.CatalogNumber))
                 {
                     item.MaxQuantity = 1;
                     _allCatalogItems.Add(item);
                     _task.CatalogItems.Add(item);
                     _telveraPrivateCatalogNumbers.Add(item.CatalogNumber);
+                    catalogNumbersAlreadyIncluded.Add(item.CatalogNumber);
                 }
             });
 
@@ -934,6 +933,7 @@ namespace EldaVio.PageModels
                     _allCatalogItems.Add(item);
                     _task.CatalogItems.Add(item);
                     _telveraPrivateCatalogNumbers.Add(item.CatalogNumber);
+                    catalogNumbersAlreadyIncluded.Add(item.CatalogNumber);
                 }
             });
         }
@@ -981,7 +981,7 @@ namespace EldaVio.PageModels
         }
 
         /// <summary>
-        /// This updates only the first counted item's total price, not every counted item's.
+        /// Sets every counted item's total price to its price times its quantity.
         /// </summary>
         public bool UpdateItemTotalPrice()
         {
@@ -990,10 +990,10 @@ namespace EldaVio.PageModels
                 return false;
             }
 
-            var ci = CatalogItems.Find(ci => ci.Quantity > 0);
-            if (ci != null)
+            var countedItems = CatalogItems.FindAll(ci => ci.Quantity > 0);
+            if (countedItems.Any())
             {
-                ci.TotalPrice = ci.Price * ci.Quantity;
+                countedItems.ForEach(ci => ci.TotalPrice = ci.Price * ci.Quantity);
                 return true;
             }
             

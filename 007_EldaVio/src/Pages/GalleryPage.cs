@@ -106,11 +106,10 @@ namespace EldaVio.Pages
                         {
                             if (PageModel.Files.Any())
                             {
-                                // After a capture the carousel jumps to the last photo. The
-                                // counter below still reads "1 of N" and is only updated once the
-                                // user swipes.
+                                // After a capture the carousel jumps to the last photo, and the
+                                // counter names it.
                                 _carouselView.Position = PageModel.Files.Count - 1;
-                                PageModel.PictureNumLabel = string.Format(Strings.PictureNumOfTotal, 1, PageModel.Files.Count);
+                                PageModel.PictureNumLabel = string.Format(Strings.PictureNumOfTotal, PageModel.Files.Count, PageModel.Files.Count);
 
                                 // If the model allows neither another capture nor another pick,
                                 // the page has nothing more to offer and closes.

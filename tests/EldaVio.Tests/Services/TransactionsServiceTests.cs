@@ -1,5 +1,7 @@
 using System;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using EldaVio.Shared.Globals;
 using EldaVio.Shared.Services;
 using EldaVio.Tests.Database;
 using EldaVio.Tests.Jobs.Start;
@@ -10,6 +12,9 @@ namespace EldaVio.Tests.Services
     public class TransactionsServiceTests
     {
         private static readonly Guid WaterFilterTask = Guid.Parse("b040722c-c35b-4b55-8b79-5573c4ad0013");
+        private static readonly Guid ValveTask = Guid.Parse("14e4f2fe-292d-4b0f-9cc7-5356be50613f");
+        private const string LibraryBid = "bdd201f1-8d03-4ccd-8c4a-3510dbd51ffd";
+        private const string Dana = "d68e678f-b542-4557-9471-8b107af7803a";
 
         [Fact]
         public async Task TaskIsCreatedUpdatedAndDeletedAsTheServersTransactionsArrive()
@@ -39,6 +44,71 @@ namespace EldaVio.Tests.Services
             }
             Assert.True(await transactionsService.GetTransactionsAsync());
             Assert.Null(tasksService.GetTask(WaterFilterTask));
+        }
+
+        /// <summary>
+        /// A task record that changes the list marks it changed for the whole download: a later
+        /// unchanged task, or the deletion of a task the device does not hold, leaves the mark.
+        /// </summary>
+        [Fact]
+        public async Task ATaskChangedInABatchMarksTheListChangedWhateverTheRecordsAfterIt()
+        {
+            using var server = DeviceProcess.StartServer();
+            ServiceFixture.UseProvider(new Uri(server.Url).Port);
+            await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
+            var transactionsService = DatabaseFixture.Resolve<ITransactionsService>();
+            var filter = server.BackEnd.Find("Tasks", "Guid", WaterFilterTask.ToString());
+            var valve = server.BackEnd.Find("Tasks", "Guid", ValveTask.ToString());
+            await transactionsService.GetTransactionsAsync();
+
+            lock (server.BackEnd.Lock)
+            {
+                filter["OrderInRoute"] = 2;
+                server.BackEnd.Changed("Tasks", filter);
+                server.BackEnd.Changed("Tasks", valve);
+            }
+            await transactionsService.GetTransactionsAsync();
+            Assert.True(Config.IsTaskListChangedInTransactions);
+
+            lock (server.BackEnd.Lock)
+            {
+                valve["OrderInRoute"] = 0;
+                server.BackEnd.Changed("Tasks", valve);
+                server.BackEnd.Changed("Tasks", new JsonObject { ["Guid"] = Guid.NewGuid().ToString(), ["EmployeeGuid"] = Dana }, true);
+            }
+            await transactionsService.GetTransactionsAsync();
+            Assert.True(Config.IsTaskListChangedInTransactions);
+        }
+
+        /// <summary>
+        /// A bid whose last reply is a canceled job, while the bid itself is not canceled, is still
+        /// a change of the bid list, a plain bid and a shared one alike.
+        /// </summary>
+        [Fact]
+        public async Task ABidAnsweredByACanceledJobStillChangesTheBidList()
+        {
+            using var server = DeviceProcess.StartServer();
+            ServiceFixture.UseProvider(new Uri(server.Url).Port);
+            await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
+            var transactionsService = DatabaseFixture.Resolve<ITransactionsService>();
+            var bid = server.BackEnd.Find("Bids", "Guid", LibraryBid);
+            await transactionsService.GetTransactionsAsync();
+
+            lock (server.BackEnd.Lock)
+            {
+                bid["Resources"] = new JsonObject { [Dana] = new JsonObject { ["LastEntryType"] = "JobCanceled", ["IsWinner"] = "false" } };
+                server.BackEnd.Changed("Bids", bid);
+            }
+            await transactionsService.GetTransactionsAsync();
+            Assert.True(Config.IsBidListChangedInTransactions);
+
+            lock (server.BackEnd.Lock)
+            {
+                bid["Type"] = 2;
+                server.BackEnd.Changed("Bids", bid);
+            }
+            await transactionsService.GetTransactionsAsync();
+            Assert.True(Config.IsBidListChangedInTransactions);
         }
     }
 }

@@ -447,15 +447,13 @@ namespace EldaVio.Shared.Globals
             }
             if (!string.IsNullOrEmpty(GroupTasksByLevel2))
             {
-                // Level 2 CustomerName or WorkOrder overwrites, rather than appends to, whatever
-                // level 1 chose; only the DataN branch appends.
                 if (GroupTasksByLevel2.Equals(GroupTaskByString.CustomerName))
                 {
-                    userDataColumnsToDisplay = "CustomerName,";
+                    userDataColumnsToDisplay += "CustomerName,";
                 }
                 else if (GroupTasksByLevel2.Equals(GroupTaskByString.WorkOrder))
                 {
-                    userDataColumnsToDisplay = "WorkOrderID,";
+                    userDataColumnsToDisplay += "WorkOrderID,";
                 }
                 else if (!GroupTasksByLevel2.Equals(GroupTaskByString.TaskType))
                 {

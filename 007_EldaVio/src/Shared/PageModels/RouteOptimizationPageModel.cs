@@ -121,8 +121,8 @@ namespace EldaVio.Shared.PageModels
 
 
                     // The title is the status ordinal plus one out of 3, e.g. ordinal 1 shows step
-                    // 2 of 3.
-                    dlg.Title = string.Format(Strings.StepXOfY, (int)taskStatus + 1, 3);
+                    // 2 of 3; Complete and Aborted show step 3 of 3.
+                    dlg.Title = string.Format(Strings.StepXOfY, Math.Min((int)taskStatus + 1, 3), 3);
                     dlg.PercentComplete = progressValue;
                 }
             }

@@ -260,10 +260,7 @@ namespace EldaVio.Shared.Services
                                     break;
                                 case EntryType.JobCanceled:
                                     {
-                                        // This assignment can also reset the flag to false when
-                                        // the status is not JobCanceled, overwriting a true set
-                                        // earlier in the same batch.
-                                        Config.IsBidListChangedInTransactions = (status == (int)BidStatus.JobCanceled);
+                                        Config.IsBidListChangedInTransactions |= (status == (int)BidStatus.JobCanceled);
                                         break;
                                     }
                                 default:
@@ -330,7 +327,7 @@ namespace EldaVio.Shared.Services
                                     }
                                 case EntryType.JobCanceled:
                                     {
-                                        Config.IsBidListChangedInTransactions = (status == (int)BidStatus.JobCanceled);
+                                        Config.IsBidListChangedInTransactions |= (status == (int)BidStatus.JobCanceled);
                                         break;
                                     }
                                 default:

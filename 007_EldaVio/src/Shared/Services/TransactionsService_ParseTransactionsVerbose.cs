@@ -406,9 +406,6 @@ namespace EldaVio.Shared.Services
 						}
 						case Operation.UpdateTask:
 						{
-							// The flag is cleared first and then recomputed below, so only the
-							// last task record in a batch decides its final value.
-							Config.IsTaskListChangedInTransactions = false;
 							Config.TransactionsToDownloadParsed++;
 							Task task = this.ParseTask(transaction, transactionGuid);
 							Task task2 = this._tasksService.GetTask(task.Guid);
@@ -422,7 +419,7 @@ namespace EldaVio.Shared.Services
 							}
 							// A new task, or one that differs from the stored copy, marks the task
 							// list as changed.
-							Config.IsTaskListChangedInTransactions = (task2 == null || !task2.EqualsToTask(ref task));
+							Config.IsTaskListChangedInTransactions |= (task2 == null || !task2.EqualsToTask(ref task));
 							if (Config.IsIec)
 							{
 								// Data38 and Data39 are kept from the stored task rather than
@@ -440,11 +437,10 @@ namespace EldaVio.Shared.Services
 						}
 						case Operation.DeleteTask:
 						{
-							Config.IsTaskListChangedInTransactions = false;
 							Config.TransactionsToDownloadParsed++;
 							Task task3 = this._tasksService.GetTask(transactionGuid);
 							// Deleting a task that is not stored locally changes nothing and
-							// leaves the change flag false.
+							// leaves the change flag as it was.
 							if (task3 == null)
 							{
 								break;
@@ -471,7 +467,7 @@ namespace EldaVio.Shared.Services
 									Config.TasksApproved.Add(task3.Number);
 								}
 							}
-							Config.IsTaskListChangedInTransactions = !flag;
+							Config.IsTaskListChangedInTransactions |= !flag;
 							// In-progress outbox items for the task are removed before the task
 							// row itself.
 							this._outboxService.DeleteAllInProgressOutboxItems(task3.Number);

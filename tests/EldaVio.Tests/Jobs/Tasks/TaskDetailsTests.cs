@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using EldaVio.Tests.Jobs.Misc;
 using Xunit;
 
@@ -39,6 +40,25 @@ namespace EldaVio.Tests.Jobs.Tasks
                 Assert.Contains("Units scanned: 1/2", screens[9]);
                 var close = Assert.Single(session.Entries("CloseTask"));
                 Assert.Contains("</Form><CatItem0><Guid>52d74d74-0162-4520-a88c-78a3fac744a0</Guid><TaskItemGuid>6a3e0b52-7d1f-4c8e-9b2a-5f4d3c2b1a09</TaskItemGuid><Quantity>1</Quantity><CatalogNumber>PV-2</CatalogNumber>", close.Payload);
+            }
+        }
+
+        /// <summary>
+        /// Two task items counted one after the other each go out with their price times their
+        /// quantity as their total price.
+        /// </summary>
+        [Fact]
+        public void EachCountedTaskItemIsSentWithItsTotalPrice()
+        {
+            using (var session = new DeviceSession(changeData: d => d["TaskItems"].AsArray().Add(new JsonObject { ["Guid"] = "7b4f1c63-8e20-4d9f-ac3b-6e5e4d3c2b1a", ["GUID"] = "7b4f1c63-8e20-4d9f-ac3b-6e5e4d3c2b1a",
+                ["TaskGuid"] = "14e4f2fe-292d-4b0f-9cc7-5356be50613f", ["CatalogItemGuid"] = "e2bdc7c1-4363-45d6-b04d-697b6246d242", ["EntryType"] = "CloseTask", ["MaxQuantity"] = "2" })))
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Repair", "select MenuListView Close", "tap barcode_scanner_white.png",
+                    "tap barcode_scanner.png", "scan PV-2", "tap Cancel", "tap barcode_scanner.png", "scan WF-10", "tap Cancel", "tap checkmark_white.png", "wait 1");
+
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("<CatalogNumber>PV-2</CatalogNumber><Price>120</Price><Discount>0</Discount><TotalPrice>120</TotalPrice>", close.Payload);
+                Assert.Contains("<CatalogNumber>WF-10</CatalogNumber><Price>45.5</Price><Discount>0</Discount><TotalPrice>45.5</TotalPrice>", close.Payload);
             }
         }
 
