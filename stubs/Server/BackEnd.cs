@@ -100,7 +100,9 @@ namespace EldaVio.Server
         readonly Dictionary<string, string> _connectionCodes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly SortedDictionary<long, Transaction> _log = new SortedDictionary<long, Transaction>();
         readonly Dictionary<string, long> _latest = new Dictionary<string, long>(StringComparer.OrdinalIgnoreCase);
-        long _lastId;
+        // Transaction ids start from the clock (milliseconds), so they go on growing over restarts
+        // and a device that synced before one still gets the changes made after it.
+        long _lastId = Wire.Now();
 
         /// <summary>
         /// Loads the data file: its files, the employees' invitation codes, and one transaction

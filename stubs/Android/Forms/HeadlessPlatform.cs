@@ -139,11 +139,16 @@ namespace Xamarin.Forms.Platform.Android
                     closing.Inner = new ClosingNavigation { Inner = Application.NavigationProxy };
                     Queue.PostDelayed(TimeSpan.FromMilliseconds(300), () => closing.Inner = null);
                 }
+                var oldChain = _shownChain;
                 _shownRoot = root;
                 _shownLeaf = leaf;
                 _shownChain = chain;
-                oldRoot?.SendDisappearing();
-                root?.SendAppearing();
+                // Each page of the old chain disappears and each page of the new one appears, as
+                // their renderers do on Android (a flyout page does not pass these on to its detail).
+                foreach (var page in oldChain)
+                    page.SendDisappearing();
+                foreach (var page in chain)
+                    page.SendAppearing();
                 PageShown?.Invoke(leaf);
             }
             else if (leaf != _shownLeaf)

@@ -70,8 +70,9 @@ namespace Xamarin.CommunityToolkit.Behaviors
             if (text.Length < MinimumLengthThreshold)
                 return;
             var parameter = CommandParameter ?? text;
-            if (Command?.CanExecute(parameter) == true)
-                Device.BeginInvokeOnMainThread(() => Command.Execute(parameter));
+            var command = Command;
+            if (command?.CanExecute(parameter) == true)
+                Device.BeginInvokeOnMainThread(() => command.Execute(parameter));
         }
     }
 }

@@ -1,8 +1,11 @@
+extern alias server;
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using EldaVio.Tests.Jobs.Misc;
 using EldaVio.Tests.Jobs.Start;
+using server::EldaVio.Server;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Tasks
@@ -53,6 +56,31 @@ namespace EldaVio.Tests.Jobs.Tasks
 
                 Assert.Contains("entry   (Search) = 1001", screens[2]);
                 Assert.Contains("Serial number | WF10-0001", screens[7]);
+            }
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// A device that synced before the server restarted gets a task changed with the restart
+        /// from the partial sync of a pull (it registers again, as the restarted server forgot it);
+        /// the list opened again shows it.
+        /// </summary>
+        [Fact]
+        public void APartialSyncAfterAServerRestartBringsATaskChangedSince()
+        {
+            var folder = DeviceProcess.NewFolder();
+            var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json"))).AsObject();
+            var port = DeviceProcess.FreePort();
+            using (var server = new ServerHost(data.ToJsonString(), port))
+                DeviceProcess.Run(Path.Combine(folder, "device"), new[] { "--open", DeviceProcess.WriteOtconfig(server, folder) }, "tap TASKS", "wait 1");
+
+            data["Tasks"].AsArray().First(t => t["TaskNum"].ToString() == "1001")["Description"] = "Install water filter and tap";
+            using (var server = new ServerHost(data.ToJsonString(), port))
+            {
+                var screens = DeviceProcess.Run(Path.Combine(folder, "device"), new[] { "--open", DeviceProcess.WriteOtconfig(server, folder) },
+                    "tap TASKS", "pull", "wait 2", "tap back.png", "tap TASKS", "tap filter.png", "tap Clear");
+
+                Assert.Contains("Install water filter and tap |", screens[7]);
             }
             Directory.Delete(folder, true);
         }
