@@ -51,7 +51,7 @@ namespace EldaVio.Tests.Pages
             Config.BuildTaskColumnsToDisplayInTasksList();
             var pageModel = new TasksPageModelX1(_navigation, TasksPageModelType.Tasks, Guid.Empty) { TasksFilterPriority = priority };
             var load = pageModel.PreLoad();
-            PageModelFixture.RunUntil(() => load.IsCompleted && pageModel.Tasks.Count > 0);
+            PageModelFixture.RunUntil(() => load.IsCompleted && pageModel.Tasks?.Count > 0);
             return pageModel;
         }
 

@@ -203,6 +203,7 @@ namespace EldaVio.Shared.PageModels
 				Config.GroupTasksByLevel1 = groupby.GetDataToGroupByLabels();
 				_keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_GroupTasksByLevel1, Value = groupby });
 			}
+			Config.BuildTaskColumnsToDisplayInTasksList();
 			await RefreshListWithProgressDialog(true);
 
 			Xamarin.Forms.MessagingCenter.Send("", Messages.Message_TaskListGroupUngroup, IsGrouped);

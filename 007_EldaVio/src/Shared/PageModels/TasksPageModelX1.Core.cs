@@ -615,7 +615,6 @@ namespace EldaVio.Shared.PageModels
             _navigation = navigation;
             PageModelType = pageModelType;
             _otherEmployeeGuid = otherEmployeeGuid;
-            Tasks = new List<Task>();
 
             // The user's own list always has its menu; the page adds it for the other lists.
             DisplayRightMenu = pageModelType == TasksPageModelType.Tasks;

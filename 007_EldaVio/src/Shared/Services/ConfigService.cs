@@ -1522,7 +1522,6 @@ namespace EldaVio.Shared.Services
                    }
                }
 
-               Config.BuildTaskColumnsToDisplayInTasksList();
                Config.BuildPoiColumnsToDisplayInTasksList();
 
                // Config.AttendanceReportCustomization
@@ -1600,6 +1599,7 @@ namespace EldaVio.Shared.Services
                }
                _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_GroupTasksByLevel1, Value = Config.GroupTasksByLevel1 });
                _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_GroupTasksByLevel2, Value = Config.GroupTasksByLevel2 });
+               Config.BuildTaskColumnsToDisplayInTasksList();
 
                var stringCustomization = response.GetXMLTagValue("StringCustomization"); // "StringCustomization"
                if (!string.IsNullOrEmpty(stringCustomization))

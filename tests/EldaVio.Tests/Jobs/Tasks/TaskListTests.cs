@@ -88,6 +88,34 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
+        /// A list grouped by a Data column shows the column's values as its groups at once: the
+        /// employee's TasksGroupBy on the first start of a new install, and another column picked
+        /// from the menu.
+        /// </summary>
+        [Fact]
+        public void AListGroupedByADataColumnShowsItsValuesWithoutARestart()
+        {
+            using (var session = new DeviceSession(data =>
+            {
+                data["Employees"][0]["Config"]["TasksGroupBy"] = "Data3";
+                foreach (var (number, data3, data4) in new[] { ("1001", "North", "East"), ("1002", "South", "West") })
+                {
+                    var task = data["Tasks"].AsArray().First(t => t["TaskNum"].ToString() == number);
+                    task["Data3"] = data3;
+                    task["Data4"] = data4;
+                }
+            }))
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "tap Clear", "tap menu.png", "select MenuListView \"Group by level Data3\"", "select MenuListView Data4");
+
+                Assert.Contains("North | 1", screens[3]);
+                Assert.Contains("South | 1", screens[3]);
+                Assert.Contains("East | 1", screens[6]);
+                Assert.Contains("West | 1", screens[6]);
+            }
+        }
+
+        /// <summary>
         /// A task reported not done leaves the own list; the not done list, asked of the server
         /// (RequestTaskList2), shows it, and reopening it (ReopenTask) makes it new again on the
         /// server.
