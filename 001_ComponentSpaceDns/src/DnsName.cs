@@ -194,7 +194,7 @@ namespace ComponentSpace.Dns
 		public byte[] ToByteArray()
 		{
 			// Split the name into labels.
-			string[] labels = name.Split(new char[] { LabelSeparator });
+			string[] labels = name.Split(new char[] { LabelSeparator }, StringSplitOptions.RemoveEmptyEntries);
 
 			// Calculate the buffer length by summing all label lengths.
 			int length = 0;
