@@ -106,6 +106,11 @@ namespace ComponentSpace.Dns
 			// needs 1.
 			if (text != null)
 			{
+				if (text.Length > 255)
+				{
+					throw new InvalidOperationException("A DNS string cannot exceed 255 characters.");
+				}
+
 				length += text.Length;
 			}
 
