@@ -48,7 +48,7 @@ namespace Android.Content {
 		// The managed class the intent names, when it names one of this process.
 		internal Type ComponentType { get; private set; }
 
-		internal ActivityFlags Flags { get; private set; }
+		public ActivityFlags Flags { get; private set; }
 
 		public Bundle Extras => extras;
 

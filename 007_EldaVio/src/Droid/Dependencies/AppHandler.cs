@@ -59,6 +59,7 @@ namespace EldaVio.Droid.Dependencies
                     // ClearTop closes any activities above an already running instance of the
                     // target instead of stacking another copy.
                     if (appId.Equals("com.eldavio.addon", StringComparison.OrdinalIgnoreCase)) launchIntent.AddFlags(ActivityFlags.ClearTop);
+                    launchIntent.SetFlags(launchIntent.Flags & ~ActivityFlags.NewTask);
 
                     CrossCurrentActivity.Current.Activity.StartActivityForResult(launchIntent, requestCode);
                     return resultListener.Task;
@@ -192,7 +193,7 @@ namespace EldaVio.Droid.Dependencies
                 }
                 else
                 {
-                    // Any other package starts with plain StartActivity, passing neither appName
+                    // Any other package starts with StartActivityForResult, passing neither appName
                     // nor data.
                     var launchIntent = CrossCurrentActivity.Current.AppContext.PackageManager.GetLaunchIntentForPackage(appId);
 
@@ -204,7 +205,7 @@ namespace EldaVio.Droid.Dependencies
 
                     ActivityResultListener resultListener = new ActivityResultListener((MainActivity)Forms.Context);
 
-                    CrossCurrentActivity.Current.Activity.StartActivity(launchIntent);
+                    CrossCurrentActivity.Current.Activity.StartActivityForResult(launchIntent, requestCode);
                     return resultListener.Task;
                 }
             }
@@ -219,6 +220,7 @@ namespace EldaVio.Droid.Dependencies
         public void LaunchMobile2CrmApp(string phoneNumber)
         {
             var launchIntent = CrossCurrentActivity.Current.AppContext.PackageManager.GetLaunchIntentForPackage("com.eldavio.otmobile2crm");
+            if (launchIntent == null) return;
 
             launchIntent.PutExtra("phoneNumber", phoneNumber);
             CrossCurrentActivity.Current.Activity.StartActivity(launchIntent);
@@ -253,12 +255,12 @@ namespace EldaVio.Droid.Dependencies
                         Complete.TrySetResult("");
                         break;
                     // 103 is the metering app's code: the "result" extra is both broadcast on
-                    // Message_AfterDorviNorCall and returned. A missing bundle yields "", and a
-                    // missing key yields null from GetString.
+                    // Message_AfterDorviNorCall and returned. A missing bundle or a missing key
+                    // yields "".
                     case 103:
                         string result = "";
                         var bundle = data?.Extras;
-                        if (bundle != null) result = bundle.GetString("result");
+                        if (bundle != null) result = bundle.GetString("result") ?? "";
                         Logger.GetLogger().Debug("Came back from DorviNor with result: {Result}", result);
                         MessagingCenter.Send(result, EldaVio.Shared.Globals.Messages.Message_AfterDorviNorCall);
                         Complete.TrySetResult(result);
