@@ -29,14 +29,21 @@ namespace EldaVio.Droid.Dependencies
         {
             try
             {
-                // Returns null when there is no telephony service. Any exception below also ends
-                // in null.
+                // Returns null when there is no telephony service. Any other exception below also
+                // ends in null.
                 if (!(Android.App.Application.Context.GetSystemService(Android.Content.Context.TelephonyService) is Android.Telephony.TelephonyManager telephonyManager))
                     return null;
 
                 // Tries the network country of slot 0 first, then falls back to the default
                 // network.
-                string countryCode = telephonyManager.GetNetworkCountryIso(0);
+                string countryCode = null;
+                try
+                {
+                    countryCode = telephonyManager.GetNetworkCountryIso(0);
+                }
+                catch (Exception)
+                {
+                }
 
                 if (string.IsNullOrEmpty(countryCode))
                 {
