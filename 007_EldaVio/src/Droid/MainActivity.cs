@@ -128,7 +128,7 @@ namespace EldaVio.Droid
             {
                 foreach (var key in Intent.Extras.KeySet())
                 {
-                    Log.Info("Push Messages and Notification", "key:" + key + " value:" + Intent.Extras.Get(key).ToString());
+                    Log.Info("Push Messages and Notification", "key:" + key + " value:" + Intent.Extras.Get(key)?.ToString());
                 }
             }
 
