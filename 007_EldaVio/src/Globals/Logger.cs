@@ -75,7 +75,7 @@ namespace EldaVio.Globals
             string fileName = string.Format("{0:yyyyMMdd}_buffer.log", DateTime.Now);
 			string localPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string externalPath = string.Format("{0}", Android.App.Application.Context.GetExternalFilesDir(""));
-            externalPath = Path.Combine(externalPath, "{Date}.log");
+            externalPath = Path.Combine(externalPath, ".log");
             string bufferPath = Path.Combine(localPath, fileName);
 			string seqUrl = "";
 			string seqApiKey = "";
@@ -112,7 +112,7 @@ namespace EldaVio.Globals
 
                 // With blockWhenFull false, events beyond the 10000-item queue are dropped instead
                 // of stalling the caller.
-                loggerConfiguration = loggerConfiguration.WriteTo.Async(a => a.File(new RenderedCompactJsonFormatter(), path : externalPath, restrictedToMinimumLevel: LogEventLevel.Verbose, retainedFileCountLimit: 1, fileSizeLimitBytes: 20971520), blockWhenFull: false, bufferSize: 10000);
+                loggerConfiguration = loggerConfiguration.WriteTo.Async(a => a.File(new RenderedCompactJsonFormatter(), path : externalPath, restrictedToMinimumLevel: LogEventLevel.Verbose, retainedFileCountLimit: 1, fileSizeLimitBytes: 20971520, rollingInterval: RollingInterval.Day, rollOnFileSizeLimit: true), blockWhenFull: false, bufferSize: 10000);
 			_logger = loggerConfiguration.CreateLogger();
             _logger.ForContext(GetEnrichers());
         }
