@@ -163,6 +163,7 @@ namespace EldaVio.PageModels
 						// The typed filter text becomes both the value and the value behind it.
 						_ffts.Value = FilterString;
 						_ffts.ValueBehind = FilterString;
+						MessagingCenter.Send(_ffts, Messages.Message_SelectedItem);
 						await NavigationPopModalAsync(_navigation);
 					});
 					EndJob();
