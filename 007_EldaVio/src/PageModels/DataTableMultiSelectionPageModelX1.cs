@@ -84,10 +84,11 @@ namespace EldaVio.PageModels
                 _ffts.FormDataTableText =
                     textSplit.Count == 0 ? "" : string.Join("\n", textSplit);
 
-                var valueSplit = _ffts.Value.Split(',').ToList();
-                valueSplit.RemoveAt(ndx);
+                var valueSplit = _ffts.Value?.Split(',').ToList();
+                if (valueSplit != null && ndx < valueSplit.Count)
+                    valueSplit.RemoveAt(ndx);
                 // Value is null once no entries remain, the same state OkCommand checks.
-                _ffts.Value = textSplit.Count == 0 ? null : string.Join(",", valueSplit);
+                _ffts.Value = textSplit.Count == 0 || valueSplit == null ? null : string.Join(",", valueSplit);
             });
         }
     }
