@@ -987,6 +987,8 @@ namespace EldaVio.PageModels
 				return;
 			}
 
+			var discardedRowNum = CurrentRowNum;
+
 			// A static table row cannot be removed, so it is replaced with fresh fields loaded
 			// from the form definition at the same index. Its dirty flag is cleared first so the
 			// filled count stays correct.
@@ -1066,9 +1068,9 @@ namespace EldaVio.PageModels
 
 			IsOnDiscardRow = false;
 
-			// The side menu entry is removed only after the row has moved, so it uses
-			// CurrentRowNum + 1 as the index of the deleted entry.
-			RemoveMenuRow(CurrentRowNum + 1);
+			// The side menu entry is removed only after the row has moved. A dynamic table uses
+			// the index the deleted row had; a static table uses CurrentRowNum + 1.
+			RemoveMenuRow(IsStaticTable ? CurrentRowNum + 1 : discardedRowNum);
 			HighlightRow(CurrentRowNum);
 		}
 
@@ -1357,7 +1359,7 @@ namespace EldaVio.PageModels
 			// initial value.
 			CanNext = Config.ServerProtocol < 31 ? NumOfRows < NumOfMaxRows : !IsLastRow || _formFieldToSend.IsAllowAddRowsCreatedByInitialValue;
 			CanPrev = !IsStaticTable ? CurrentRowNum > 1 : CurrentRowNum >= 1;
-			CanAdd = Config.ServerProtocol < 31 ? NumOfRows < NumOfMaxRows : IsAddRowPermission && NumOfRows < NumOfMaxRows && _formFieldToSend.IsAllowAddRowsCreatedByInitialValue;
+			CanAdd = Config.ServerProtocol < 31 ? NumOfRows < NumOfMaxRows : IsAddRowPermission && NumOfRows < NumOfMaxRows;
 
 			// When Add is hidden, the delete image spans 3 columns to take the freed space.
 			if (CanAdd)
@@ -1427,6 +1429,7 @@ namespace EldaVio.PageModels
 			SetCurrentRowIsDirty(true);
 
 			_currFormFieldToSend = formFieldToSend;
+			_isOnScanResult = false;
 
 			Device.BeginInvokeOnMainThread(async () =>
 			{
@@ -1463,15 +1466,25 @@ namespace EldaVio.PageModels
 		}
 
 		private bool _isOnBarcodeCancelClick;
+		private bool _isOnScanResult;
 
 		/// <summary>
 		/// A null result leaves the value unchanged; the page is closed either way.
 		/// </summary>
 		public void OnScanResult(ZXing.Result result)
 		{
-			_currFormFieldToSend.Value = result != null ? result.Text : _currFormFieldToSend.Value;
+			if (_isOnScanResult)
+			{
+				return;
+			}
+			_isOnScanResult = true;
 
-			MyUtils.NavigationPopModalAsync(_navigation);
+			Device.BeginInvokeOnMainThread(async () =>
+			{
+				_currFormFieldToSend.Value = result != null ? result.Text : _currFormFieldToSend.Value;
+
+				await MyUtils.NavigationPopModalAsync(_navigation);
+			});
 		}
 
 		public List<List<FormFieldToSend>> GetTableRows()
