@@ -101,7 +101,7 @@ namespace EldaVio.PageModels
             {
                 if (string.Equals(_filterString, value, StringComparison.Ordinal))
                     return;
-                _filterString = value;
+                _filterString = value ?? string.Empty;
                 RaisePropertyChanged(() => FilterString);
 
                 // Re-filters only after the first load has filled _allForms. Before that, the
