@@ -42,7 +42,14 @@ namespace EldaVio.PageModels
 
         private async void SetStreamAsync(string url)
         {
-            PdfDocumentStream = await DownloadPdfStream(url);
+            try
+            {
+                PdfDocumentStream = await DownloadPdfStream(url);
+            }
+            catch (Exception ex)
+            {
+                Globals.Logger.GetLogger().Error(ex, "Error while downloading the PDF in PdfViewerPageModel: {error}", ex.Message);
+            }
         }
 
         /// <summary>
