@@ -181,7 +181,17 @@ namespace EldaVio.PageModels
                                 // returned.
                                 await MyUtils.NavigationPopModalAsync(_navigation);
                                 Logger.GetLogger().Debug("Before running _onSendEntry in PdfViewerSignaturePageModel");
-                                Task.Run(_onSendEntry).Wait();
+                                try
+                                {
+                                    await Task.Run(_onSendEntry);
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.GetLogger().Error(ex, "Error running _onSendEntry in PdfViewerSignaturePageModel: {error}", ex.Message);
+                                    MyUtils.HideLoading();
+                                    EndJob();
+                                    return;
+                                }
                                 Logger.GetLogger().Debug("After running_onSendEntry in PdfViewerSignaturePageModel");
 
                                 Logger.GetLogger().Debug("Before GetPdfSignatureFiles call in PdfViewerSignaturePageModel");
