@@ -180,6 +180,8 @@ namespace EldaVio.PageModels
 
                 isWaiting = value;
                 OnPropertyChanged();
+                (SignupCommand as Command)?.ChangeCanExecute();
+                (GetCodeCommand as Command)?.ChangeCanExecute();
             }
         }
 
