@@ -86,12 +86,12 @@ namespace EldaVio.PageModels
         {
             get
             {
-                // Unlike the other totals, this has no null guard. Binding before the first
-                // refresh, or with a null task, throws.
+                // Like the other totals, this guards against a list that is still null, as
+                // before the first refresh or with a null task.
                 return string.Format(
                     string.Format("{0}: {1}",
                     Strings.TotalItems,
-                    CatalogItems.Count
+                    CatalogItems?.Count
                     ));
             }
         }
