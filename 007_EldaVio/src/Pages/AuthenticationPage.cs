@@ -36,6 +36,8 @@ namespace EldaVio.Pages
             if (responseStr == null)
             {
                 Logger.GetLogger().Information("SetOAuth2Authenticator failed because of SendMessageToServerAsync problem");
+                await MyUtils.NavigationPopModalAsync(Navigation);
+                authenticationSucceeded.SetResult(false);
                 return;
             }
 
@@ -96,15 +98,28 @@ namespace EldaVio.Pages
             // The access token travels as an unencoded query parameter on the callback address,
             // which is the same address the server sent as CallbackUrl.
             string requestUri = redirectUrl + "?AccessToken=" + accessToken;
-            HttpResponseMessage responseMessage = await httpClient.PostAsync(requestUri, null);
+            HttpResponseMessage responseMessage;
+            try
+            {
+                responseMessage = await httpClient.PostAsync(requestUri, null);
+            }
+            catch (Exception ex)
+            {
+                Logger.GetLogger().Information("AuthenticationPage.PostAccountToken - failed, {error}", ex.Message);
+                authenticationSucceeded.SetResult(false);
+                return;
+            }
             Logger.GetLogger().Information("AuthenticationPage.PostAccountToken - StatusCode={status}", responseMessage.StatusCode);
-            // Only an exact 200 completes the task; any other status leaves it unset, so a caller
-            // awaiting it waits until something else resolves it.
+            // Only an exact 200 reports success; any other status resolves the task with false.
             if ((int)responseMessage.StatusCode == 200)
             {
-                // This blocks the calling thread for five seconds before reporting success.
-                Thread.Sleep(5000);
+                // This waits five seconds before reporting success.
+                await Task.Delay(5000);
                 authenticationSucceeded.SetResult(true);
+            }
+            else
+            {
+                authenticationSucceeded.SetResult(false);
             }
         }
     }
