@@ -97,6 +97,10 @@ namespace EldaVio.Pages.Cells
 
             _bc = BindingContext as AttendanceReportStartEndPair;
 
+            grid.Children.Clear();
+            _start.IsEnabled = false;
+            _end.IsEnabled = false;
+
             if (_bc != null && !_bc.IsReadOnlyFromServer)
             {
                 _start.IsEnabled = true;
@@ -130,15 +134,8 @@ namespace EldaVio.Pages.Cells
                     _bc.Start = null;
                 };
 
-                _start.Unfocused += (s, e) =>
-                {
-                    if (_bc.End is TimeSpan && _start.Time > _end.Time || _bc.Date.Add(_start.Time) > DateTime.Now)
-                    {
-                        MyUtils.Alert(Globals.Strings.InvalidStartTime, Globals.Strings.Attention, Globals.Strings.OK);
-
-                        _bc.Start = null;
-                    }
-                };
+                _start.Unfocused -= OnStartUnfocused;
+                _start.Unfocused += OnStartUnfocused;
 
                 _end.IsEnabled = true;
 
@@ -173,15 +170,8 @@ namespace EldaVio.Pages.Cells
                 };
 
 
-                _end.Unfocused += (s, e) =>
-                {
-                    if (_bc.Start is TimeSpan && _end.Time < _start.Time || _bc.Date.Add(_end.Time) > DateTime.Now)
-                    {
-                        MyUtils.Alert(Globals.Strings.InvalidEndTime, Globals.Strings.Attention, Globals.Strings.OK);
-
-                        _bc.End = null;
-                    }
-                };
+                _end.Unfocused -= OnEndUnfocused;
+                _end.Unfocused += OnEndUnfocused;
 
                 grid.Children.Add(_startEraser, 0, 0);
                 grid.Children.Add(_startNullCover, 1, 0);
@@ -192,6 +182,26 @@ namespace EldaVio.Pages.Cells
             grid.Children.Add(_start, 1, 0);
             grid.Children.Add(new Label { Text = " - ", HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center, VerticalTextAlignment = TextAlignment.Center }, 2, 0);
             grid.Children.Add(_end, 3, 0);
+        }
+
+        private void OnStartUnfocused(object s, FocusEventArgs e)
+        {
+            if (_bc.End is TimeSpan && _start.Time > _end.Time || _bc.Date.Add(_start.Time) > DateTime.Now)
+            {
+                MyUtils.Alert(Globals.Strings.InvalidStartTime, Globals.Strings.Attention, Globals.Strings.OK);
+
+                _bc.Start = null;
+            }
+        }
+
+        private void OnEndUnfocused(object s, FocusEventArgs e)
+        {
+            if (_bc.Start is TimeSpan && _end.Time < _start.Time || _bc.Date.Add(_end.Time) > DateTime.Now)
+            {
+                MyUtils.Alert(Globals.Strings.InvalidEndTime, Globals.Strings.Attention, Globals.Strings.OK);
+
+                _bc.End = null;
+            }
         }
     }
 }
