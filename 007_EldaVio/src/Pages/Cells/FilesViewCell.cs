@@ -21,11 +21,12 @@ namespace EldaVio.Pages.Cells
             // without constructor arguments.
             _poisService = Globals.IOCContainer.Container.Resolve<IPoisService>();
 
+            _label2 = new Label();
             _label2.SetBinding(Label.TextProperty, "Item2");
 
             // The text must be a valid Guid, because new Guid throws on null or badly formatted
             // input.
-            var list = _poisService.GetPoiFiles(new Guid(_label2.Text));
+            var list = Guid.TryParse(_label2.Text, out var poiId) ? _poisService.GetPoiFiles(poiId) : null;
             var cv = new Xamarin.Forms.CarouselView
             {
                 ItemsSource = list,
@@ -47,6 +48,13 @@ namespace EldaVio.Pages.Cells
 
                     return viewCell;
                 })
+            };
+
+            BindingContextChanged += (s, e) =>
+            {
+                _label2.BindingContext = BindingContext;
+                if (Guid.TryParse(_label2.Text, out var id))
+                    cv.ItemsSource = _poisService.GetPoiFiles(id);
             };
 
             View = new Frame
