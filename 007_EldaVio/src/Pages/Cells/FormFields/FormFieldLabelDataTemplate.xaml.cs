@@ -24,9 +24,10 @@ namespace EldaVio.Pages.Cells.FormFields
 
             // The prefix check ignores case, so "HTTP..." values open too. A label with null text
             // does nothing when tapped.
-            if (v != null && v.ToLower().StartsWith("http"))
+            Uri uri;
+            if (v != null && v.ToLower().StartsWith("http") && Uri.TryCreate(v, UriKind.Absolute, out uri))
             {
-                Device.OpenUri(new Uri(v));
+                Device.OpenUri(uri);
             }
         }
     }
