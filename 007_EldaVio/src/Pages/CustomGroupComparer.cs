@@ -13,9 +13,11 @@ namespace EldaVio.Pages
 			if (x.Count > 0 && y.Count > 0)
 			{
 				// Matches any group key containing the scanned-items text, not only an exact key.
-				if (x.Key.ToString().Contains(Globals.Strings.ItemsScanned))
+				bool xScanned = x.Key.ToString().Contains(Globals.Strings.ItemsScanned);
+				bool yScanned = y.Key.ToString().Contains(Globals.Strings.ItemsScanned);
+				if (xScanned != yScanned)
 				{
-					return 1;
+					return xScanned ? 1 : -1;
 				}
 			}
 			return 0;
