@@ -106,6 +106,8 @@ namespace EldaVio.Pages
                 return;
             }
             _pagePopped = true;
+            docReaderInit.ScenariosObtained -= OnScenariosObtained;
+            docReaderScanner.ResultsObtained -= OnResultsObtained;
         }
         protected override void OnParentSet()
         {
@@ -183,9 +185,8 @@ namespace EldaVio.Pages
         }
         void ShowScanner()
         {
-            // First throws when no scenario is named "Ocr"; the null check only covers a missing
-            // page model or scenario list.
-            Scenario ocrScenario = PageModel?.Scenarios?.First(s => string.Equals(s.Name, "Ocr", StringComparison.OrdinalIgnoreCase));
+            // A missing page model, scenario list or "Ocr" scenario leaves the scanner closed.
+            Scenario ocrScenario = PageModel?.Scenarios?.FirstOrDefault(s => string.Equals(s.Name, "Ocr", StringComparison.OrdinalIgnoreCase));
             if (ocrScenario != null)
             {
                 docReaderScanner.SelectScenario(ocrScenario.Name);
@@ -255,11 +256,11 @@ namespace EldaVio.Pages
                 
                 DateTime dt;
 
-                // This first parse uses the current culture's own day/month order, so it only runs
+                // This first parse always reads the day before the month, and it only runs
                 // when not right-to-left; the exact "ddMMyyyy" parse below is the fallback.
-                if (!Config.IsRTL && DateTime.TryParse(day + "/" + month + "/" + year, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.NoCurrentDateDefault, out dt))
+                if (!Config.IsRTL && DateTime.TryParseExact(day + "/" + month + "/" + year, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
                 {
-                    return dt.ToString("ddMMyyyy");
+                    return dt.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 var date = day + month + year;
