@@ -71,14 +71,14 @@ namespace EldaVio.Pages {
         }
         
         private async void smsTemplateTapped(object s, Syncfusion.ListView.XForms.ItemTappedEventArgs e) {
-            smsTemplatesList.IsEnabled = false;
             if (e == null || e.ItemData == null) {
                 return;
             }
+            smsTemplatesList.IsEnabled = false;
             // The modal is popped before the SMS composer or WhatsApp link is opened.
             await PageModel.NavigationPopModalAsync();
             if (PageModel.MessageType == EldaVio.Enums.MessageType.Sms) {
-                Plugin.Messaging.CrossMessaging.Current.SmsMessenger.SendSms(global::System.Net.WebUtility.UrlEncode(PageModel.PhoneToSms), e.ItemData.ToString());
+                Plugin.Messaging.CrossMessaging.Current.SmsMessenger.SendSms(PageModel.PhoneToSms, e.ItemData.ToString());
             } else if (PageModel.MessageType == EldaVio.Enums.MessageType.Whatsapp) {
                 string number = await EldaVio.Shared.Globals.MyUtils.NumberTrimForWhatsapp(PageModel.PhoneToSms);
                 // The template text is URL-encoded because it goes into the query string. The
@@ -86,6 +86,7 @@ namespace EldaVio.Pages {
                 Xamarin.Forms.Device.OpenUri(new global::System.Uri("https://wa.me/[NUMBER]?text=[TEXT]".Replace("[NUMBER]", number).Replace("[TEXT]", global::System.Net.WebUtility.UrlEncode(e.ItemData.ToString()))));
             }
             PageModel.IsShowingSmsTemplates = false;
+            smsTemplatesList.IsEnabled = true;
         }
         
         private void SmsTemplatesOuterFrameTapped(object s, global::System.EventArgs e) {
