@@ -43,6 +43,7 @@ namespace EldaVio.Pages
 		private readonly List<Shared.DataModels.DatabaseTables.Task> _tasks;
 		private AutoResetEvent _are = new AutoResetEvent(false);
 		private bool _dialogAnswerYes;
+		private bool _dialogCancelled;
 		private Shared.DataModels.DatabaseTables.Task _task;
 		private bool _preLoaded;
 		private bool _pagePopped = false;
@@ -242,10 +243,10 @@ namespace EldaVio.Pages
 						case EntryType.Custom3:
 						case EntryType.Custom4:
 							PrompForSaveFormConfirmation();
-							// Blocks until DialogYes or DialogNo sets _are. DialogCancel only
-							// hides the dialog and never sets it, so after Cancel this thread
-							// stays parked until a later Yes or No answer releases it.
+							// Blocks until DialogYes, DialogNo or DialogCancel sets _are. After
+							// Cancel the page stays open.
 							_are.WaitOne();
+							if (_dialogCancelled) return;
 							break;
 						case EntryType.ReadyForReview:
 							MyUtils.ShowLoading(Strings.Loading);
@@ -257,6 +258,7 @@ namespace EldaVio.Pages
 						case EntryType.FormFilled:
 							PrompForSaveFormConfirmation();
 							_are.WaitOne();
+							if (_dialogCancelled) return;
 							Device.BeginInvokeOnMainThread(() =>
 							{
 								MessagingCenter.Send("", Messages.Message_UpdateSavedFormsListUI);
@@ -342,10 +344,14 @@ namespace EldaVio.Pages
 		private void DialogCancel()
 		{
 			PageModel.IsShowingModalDialog = false;
+			_dialogCancelled = true;
+			_are.Set();
 		}
 
 		private void PrompForSaveFormConfirmation()
 		{
+			_dialogCancelled = false;
+			_are.Reset();
 			if (_tasks == null || _tasks.Count == 1)
 			{
 				PageModel.ModalDialogTitle = Strings.WouldYouLikeToSaveTheForm;
