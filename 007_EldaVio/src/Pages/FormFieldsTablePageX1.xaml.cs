@@ -123,9 +123,10 @@ namespace EldaVio.Pages
             });
             MessagingCenter.Subscribe<FormFieldsTablePageModelX1>(this, EldaVio.Shared.Globals.Messages.Message_TableRowChanged, (pageModel) =>
             {
-                // ScrollTo uses First(), which throws if the current row has no visible fields.
+                // ScrollTo targets the first visible field and is skipped when the current row has none.
                 // Scrolling without animation jumps straight to the top of the new row.
-                lvTableFFTS.ScrollTo(PageModel.CurrentRowVisibleFields.First(), ScrollToPosition.Start, false);
+                if (PageModel.CurrentRowVisibleFields.Any())
+                    lvTableFFTS.ScrollTo(PageModel.CurrentRowVisibleFields.First(), ScrollToPosition.Start, false);
             });
         }
 
