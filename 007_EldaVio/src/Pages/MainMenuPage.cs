@@ -70,8 +70,9 @@ namespace EldaVio.Pages
                             await Init();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Logger.GetLogger().Error("MainMenuPage Init error: " + ex);
                     }
                 });
             });
@@ -85,12 +86,14 @@ namespace EldaVio.Pages
             // needs its own subscription.
             MessagingCenter.Subscribe<Shared.Services.OutboxService, bool>(this, Messages.Message_IsOnlineTrigger, (s, isOfflineMode) =>
             {
-                PageModel.IsOfflineMode = isOfflineMode;
+                if (PageModel != null)
+                    PageModel.IsOfflineMode = isOfflineMode;
             });
 
             MessagingCenter.Subscribe<Shared.Services.AttendanceReportService, bool>(this, Messages.Message_IsOnlineTrigger, (s, isOfflineMode) =>
             {
-                PageModel.IsOfflineMode = isOfflineMode;
+                if (PageModel != null)
+                    PageModel.IsOfflineMode = isOfflineMode;
             });
 
             // The null check covers messages that arrive before Init has created the model.
