@@ -97,7 +97,7 @@ namespace EldaVio.Pages
 						// the first and third commas are decimals and the second splits latitude
 						// from longitude. This rewrites them to dots so the line splits on its
 						// remaining commas, e.g. "12.5,3.25".
-						if (System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator == ",")
+						if (System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
 						{
 							int commaposition = item.IndexOf(',');
 							if (commaposition != -1)
