@@ -281,7 +281,7 @@ namespace EldaVio.Pages {
             // current day. Example: picking 08:30 on 14 March 2024 gives "140320240830" (day,
             // month, year, 24-hour hour, minute).
             var departureTime = MyUtils.GetCurrentDateTime().Date + _tpStartTime.Time;
-            result.Append("<Date>" + departureTime.ToString("ddMMyyyyHHmm") + "</Date>");
+            result.Append("<Date>" + departureTime.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture) + "</Date>");
             result.Append("</Departure>");
 
             // With no arrival the message ends after Departure and holds no Arrival element at
