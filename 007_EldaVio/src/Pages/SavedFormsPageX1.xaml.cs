@@ -75,9 +75,10 @@ namespace EldaVio.Pages
             
             // Subscribe before OnSavedFormClick so the handler is in place when the chosen option
             // sends its message.
+            MessagingCenter.Unsubscribe<string, Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(PageModel, Messages.Message_OnSubMenuClick);
             MessagingCenter.Subscribe<string, Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(PageModel, Messages.Message_OnSubMenuClick, async (s, tuple) =>
             {
-                MessagingCenter.Unsubscribe<string, Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(this, Messages.Message_OnSubMenuClick);
+                MessagingCenter.Unsubscribe<string, Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(PageModel, Messages.Message_OnSubMenuClick);
                 await MyUtils.NavigationPopModalAsync(Navigation);
                 Device.BeginInvokeOnMainThread(async () =>
                 {                    
