@@ -351,11 +351,14 @@ namespace EldaVio.Pages
 
         async void smsTemplateTapped(object s, ItemTappedEventArgs e)
         {
-            // The list stays disabled after the first tap, so one template cannot be sent twice.
+            // The list is disabled while the tapped template is sent, so one template cannot be sent twice.
             smsTemplatesList.IsEnabled = false;
 
             if (e == null || e.ItemData == null)
+            {
+                smsTemplatesList.IsEnabled = true;
                 return;
+            }
 
             // The modal is popped before the messaging app is opened.
             await PageModel.NavigationPopModalAsync();
@@ -363,8 +366,8 @@ namespace EldaVio.Pages
             if (PageModel.MessageType == MessageType.Sms)
             {
                 var messaging = CrossMessaging.Current;
-                // The phone number is URL-encoded before it is handed to the SMS composer.
-                messaging.SmsMessenger.SendSms(WebUtility.UrlEncode(PageModel.PhoneToSms), e.ItemData.ToString());
+                // The phone number is handed to the SMS composer as it is.
+                messaging.SmsMessenger.SendSms(PageModel.PhoneToSms, e.ItemData.ToString());
             }
             else if (PageModel.MessageType == MessageType.Whatsapp)
             {
@@ -377,6 +380,7 @@ namespace EldaVio.Pages
             }
 
             PageModel.IsShowingSmsTemplates = false;
+            smsTemplatesList.IsEnabled = true;
         }
 
         void SmsTemplatesOuterFrameTapped(object s, EventArgs e)
