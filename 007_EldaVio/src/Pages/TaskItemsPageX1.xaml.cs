@@ -303,11 +303,11 @@ namespace EldaVio.Pages
 			});
 		}
 
-		void PopupLayout_Opened(object sender, EventArgs e)
+		async void PopupLayout_Opened(object sender, EventArgs e)
 		{
 			// The scan feedback popup closes itself one second after it opens, so each result
 			// flashes briefly and the next scan does not have to dismiss it.
-			System.Threading.Thread.Sleep(1000);
+			await System.Threading.Tasks.Task.Delay(1000);
 			popupLayout.IsOpen = false;
 		}
 
