@@ -445,6 +445,7 @@ namespace EldaVio.Pages
             SharedGlobals.Config.FilterTasksByDateParameter = FilterTasksByDate.All;
             PageModel.ChangeFilterTasksByDate(FilterTasksByDate.All);
             PageModel.TasksFilterPriority = null;
+            PageModel.TasksFilterStatus = null;
             await PageModel.RefreshListWithProgressDialog();
             popupLayout.IsEnabled          = true;
             popupLayout.IsOpen = false;
