@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace EldaVio.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TasksPageX1 : ContentPage
     {
         public TasksPageX1()
