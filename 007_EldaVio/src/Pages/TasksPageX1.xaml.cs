@@ -648,7 +648,11 @@ namespace EldaVio.Pages
             // Back first closes the popup, then steps back through drawer submenus, then closes
             // the meter popup, then leaves multi-select. Only when none of these apply does it
             // navigate back.
-            popupLayout.IsOpen = false;
+            if (popupLayout.IsOpen)
+            {
+                popupLayout.IsOpen = false;
+                return true;
+            }
 
             if (navigationDrawer.IsOpen)
             {
