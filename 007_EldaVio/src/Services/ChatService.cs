@@ -228,8 +228,8 @@ namespace EldaVio.Services
                 foreach (Tuple<string, string, string> item in NuanceChatSettings.TaskContextItems)
                 {
                     builder.Append(item.Item1).Append(',');
-                    // Item3 must not be null here, or Equals throws on that item.
-                    if (item.Item3.Equals("Token"))
+                    // A null Item3 is treated as a plain value rather than a token.
+                    if ("Token".Equals(item.Item3))
                     {
                         builder.Append(GetTaskItemValue(item.Item2, task));
                     }
