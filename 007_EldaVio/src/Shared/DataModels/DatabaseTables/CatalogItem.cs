@@ -735,21 +735,21 @@ namespace EldaVio.Shared.DataModels.DatabaseTables
                 serialNumber = SelectedSerialNumber.SN;
 
             // Free-text values pass through SecurityElement.Escape, which returns null for null,
-            // so a missing value or category code becomes an empty element. Quantity uses
-            // MyUtils.DoubleToString. The other numbers and Billable use plain ToString, so
+            // so a missing value or category code becomes an empty element. Quantity and the
+            // other numbers use MyUtils.DoubleToString. Billable uses plain ToString, so
             // Billable is written as True or False.
             return $"<CatItem{index}>" +
                 $"<Guid>{Guid}</Guid>" +
                 $"{(TaskItemGuid.Equals(Guid.Empty) ? "" : $"<TaskItemGuid>{TaskItemGuid}</TaskItemGuid>")}" +
                 "<Quantity>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(Quantity) + "</Quantity>" +
                 "<CatalogNumber>" + SecurityElement.Escape(CatalogNumber) + "</CatalogNumber>" +
-                $"<Price>{Price}</Price>" +
-                $"<Discount>{Discount}</Discount>" +
-                $"<TotalPrice>{TotalPrice}</TotalPrice>" +
+                "<Price>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(Price) + "</Price>" +
+                "<Discount>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(Discount) + "</Discount>" +
+                "<TotalPrice>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(TotalPrice) + "</TotalPrice>" +
                 $"<Billable>{Billable}</Billable>" +
-                $"<MinQuantity>{MinQuantity}</MinQuantity>" +
-                $"<MaxQuantity>{MaxQuantity}</MaxQuantity>" +
-                $"<DefaultQuantity>{DefaultQuantity}</DefaultQuantity>" +
+                "<MinQuantity>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(MinQuantity) + "</MinQuantity>" +
+                "<MaxQuantity>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(MaxQuantity) + "</MaxQuantity>" +
+                "<DefaultQuantity>" + EldaVio.Shared.Globals.MyUtils.DoubleToString(DefaultQuantity) + "</DefaultQuantity>" +
                 "<SerialNumber>" + SecurityElement.Escape(serialNumber) + "</SerialNumber>" +
                 "<AggregateNumber>" + SecurityElement.Escape(AggregateNumber) + "</AggregateNumber>" +
                 $"{SelectedSerialNumber?.BuildSerialNumberDataXML()}" +
