@@ -2284,7 +2284,7 @@ namespace EldaVio.Shared.DataModels
               // In multi-scan mode every scanned item must match the mask. A line break anywhere
               // in an item or in Value also fails.
               if(IsMultiScan) {
-                  foreach (var item in BarcodeItems) {
+                  foreach (var item in BarcodeItems ?? new List<string>()) {
                       if (!MyUtils.IsStringMatchMask(item, InputMask) || item.IndexOfAny(new[] { '\r', '\n' }) != -1) {
                           errorMessage = string.Format(Strings.ValueIsNotValid, Label);
                           break;
@@ -2571,7 +2571,7 @@ namespace EldaVio.Shared.DataModels
 
       if (Config.IsIec) {
         foreach (var add in emptyValues) {
-          itemsValue.Add(add, string.Empty);
+          itemsValue.TryAdd(add, string.Empty);
         }
       }
 
