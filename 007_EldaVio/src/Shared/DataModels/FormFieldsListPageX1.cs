@@ -460,7 +460,7 @@ namespace EldaVio.Shared.DataModels
                                 string fieldId = parts[0];
                                 string format = parts[1];
                                 // Search field
-                                var field = allFormFields.Find(fid => fid.ID.Equals(fieldId));
+                                var field = allFormFields.Find(fid => string.Equals(fid.ID, fieldId));
                                 // Recognition text is only taken from a
                                 // PictureWithAutomaticRecognition field with the
                                 // TextboxSubType_Email subtype, and only when the expression
