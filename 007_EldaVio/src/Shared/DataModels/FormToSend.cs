@@ -1529,7 +1529,7 @@ namespace EldaVio.Shared.DataModels
                                             }
                                             break;
                                         case FormFieldType.StaticTable:
-                                            if (indexInStaticTable < formField.TableRows.Count)
+                                            if (indexInStaticTable >= 0 && indexInStaticTable < formField.TableRows.Count)
                                             {
                                                 currFormField =
                                                     formField.TableRows[indexInStaticTable].Find(
