@@ -18,9 +18,9 @@ namespace EldaVio.Shared.DataModels
         public string Unidade { get; set; }
         /// <summary>
         /// Requires both a TaskGuid that is set and not empty and a non-empty Id; a null TaskGuid
-        /// counts as not equal to Guid.Empty.
+        /// does not qualify.
         /// </summary>
-        public bool IsCaltevia => TaskGuid != Guid.Empty && !string.IsNullOrEmpty(Id);
+        public bool IsCaltevia => TaskGuid.HasValue && TaskGuid.Value != Guid.Empty && !string.IsNullOrEmpty(Id);
         public string FirstRowToDisplay => Code + " - " + Description;
         /// <summary>
         /// A null StartTime or EndTime gives an empty time part, so the row can end with " - ".
