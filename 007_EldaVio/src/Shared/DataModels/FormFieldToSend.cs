@@ -1349,7 +1349,7 @@ namespace EldaVio.Shared.DataModels
       // Check Checksum first because it's calculation is different than other functions                                            
       if (str.Contains("checksum_telvera(")) {
         var indexStart = str.IndexOf("checksum_telvera(", StringComparison.Ordinal);
-        var indexEnd = str.FindClosingParentheses(indexStart, ')') + 1;
+        var indexEnd = str.FindClosingParentheses(indexStart + "checksum_telvera(".Length, ')') + 1;
         var checksumToken = str.Substring(indexStart, indexEnd - indexStart);
         var indexFieldIdStart = checksumToken.IndexOf("[", StringComparison.Ordinal) + 1;
         var indexFieldIdEnd = checksumToken.IndexOf("]", StringComparison.Ordinal);
@@ -1381,7 +1381,7 @@ namespace EldaVio.Shared.DataModels
       // these loops end.
       while (str.Contains("exists(")) {
         var indexStart = str.IndexOf("exists(", StringComparison.Ordinal);
-        var indexEnd = str.FindClosingParentheses(indexStart, ')') + 1;
+        var indexEnd = str.FindClosingParentheses(indexStart + "exists(".Length, ')') + 1;
         var existsToken = str.Substring(indexStart, indexEnd - indexStart);
         var calcedExists = CalcIsSatisfied(formFieldsToSend, task, existsToken);
         var replaceText = calcedExists == true ? "1" : "0";
@@ -1390,7 +1390,7 @@ namespace EldaVio.Shared.DataModels
 
       while (str.Contains("any(")) {
         var indexStart = str.IndexOf("any(", StringComparison.Ordinal);
-        var indexEnd = str.FindClosingParentheses(indexStart, ')') + 1;
+        var indexEnd = str.FindClosingParentheses(indexStart + "any(".Length, ')') + 1;
         var anyToken = str.Substring(indexStart, indexEnd - indexStart);
         var calcedExists = CalcIsSatisfied(formFieldsToSend, task, anyToken);
         var replaceText = calcedExists == true ? "1" : "0";

@@ -61,9 +61,12 @@ namespace EldaVio.Shared.Globals
             bool found = false;
 
             int openCounter = 1;
+            char openingParentheses = closingParentheses == ')' ? '(' : closingParentheses == ']' ? '[' : closingParentheses == '}' ? '{' : closingParentheses == '>' ? '<' : '\0';
             for (; openPos < text.Length && !found; openPos++)
             {
-                if (text[openPos] == closingParentheses)
+                if (openingParentheses != '\0' && text[openPos] == openingParentheses)
+                    openCounter++;
+                else if (text[openPos] == closingParentheses)
                 {
                     openCounter--;
                     if (openCounter == 0)
