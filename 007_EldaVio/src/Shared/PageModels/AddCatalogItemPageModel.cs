@@ -357,6 +357,11 @@ namespace EldaVio.Shared.PageModels
                 FormFieldToSend payingCustomerFormField = FormFieldsToSend.ToList().Find(ffts => ffts.ID.Equals("PayingCustomer"));
 
                 double resDouble;
+                var previousDiscount = _catalogItem.Discount;
+                var previousQuantity = _catalogItem.Quantity;
+                var previousTotalPrice = _catalogItem.TotalPrice;
+                var previousPaymentCustomer = _catalogItem.PaymentCustomer;
+                var previousBillable = _catalogItem.Billable;
                 try
                 {
                     _catalogItem.Discount = double.TryParse(discount.Value, NumberStyles.Float, CultureInfo.CurrentCulture, out resDouble)
@@ -403,6 +408,11 @@ namespace EldaVio.Shared.PageModels
                 //check that the quantity and discount are valid
                 if (!IsValidQuantityAndDiscount(out var e))
                 {
+                    _catalogItem.Discount = previousDiscount;
+                    _catalogItem.Quantity = previousQuantity;
+                    _catalogItem.TotalPrice = previousTotalPrice;
+                    _catalogItem.PaymentCustomer = previousPaymentCustomer;
+                    _catalogItem.Billable = previousBillable;
                     MyUtils.Alert(e, Strings.Attention, Strings.OK);
                     return false;
                 }
