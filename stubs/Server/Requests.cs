@@ -266,12 +266,13 @@ namespace EldaVio.Server
         }
 
         /// <summary>
-        /// CreateTask: StartDate comes in DateTime ticks and Duration in hours.
+        /// CreateTask: StartDate comes in DateTime ticks and Duration in hours, a fraction written
+        /// with a decimal point.
         /// </summary>
         void CreateTask(Device device, XElement parameters)
         {
             var start = new DateTime(long.Parse((string)parameters.Element("StartDate")));
-            var hours = int.TryParse((string)parameters.Element("Duration"), out var duration) && duration > 0 ? duration : 1;
+            var hours = double.TryParse((string)parameters.Element("Duration"), NumberStyles.Float, CultureInfo.InvariantCulture, out var duration) && duration > 0 ? duration : 1;
             var customer = Find("Pois", "Guid", (string)parameters.Element("CustomerGuid") ?? "");
             var tasks = Col("Tasks").OfType<JsonObject>().ToList();
             var task = new JsonObject

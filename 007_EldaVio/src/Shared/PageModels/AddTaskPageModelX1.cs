@@ -438,9 +438,9 @@ namespace EldaVio.Shared.PageModels
         {
             var customerGuid = this.FormFieldsToSend[(int)AddTaskTypeFields.CustomerGuid].Value ?? "";
             var description = this.FormFieldsToSend[(int)AddTaskTypeFields.Description].Value ?? "";
-            // Only whole numbers parse, so a value like "1.5" yields 0, and the Duration element
-            // is then written as 1.
-            int.TryParse(this.FormFieldsToSend[(int)AddTaskTypeFields.DurationHours].Value, out int durationHours);
+            // Fractional values such as "1.5" parse as the form's validation reads them; an
+            // unparsable value yields 0, and the Duration element is then written as 1.
+            double.TryParse(this.FormFieldsToSend[(int)AddTaskTypeFields.DurationHours].Value, NumberStyles.Float, CultureInfo.CurrentCulture, out double durationHours);
             // The date value must be in ddMMyyyyHHmm form, or ParseExact throws. It is sent as
             // DateTime ticks, not as a formatted date.
             var startDateTime = DateTime.ParseExact(this.FormFieldsToSend[(int)AddTaskTypeFields.StartDateTime].Value, "ddMMyyyyHHmm", CultureInfo.InvariantCulture).Ticks;
@@ -463,7 +463,7 @@ namespace EldaVio.Shared.PageModels
             xmlWriter.WriteElementString("Description", description);
             xmlWriter.WriteElementString("CategoryGuid", taskTypeGuidStr);
             xmlWriter.WriteElementString("StartDate", string.Format("{0}", startDateTime));
-            xmlWriter.WriteElementString("Duration", string.Format("{0}", durationHours == 0 ? 1 : durationHours)); //duration can't be passed as "0" to the server. default to 1
+            xmlWriter.WriteElementString("Duration", string.Format(CultureInfo.InvariantCulture, "{0}", durationHours == 0 ? 1 : durationHours)); //duration can't be passed as "0" to the server. default to 1
             // Exactly one of CustomerGuid or an empty TempCustomerName is written, so the XML
             // always carries one customer element.
             if (!string.IsNullOrEmpty(customerGuid))
