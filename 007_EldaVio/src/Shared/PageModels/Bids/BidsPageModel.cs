@@ -82,10 +82,17 @@ namespace EldaVio.Shared.PageModels.Bids
                     // lastTimeUpdated starts at DateTime.MinValue, so the first pull always syncs.
                     // The timestamp is taken after DataSync finishes, so the window counts from
                     // the end of the last sync.
-                    if (MyUtils.GetCurrentDateTime() >= lastTimeUpdated + TimeSpan.FromSeconds(RefreshIntervalInSeconds))
+                    try
                     {
-                        await DataSync();
-                        lastTimeUpdated = MyUtils.GetCurrentDateTime();
+                        if (MyUtils.GetCurrentDateTime() >= lastTimeUpdated + TimeSpan.FromSeconds(RefreshIntervalInSeconds))
+                        {
+                            await DataSync();
+                            lastTimeUpdated = MyUtils.GetCurrentDateTime();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // A failed sync leaves the current list in place.
                     }
 
                     // Reset on both paths so the pull-to-refresh spinner stops even when the sync
@@ -110,22 +117,27 @@ namespace EldaVio.Shared.PageModels.Bids
         {
             MyUtils.ShowLoading(EldaVio.Globals.Strings.Loading);
 
-            // If BidViewed not set - send to server EntryType.BidViewedByApp
-            if (!bid.CheckFlags(BidFlags.BidViewed))
+            try
             {
-                var bidViewedCompletedSuccessly = await _bidsService.SendBidAsync(EntryType.BidViewedByApp, bid);
-                if (bidViewedCompletedSuccessly)
+                // If BidViewed not set - send to server EntryType.BidViewedByApp
+                if (!bid.CheckFlags(BidFlags.BidViewed))
                 {
-                    _bidsService.SetBidFlags(bid, BidFlags.BidViewed);
+                    var bidViewedCompletedSuccessly = await _bidsService.SendBidAsync(EntryType.BidViewedByApp, bid);
+                    if (bidViewedCompletedSuccessly)
+                    {
+                        _bidsService.SetBidFlags(bid, BidFlags.BidViewed);
+                    }
                 }
+
+                var delegateBid = await _bidsService.GetBidWorkOrderAsync(bid);
+
+                return delegateBid;
             }
-
-            var delegateBid = await _bidsService.GetBidWorkOrderAsync(bid);
-
-            // Not reached if either await throws, so the loading dialog stays up in that case.
-            MyUtils.HideLoading();
-
-            return delegateBid;
+            finally
+            {
+                // Runs even if either await throws, so the loading dialog is always hidden.
+                MyUtils.HideLoading();
+            }
         }
 
         /// <summary>
