@@ -513,12 +513,13 @@ namespace EldaVio.Shared.PageModels
 
         private CatalogItem GetCatalogItemByCatalogNum(string catNum)
         {
-            // Every entry of the current list is cast to CatalogCategory, so this lookup expects
-            // the list to hold only categories when a scan arrives; each category's children are
-            // fetched again without search text.
+            // Items of the current list are matched directly and other non-category entries are
+            // skipped; each category's children are fetched again without search text.
             foreach (var catCat in _allCatalogCategoriesAndItems)
             {
-                var catItems = _catalogItemsService.GetCatalogCategoriesAndItems(((CatalogCategory)catCat).Guid, string.Empty, ShowOnlyPrivateCatalogItems, _ffts?.LimitToCatalogCategoryCode, 
+                if (catCat is CatalogItem directItem && directItem.CatalogNumber.Equals(catNum)) return new CatalogItem(directItem);
+                if (catCat is not CatalogCategory category) continue;
+                var catItems = _catalogItemsService.GetCatalogCategoriesAndItems(category.Guid, string.Empty, ShowOnlyPrivateCatalogItems, _ffts?.LimitToCatalogCategoryCode, 
                     _task?.LimitCatalogItemsSelectionToCatalogNumbers, LimitCatalogCategories)?.ToList();
                 foreach (var item in catItems)
                 {
