@@ -181,10 +181,9 @@ namespace EldaVio.Shared.PageModels
                     {
                         var phoneDialer = CrossMessaging.Current.PhoneDialer;
 
-                        // The number is URL-encoded before dialing so characters such as spaces or
-                        // plus signs survive being put into the dial request.
+                        // The number is passed to the dialer exactly as stored.
                         if (phoneDialer.CanMakePhoneCall)
-                            MyUtils.MakeAPhoneCall(WebUtility.UrlEncode(contact.BusinessPhone), phoneDialer);
+                            MyUtils.MakeAPhoneCall(contact.BusinessPhone, phoneDialer);
                         else
                             MyUtils.Toast(Strings.ErrorOccurred);
                     },
@@ -216,10 +215,10 @@ namespace EldaVio.Shared.PageModels
                             else
                             {
                                 // With no templates the page is popped first and the SMS composer
-                                // is opened straight away with no body; the number is URL-encoded
-                                // before it is passed on.
+                                // is opened straight away with no body; the number is passed on
+                                // as stored.
                                 await NavigationPopModalAsync(_navigation);
-                                smsMessenger.SendSms(WebUtility.UrlEncode(contact.BusinessPhone));    
+                                smsMessenger.SendSms(contact.BusinessPhone);    
                             }
                         }
                         else
@@ -262,7 +261,7 @@ namespace EldaVio.Shared.PageModels
                         var phoneDialer = CrossMessaging.Current.PhoneDialer;
 
                         if (phoneDialer.CanMakePhoneCall)
-                            MyUtils.MakeAPhoneCall(WebUtility.UrlEncode(contact.MobilePhone), phoneDialer);
+                            MyUtils.MakeAPhoneCall(contact.MobilePhone, phoneDialer);
                         else
                             MyUtils.Toast(Strings.ErrorOccurred);
                     },
@@ -286,7 +285,7 @@ namespace EldaVio.Shared.PageModels
                             else
                             {
                                 await NavigationPopModalAsync(_navigation);
-                                smsMessenger.SendSms(WebUtility.UrlEncode(contact.MobilePhone));   
+                                smsMessenger.SendSms(contact.MobilePhone);   
                             }
                         }
                         else
