@@ -22,6 +22,7 @@ namespace EldaVio.Shared.PageModels
 
         private readonly Timer _timerSaveForm;
         readonly ILocationService _locationService; 
+        readonly System.Threading.SynchronizationContext _uiContext;
 
 
         ObservableCollection<InfoItem> _GPSInfoItems;
@@ -33,6 +34,7 @@ namespace EldaVio.Shared.PageModels
         {
 
             _locationService = IOCContainer.Container.Resolve<ILocationService>();
+            _uiContext = System.Threading.SynchronizationContext.Current;
 
 			string type = "";
             // Any type other than GPS, Cell or HoneywellCell leaves the Type row empty.
@@ -60,11 +62,11 @@ namespace EldaVio.Shared.PageModels
 
             // First update after 5000 ms, then every 5000 ms; it keeps running until
             // CancelTimerSaveForm is called.
-            _timerSaveForm = new Timer(o => UpdateLocation(), null, 5000, 5000);
+            _timerSaveForm = new Timer(o => { if (_uiContext != null) _uiContext.Post(s => UpdateLocation(), null); else UpdateLocation(); }, null, 5000, 5000);
         }
 
         /// <summary>
-        /// Runs on the timer's thread rather than the main thread, and rebuilds the same seven rows
+        /// Is posted to the context the page model was created on, and rebuilds the same seven rows
         /// in the same order as the constructor.
         /// </summary>
         void UpdateLocation()
