@@ -684,12 +684,6 @@ namespace EldaVio.Shared.PageModels
                                 });
                             }
                         );
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            await _navigation.PushModalAsyncSingle(
-                                new FormFieldsPageX1(EntryType.FormFilled, _selectedForm,
-                                    null, customerPoi));
-                        });
                     }, null);
             }
 
@@ -802,6 +796,12 @@ namespace EldaVio.Shared.PageModels
 
         public void OnScanResult(Result result)
         {
+            if (result.ResultPoints != null)
+            {
+                _scannerPage.IsScanning = false;
+                _scannerPage.OnScanResult -= OnScanResult;
+            }
+
             Device.BeginInvokeOnMainThread(async () =>
             {
                 string barcode = result.Text.Trim();
@@ -1359,6 +1359,9 @@ namespace EldaVio.Shared.PageModels
 
         void SubscribeMessagingCenterOnSubMenuClick()
         {
+            MessagingCenter.Unsubscribe<string,
+                Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(this,
+                    Shared.Globals.Messages.Message_OnSubMenuClick);
             // Subscribe on submenu click
             MessagingCenter.Subscribe<string,
                 Tuple<Action, List<Tuple<Guid, string, bool, string>>>>(this,
@@ -1987,7 +1990,7 @@ namespace EldaVio.Shared.PageModels
 
             if (!string.IsNullOrEmpty(additionalInfo))
             {
-                return "<AdditionalInfo>" + additionalInfo + "</AdditionalInfo>";
+                return "<AdditionalInfo>" + System.Security.SecurityElement.Escape(additionalInfo) + "</AdditionalInfo>";
             }
 
             return "";
