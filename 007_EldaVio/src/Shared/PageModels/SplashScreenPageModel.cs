@@ -292,8 +292,9 @@ namespace EldaVio.Shared.PageModels
 				{
 					await MyUtils.AlertAsync(Strings.SuspendedEmployee);
 					// The app's main window is closed after this alert, and the result checks
-					// below still run.
+					// below are skipped.
 					Process.GetCurrentProcess().CloseMainWindow();
+					return;
 				}
 				catch (AllowWorkingInOfflineModeException)
 				{
