@@ -181,9 +181,8 @@ namespace EldaVio.Shared.PageModels
                     }
             }
 
-            // Runs before the null check below, so a null list from a service with a priority
-            // filter set would throw here.
-            if (TasksFilterPriority != null)
+            // Runs before the null check below, so a null list from a service is skipped here.
+            if (TasksFilterPriority != null && tasks != null)
             {
                 tasks.RemoveAll(task => task.Priority != TasksFilterPriority);
             }
