@@ -190,10 +190,10 @@ namespace EldaVio.Shared.PageModels
             {
                 if (!taskWorkflowStep.FormGuid.Equals(Guid.Empty))
                 {
-                    // Unlike SendReadyForReviewProcess, the step's form here replaces any form
-                    // recovered from the saved entry. If this lookup returns null, the saved form
-                    // is lost as well.
-                    form = _formsService.GetForm(taskWorkflowStep.FormGuid, Config.CheckPermissions2(Permissions2.ViewUnpublishedForms));
+                    // As in SendReadyForReviewProcess, a form recovered from the saved entry takes
+                    // precedence; the step's form is only a fallback.
+                    if (form == null)
+                        form = _formsService.GetForm(taskWorkflowStep.FormGuid, Config.CheckPermissions2(Permissions2.ViewUnpublishedForms));
                     Logger.GetLogger().Information("If there's no saved form then find from TaskWorkflowStep: {FormName}", form?.Name);
                 }
             }
