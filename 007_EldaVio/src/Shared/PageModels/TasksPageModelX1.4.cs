@@ -366,6 +366,7 @@ namespace EldaVio.Shared.PageModels
 					if (Config.IsTaskListChangedInTransactions)
 					{
 						RefreshTaskListAndPerformNextEntryByPermission(hideLoading);
+						return;
 					}
 					else
 					{
