@@ -198,10 +198,9 @@ namespace EldaVio.Shared.PageModels
                                 {
                                     Logger.GetLogger().Debug("NotInsideRadius entry type: {EntryType}, task: {TaskNumber}",
                                         entryType, task.Number);
-                                    // Unlike the inside-radius path, this call passes no
-                                    // taskListParams, so any list parameters are dropped when
-                                    // sending from outside the radius.
-                                    await FindFormAndDisplayOrSendEntryWithoutForm(task, entryType, isScanResult);
+                                    // As on the inside-radius path, any list parameters are
+                                    // passed along when sending from outside the radius.
+                                    await FindFormAndDisplayOrSendEntryWithoutForm(task, entryType, isScanResult, taskListParams);
                                 }
                             }
                         });
