@@ -30,6 +30,8 @@ namespace EldaVio.Shared.PageModels
 
         private bool _isOnBarcodeCancelClick;
 
+        private bool _isScanResultHandled;
+
         #endregion
 
         #region Constructors
@@ -119,19 +121,28 @@ namespace EldaVio.Shared.PageModels
                 // the only in-page way out.
                 var zXingScannerPage = new ZXingScannerPage(customOverlay: stackLayout);
                 zXingScannerPage.OnScanResult += OnScanResult;
+                _isScanResultHandled = false;
                 await _navigation.PushModalAsyncSingle(zXingScannerPage);
             });
         }
         public void OnScanResult(ZXing.Result result)
         {
-            // A null result clears the search text instead of keeping the old text.
-            StrToSearch = result != null ? result.Text : "";
+            // Results arrive on a background thread, so they are handled on the UI thread, and
+            // only the first result for an opened scanner page is used.
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                if (_isScanResultHandled) return;
+                _isScanResultHandled = true;
 
-            // Not awaited, so the list refresh below runs while the scanner page is still closing.
-            MyUtils.NavigationPopModalAsync(_navigation);
+                // A null result clears the search text instead of keeping the old text.
+                StrToSearch = result != null ? result.Text : "";
 
-            // after canceling search page, search refreshes it's items either way
-            RefreshList(StrToSearch);
+                // Awaited, so the list refresh below runs after the scanner page has closed.
+                await MyUtils.NavigationPopModalAsync(_navigation);
+
+                // after canceling search page, search refreshes it's items either way
+                RefreshList(StrToSearch);
+            });
         }
 
         #endregion
