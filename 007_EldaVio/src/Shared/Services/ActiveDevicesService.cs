@@ -136,9 +136,9 @@ namespace EldaVio.Shared.Services
                             {
                                 Guid vehicleGuid = Guid.TryParse(vehicle.ElementValueOrEmptyString("Guid"), out var vehicleGuidParsed) ? vehicleGuidParsed : Guid.Empty;
                                 string vehicleVIN = vehicle.ElementValueOrEmptyString("VIN");
-                                // This parse uses the current culture, unlike the coordinates
+                                // This parse uses the invariant culture, like the coordinates
                                 // above.
-                                double vehicleOdometer = double.TryParse(vehicle.ElementValueOrEmptyString("Odometer"), out var vehicleOdometerParsed) ? vehicleOdometerParsed : 0;
+                                double vehicleOdometer = double.TryParse(vehicle.ElementValueOrEmptyString("Odometer"), NumberStyles.Any, CultureInfo.InvariantCulture, out var vehicleOdometerParsed) ? vehicleOdometerParsed : 0;
                                 // Ignition and the two warning flags are read only for
                                 // vehicle-linked devices; devices linked to an employee or to
                                 // nothing keep 0.
