@@ -134,9 +134,8 @@ namespace EldaVio.Shared.Services
 
                 if (categories != null)
                 {
-                    // Items whose CatalogCategory is null throw here, so this step relies on every
-                    // item having its category loaded.
-                    catalogItems?.RemoveAll((CatalogItem item) => !categories.Contains(item.CatalogCategory.Code));
+                    // Items whose CatalogCategory is null match no code, so they are removed here.
+                    catalogItems?.RemoveAll((CatalogItem item) => !categories.Contains(item.CatalogCategory?.Code));
                 }
 
                 // Ordering by Name applies to both repository branches. The category filter runs
