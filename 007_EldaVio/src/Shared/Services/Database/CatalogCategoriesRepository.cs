@@ -81,8 +81,8 @@ namespace EldaVio.Shared.Services.Database
 
                 if (onlyPrivate)
                 {
-                    // This pulls all direct children, so a flagged child that also has private
-                    // descendants is added a second time.
+                    // This pulls all direct children; a flagged child that is already in the
+                    // list is skipped.
                     var categories = FindAllWithoutChildren(CatalogCategorySpecification.ParentGuidIs(parentGuid));
                     if (categories != null)
                     {
@@ -91,7 +91,8 @@ namespace EldaVio.Shared.Services.Database
                             // Recursion relies on every branch returning a List<CatalogCategory>;
                             // it has no depth limit and stops only where a category has no
                             // children.
-                            if ((GetCatalogCategories(category.Guid, onlyPrivate, limitCatalogCategoriesSelectionToCodes, limitCatalogItemsSelectionToCatalogNumbers) as List<CatalogCategory>).Count > 0)
+                            if (!retVal.Any(added => added.Guid == category.Guid)
+                                && (GetCatalogCategories(category.Guid, onlyPrivate, limitCatalogCategoriesSelectionToCodes, limitCatalogItemsSelectionToCatalogNumbers) as List<CatalogCategory>).Count > 0)
                             {
                                 retVal.Add(category);
                             }
