@@ -516,7 +516,7 @@ namespace EldaVio.Shared.Services.Database
             sBuilder.Append(c);
 
             c = columns[index++];
-            while (c != string.Empty)
+            while (!string.IsNullOrEmpty(c))
             {
                 sBuilder.Append('-').Append(c);
 
