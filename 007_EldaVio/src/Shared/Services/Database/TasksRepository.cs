@@ -61,8 +61,10 @@ namespace EldaVio.Shared.Services.Database
                         if (items.Count > 1000)
                             break;
 
-                        // If a chunk's query fails this returns null, and AddRange then throws.
+                        // If a chunk's query fails this returns null, and the whole search then gives null.
                         var items2 = FindTasksByGuidsFiltered(strToSearch, chunk, isExactSearch);
+                        if (items2 == null)
+                            return null;
                         items.AddRange(items2);
                     }
                 }
