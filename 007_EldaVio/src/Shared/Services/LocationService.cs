@@ -293,10 +293,11 @@ namespace EldaVio.Shared.Services
                     }
 
                     // These handlers are attached on every pass that gets this far, and also when
-                    // the listener was not started. A failed pass that already attached them will
-                    // attach them again on retry, so events can arrive more than once.
+                    // the listener was not started. The flag set after them keeps later calls from
+                    // attaching them again until StopListening removes them.
                     _locator.PositionChanged += OnPositionChanged;
                     _locator.PositionError += OnPositionError;
+                    _alreadyStarted = true;
                 }
                 catch (GeolocationException ex)
                 {
