@@ -120,12 +120,12 @@ namespace EldaVio.Shared.Services
         }
         
         /// <summary>
-        /// Treats any addition or removal in the download collection as the end of the current
+        /// Treats a removal from the download collection as the end of the current
         /// download and then opens the stored file name.
         /// </summary>
         private void DownloadManagerOnCollectionChanged(object sender,NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs)
         {
-            if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Add || notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Remove)
+            if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Remove)
             {
                 MyUtils.HideLoading();
                 // Unsubscribes at once so the handler runs once per started download.
@@ -214,11 +214,16 @@ namespace EldaVio.Shared.Services
             {
                 try
                 {
-                    // Without storage permission nothing is downloaded, and the loading indicator
-                    // stays until the completion handler or an error hides it.
+                    // Without storage permission nothing is downloaded, the failure notice is shown
+                    // and the loading indicator is hidden.
                     if (await MyUtils.IsPermissions(Plugin.Permissions.Abstractions.Permission.Storage))
                     {
                         StartFileDownload(file);
+                    }
+                    else
+                    {
+                        MyUtils.ShowDownloadCompletedNotification(Strings.DownloadFailed);
+                        MyUtils.HideLoading();
                     }
                 }
                 catch (Exception e)
