@@ -264,15 +264,21 @@ namespace EldaVio.Shared.Services
 
                 try
                 {
-                    // Without storage permission nothing starts, and the loading indicator is left
-                    // to the handler.
+                    // Without storage permission nothing starts, the handler is removed and the
+                    // loading indicator is hidden.
                     if (await MyUtils.IsPermissions(Permission.Storage))
                     {
                         StartFileDownload(file);
                     }
+                    else
+                    {
+                        _downloadManager.CollectionChanged -= DownloadManagerOnCollectionChanged;
+                        MyUtils.HideLoading();
+                    }
                 }
                 catch (Exception exp)
                 {
+                    _downloadManager.CollectionChanged -= DownloadManagerOnCollectionChanged;
                     Logger.GetLogger().Error(exp, "In GetExternalFileAsync");
                     MyUtils.HideLoading();
                 }
@@ -341,9 +347,15 @@ namespace EldaVio.Shared.Services
                     {
                         StartFileDownload(file);
                     }
+                    else
+                    {
+                        _downloadManager.CollectionChanged -= DownloadManagerOnCollectionChanged;
+                        MyUtils.HideLoading();
+                    }
                 }
                 catch (Exception exp)
                 {
+                    _downloadManager.CollectionChanged -= DownloadManagerOnCollectionChanged;
                     Logger.GetLogger().Error(exp, "In GetTaskFileAsync");
                     MyUtils.HideLoading();
                 }
@@ -627,13 +639,13 @@ namespace EldaVio.Shared.Services
         }
 
         /// <summary>
-        /// Reacts to the first Add or Remove on the download manager's collection. It then
+        /// Reacts to the first Remove on the download manager's collection. It then
         /// unsubscribes itself, so each request that subscribed gets one completion notice and one
         /// open attempt.
         /// </summary>
         private void DownloadManagerOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs)
         {
-            if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Add || notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Remove)
+            if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Remove)
             {
                 MyUtils.HideLoading();
                 _downloadManager.CollectionChanged -= DownloadManagerOnCollectionChanged;
@@ -909,8 +921,8 @@ namespace EldaVio.Shared.Services
                     string address = task.ElementValueOrEmptyString("ADDRESS");
                     int orderInRoute = int.TryParse(task.ElementValueOrEmptyString("OrderInRoute"), out orderInRoute) ? orderInRoute : 0;
                     TaskStatus status = Enum.TryParse(task.ElementValueOrEmptyString("STATUS"), out status) ? status : TaskStatus.NotSent;
-                    double x = double.TryParse(task.ElementValueOrEmptyString("X"), out x) ? x : 0;
-                    double y = double.TryParse(task.ElementValueOrEmptyString("Y"), out y) ? y : 0;
+                    double x = double.TryParse(task.ElementValueOrEmptyString("X"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out x) ? x : 0;
+                    double y = double.TryParse(task.ElementValueOrEmptyString("Y"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out y) ? y : 0;
 
                     long date = long.TryParse(task.ElementValueOrEmptyString("DUEDATEFROMEPOCH"), out date) ? date : 0;
                     // An epoch value of 0 is used when the field is missing, so such tasks get the
