@@ -77,10 +77,10 @@ namespace EldaVio.Shared.Services
             // Enum.TryParse accepts a member name or a numeric string. A number with no named
             // member is still accepted, and anything else yields 0.
             TaskStatus status = Enum.TryParse<TaskStatus>(task.ElementValueOrEmptyString("Status"), out TaskStatus statusEnum) ? statusEnum : 0;
-            // Without AllowLeadingSign a value such as "-12.5" fails to parse and becomes 0.
+            // AllowLeadingSign lets a value such as "-12.5" parse as a negative coordinate.
             // AllowThousands with the invariant culture reads "1,234.5" as 1234.5.
-            double xParsingResult = Double.TryParse(task.ElementValueOrEmptyString("X"), NumberStyles.AllowThousands | NumberStyles.AllowExponent | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double parsedValue) ? parsedValue : 0;
-            double YParsingResult = Double.TryParse(task.ElementValueOrEmptyString("Y"), NumberStyles.AllowThousands | NumberStyles.AllowExponent | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double parsedY) ? parsedY : 0;
+            double xParsingResult = Double.TryParse(task.ElementValueOrEmptyString("X"), NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands | NumberStyles.AllowExponent | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double parsedValue) ? parsedValue : 0;
+            double YParsingResult = Double.TryParse(task.ElementValueOrEmptyString("Y"), NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands | NumberStyles.AllowExponent | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double parsedY) ? parsedY : 0;
             // ParseExact throws when DueDate or StartDate is missing or empty, or is not exactly
             // twelve digits laid out as day, month, year, hour and minute. A bad date fails the
             // whole task.
