@@ -286,7 +286,14 @@ namespace EldaVio.Shared.Services
                                     // on, so the next request asks for what follows it. Add blocks
                                     // while 20 batches wait, which holds the producer back when
                                     // parsing runs slower than download.
-                                    queue.Add(dataTag);
+                                    try
+                                    {
+                                        queue.Add(dataTag, token);
+                                    }
+                                    catch (OperationCanceledException)
+                                    {
+                                        return;
+                                    }
                                 }
                             }
 
