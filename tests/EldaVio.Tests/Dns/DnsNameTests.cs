@@ -24,6 +24,17 @@ namespace EldaVio.Tests.Dns
         }
 
         [Fact]
+        public void NameEndingInADotEndsWithOneZeroByteSoTheStringAfterItReadsBack()
+        {
+            byte[] message = new DnsName("mail.example.com.").ToByteArray()
+                .Concat(new DnsString("v=spf1 -all").ToByteArray()).ToArray();
+
+            int index = 0, count = message.Length;
+            Assert.Equal("mail.example.com", new DnsName(message, ref index, ref count).Name);
+            Assert.Equal("v=spf1 -all", new DnsString(message, ref index, ref count).Text);
+        }
+
+        [Fact]
         public void PointerThatDoesNotPointBackIntoTheMessageIsRefused()
         {
             // The pointer at offset 0 names offset 5, which is not an earlier part of the message.
