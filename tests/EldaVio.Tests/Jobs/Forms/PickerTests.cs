@@ -30,5 +30,23 @@ namespace EldaVio.Tests.Jobs.Forms
                     FormEntry.Value(entry, "Site"), FormEntry.Value(entry, "OtherSites")));
             }
         }
+
+        /// <summary>
+        /// The several-sites box left without a choice shows its prompt as a row; deleting that
+        /// row leaves the box empty, and the form shows the prompt again.
+        /// </summary>
+        [Fact]
+        public void DeletingThePromptOfAnEmptySeveralSitesBoxLeavesItEmpty()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap Forms", "tap \"Site survey\"", "tap \"Other sites/button\"", "back", "tap \"Select value\"", "answer Yes",
+                    "tap checkmark_white.png");
+
+                Assert.DoesNotContain(screens, s => s.Contains("!! "));
+                Assert.Contains("[0 rows]", screens[6]);
+                Assert.Contains("Other sites | Select value", screens[7]);
+            }
+        }
     }
 }
