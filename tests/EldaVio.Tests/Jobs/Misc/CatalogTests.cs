@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.Json.Nodes;
 using Xunit;
 
 namespace EldaVio.Tests.Jobs.Misc
@@ -19,6 +21,23 @@ namespace EldaVio.Tests.Jobs.Misc
                 Assert.Contains("[1 row]", screens[2]);
                 Assert.Contains("0   Pressure valve - PV-2", screens[3]);
                 Assert.Contains("7   Global stock: 5", screens[3]);
+            }
+        }
+
+        /// <summary>
+        /// An item whose datasheet cannot be downloaded opens an empty PDF page, and the app stays
+        /// up: back leads to the catalog again.
+        /// </summary>
+        [Fact]
+        public void AnItemWhosePdfCannotBeDownloadedLeavesTheAppRunning()
+        {
+            using (var session = new DeviceSession(data => data["CatalogItems"].AsArray().OfType<JsonObject>().Single(c => (string)c["CatalogNumber"] == "FH-1")["PictureUrl"] = "http://127.0.0.1:9/files/filter-housing.pdf"))
+            {
+                var screens = session.Run("tap CATALOG", "select ListViewCatalogCategoriesAndItems 0", "wait 2", "back");
+
+                Assert.DoesNotContain(screens, s => s.Contains("!! "));
+                Assert.Contains("== PdfViewerPage", screens[3]);
+                Assert.Contains("== CatalogCategoriesAndItemsPageX1", screens[4]);
             }
         }
     }
