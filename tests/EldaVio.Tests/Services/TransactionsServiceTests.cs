@@ -110,5 +110,28 @@ namespace EldaVio.Tests.Services
             await transactionsService.GetTransactionsAsync();
             Assert.True(Config.IsBidListChangedInTransactions);
         }
+
+        /// <summary>
+        /// A task west of the prime meridian and south of the equator keeps its negative
+        /// coordinates.
+        /// </summary>
+        [Fact]
+        public async Task ATaskWithNegativeCoordinatesKeepsTheirSigns()
+        {
+            using var server = DeviceProcess.StartServer();
+            ServiceFixture.UseProvider(new Uri(server.Url).Port);
+            await DatabaseFixture.Resolve<IConfigService>().RegisterWithInvitationNumber("SMPL1001");
+            var task = server.BackEnd.Find("Tasks", "Guid", WaterFilterTask.ToString());
+            lock (server.BackEnd.Lock)
+            {
+                task["X"] = "-43.1729";
+                task["Y"] = "-22.9068";
+            }
+
+            Assert.True(await DatabaseFixture.Resolve<ITransactionsService>().GetTransactionsAsync());
+            var stored = DatabaseFixture.Resolve<ITasksService>().GetTask(WaterFilterTask);
+            Assert.Equal(-43.1729, stored.Longitude);
+            Assert.Equal(-22.9068, stored.Latitude);
+        }
     }
 }
