@@ -736,9 +736,8 @@ namespace EldaVio.Shared.PageModels
                         var phoneCallTask = CrossMessaging.Current.PhoneDialer;
                         if (phoneCallTask.CanMakePhoneCall)
                         {
-                            // The number is URL-encoded for dialing, while the SMS below receives
-                            // it as stored.
-                            MyUtils.MakeAPhoneCall(WebUtility.UrlEncode(task.Phone1), phoneCallTask);
+                            // The number is dialed as stored, as the SMS below receives it.
+                            MyUtils.MakeAPhoneCall(task.Phone1, phoneCallTask);
                         }
                         else
                         {
@@ -767,7 +766,7 @@ namespace EldaVio.Shared.PageModels
                         var phoneCallTask = CrossMessaging.Current.PhoneDialer;
                         if (phoneCallTask.CanMakePhoneCall)
                         {
-                            MyUtils.MakeAPhoneCall(WebUtility.UrlEncode(task.Phone2), phoneCallTask);
+                            MyUtils.MakeAPhoneCall(task.Phone2, phoneCallTask);
                         }
                         else
                         {
