@@ -253,9 +253,8 @@ namespace EldaVio.Shared.PageModels
                         var phone1Sender = CrossMessaging.Current.PhoneDialer;
                         if (phone1Sender.CanMakePhoneCall)
                         {
-                            // The number is URL-encoded before dialling. For example, a leading
-                            // "+" becomes "%2B" and a space becomes "+".
-                            MyUtils.MakeAPhoneCall(System.Net.WebUtility.UrlEncode(poi.Telephone1), phone1Sender);
+                            // The number is dialled as stored.
+                            MyUtils.MakeAPhoneCall(poi.Telephone1, phone1Sender);
                         }
                         else
                         {
@@ -294,7 +293,7 @@ namespace EldaVio.Shared.PageModels
                                 // With no stored templates, the modal page is closed first and the
                                 // messenger is then opened directly, with no text.
                                 await NavigationPopModalAsync(_navigation);
-                                smsMessenger.SendSms(System.Net.WebUtility.UrlEncode(poi.Telephone1));
+                                smsMessenger.SendSms(poi.Telephone1);
                             }
                             
                         }
@@ -338,7 +337,7 @@ namespace EldaVio.Shared.PageModels
                         var phone2Sender = CrossMessaging.Current.PhoneDialer;
                         if (phone2Sender.CanMakePhoneCall)
                         {
-                            MyUtils.MakeAPhoneCall(System.Net.WebUtility.UrlEncode(poi.Telephone2), phone2Sender);
+                            MyUtils.MakeAPhoneCall(poi.Telephone2, phone2Sender);
                         }
                         else
                         {
@@ -357,8 +356,7 @@ namespace EldaVio.Shared.PageModels
                                 {
                                     SmsTemplates.Add(MyUtils.ReplaceSmsTokens(template.Message, _task, _poi));
                                 }
-                                // The stored number is the raw Telephone2, not the URL-encoded
-                                // form used for direct sending.
+                                // The stored number is the raw Telephone2, as used for direct sending.
                                 PhoneToSms = poi.Telephone2;
                                 MessageType = EldaVio.Enums.MessageType.Sms;
                                 IsShowingSmsTemplates = true;
@@ -366,7 +364,7 @@ namespace EldaVio.Shared.PageModels
                             else
                             {
                                 await NavigationPopModalAsync(_navigation);
-                                smsMessenger.SendSms(System.Net.WebUtility.UrlEncode(poi.Telephone2));
+                                smsMessenger.SendSms(poi.Telephone2);
                             }
                         }
                         else
