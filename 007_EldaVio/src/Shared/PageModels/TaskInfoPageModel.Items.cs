@@ -113,7 +113,7 @@ namespace EldaVio.Shared.PageModels
                 var phoneDialer = CrossMessaging.Current.PhoneDialer;
                 if (phoneDialer.CanMakePhoneCall)
                 {
-                    MyUtils.MakeAPhoneCall(System.Net.WebUtility.UrlEncode(phone), phoneDialer);
+                    MyUtils.MakeAPhoneCall(phone, phoneDialer);
                 }
                 else
                 {
@@ -133,7 +133,7 @@ namespace EldaVio.Shared.PageModels
                     var smsMessenger = CrossMessaging.Current.SmsMessenger;
                     if (smsMessenger.CanSendSms)
                     {
-                        smsMessenger.SendSms(System.Net.WebUtility.UrlEncode(phone));
+                        smsMessenger.SendSms(phone);
                     }
                     else
                     {
