@@ -46,7 +46,7 @@ namespace EldaVio.Server
                         period = new Dictionary<string, object>
                         {
                             ["Code"] = "ATT", ["Description"] = Str(employee, "Name"), ["Contrato"] = Str(Data["Company"], "Name"),
-                            ["Unidade"] = Wire.Tag(entry.Payload, "AdditionalInfo"), ["GuidStart"] = entry.Guid, ["StartTime"] = time, ["IsReadOnly"] = true,
+                            ["Unidade"] = System.Net.WebUtility.HtmlDecode(Wire.Tag(entry.Payload, "AdditionalInfo")), ["GuidStart"] = entry.Guid, ["StartTime"] = time, ["IsReadOnly"] = true,
                         };
                         rows.Add(period);
                     }
