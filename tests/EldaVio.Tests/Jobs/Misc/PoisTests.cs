@@ -31,6 +31,21 @@ namespace EldaVio.Tests.Jobs.Misc
         }
     
         /// <summary>
+        /// A contact's number stored with its country code and spaces is dialed as it is stored.
+        /// </summary>
+        [Fact]
+        public void AContactsNumberWithItsCountryCodeIsDialedAsStored()
+        {
+            using (var session = new DeviceSession(data => data["PoiContacts"][0]["BusinessPhone"] = "+972 4 8123456"))
+            {
+                var screens = session.Run("location 32.8190 34.9980", "tap POIS", "select ListViewParentPois 0", "select ListViewPois \"Harbor Cafe\"",
+                    "select ListViewPois \"Noa Mizrahi\"", "tap phone.png");
+
+                Assert.Contains("phone call: +972 4 8123456", screens[6]);
+            }
+        }
+
+        /// <summary>
         /// The POIs tile's search finds a POI by part of its name: the layer holding it opens on
         /// that POI.
         /// </summary>
