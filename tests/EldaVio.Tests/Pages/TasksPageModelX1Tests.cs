@@ -76,6 +76,21 @@ namespace EldaVio.Tests.Pages
         }
 
         [Fact]
+        public void UnassignedTasksThatDoNotArriveWithAPriorityChosenLeaveTheListAsItWas()
+        {
+            var errors = Xamarin.Forms.Platform.Android.HeadlessPlatform.Queue.Errors.Count;
+            Config.Provider = null;
+            var pageModel = new TasksPageModelX1(_navigation, TasksPageModelType.TasksUnassigned, Guid.Empty) { TasksFilterPriority = 2 };
+
+            var load = pageModel.PreLoad();
+            PageModelFixture.RunUntil(() => load.IsCompleted);
+            Xamarin.Forms.Platform.Android.HeadlessPlatform.Queue.RunUntilIdle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(10));
+
+            Assert.Equal(errors, Xamarin.Forms.Platform.Android.HeadlessPlatform.Queue.Errors.Count);
+            Assert.Null(pageModel.Tasks);
+        }
+
+        [Fact]
         public void AGroupTurnedAroundKeepsItsPlaceAndIsRememberedUntilTurnedBack()
         {
             AddTask("1", TaskStatus.New, customer: "Alder");
