@@ -40,6 +40,21 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
+        /// Back with the filter popup open closes only the popup; the task list stays.
+        /// </summary>
+        [Fact]
+        public void BackClosesTheFilterPopupAndStaysOnTheList()
+        {
+            using (var session = new DeviceSession())
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "back");
+
+                Assert.Contains("== TasksPageX1", screens[3]);
+                Assert.DoesNotContain("link    Clear", screens[3]);
+            }
+        }
+
+        /// <summary>
         /// On a Honeywell or Chainway device the app opens the built-in reader, and a Unitech
         /// device's reader broadcasts its codes: a code read goes into the task list's search and
         /// into a form's barcode field.
