@@ -63,5 +63,21 @@ namespace EldaVio.Tests.Jobs.Start
                 Assert.Contains("toast   NuanceChat is not installed!", screens[1]);
             }
         }
+
+        /// <summary>
+        /// A task context item the chat settings give without a value type is sent as it is: the
+        /// chat opened from a task's form goes on to launch the add-on app.
+        /// </summary>
+        [Fact]
+        public void TheChatOfATaskTakesAContextItemWithoutAValueType()
+        {
+            using (var session = new DeviceSession(data => data["Company"]["ChatSettings"] = data["Company"]["ChatSettings"].ToString()
+                .Replace("</TaskConversationContextItems>", "<Item><Key>Team</Key><Value>North</Value></Item></TaskConversationContextItems>")))
+            {
+                var screens = session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Install", "select MenuListView \"Form fill\"", "tap chat.png");
+
+                Assert.Contains("toast   NuanceChat is not installed!", screens[6]);
+            }
+        }
     }
 }
