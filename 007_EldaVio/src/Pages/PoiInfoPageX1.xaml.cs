@@ -92,18 +92,18 @@ namespace EldaVio.Pages
 
 
         /// <summary>
-        /// The list is disabled at once so a second tap cannot send a second message, and it is
-        /// never re-enabled here.
+        /// The list is disabled while the tapped template is sent, so a second tap cannot send a
+        /// second message.
         /// </summary>
         async void smsTemplateTapped(object s, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
         {
-            smsTemplatesList.IsEnabled = false;
             if (e is null || e.ItemData is null)
                 return;
+            smsTemplatesList.IsEnabled = false;
 
             await PageModel.NavigationPopModalAsync();
             if (PageModel.MessageType == Enums.MessageType.Sms)
-                Plugin.Messaging.CrossMessaging.Current.SmsMessenger.SendSms(WebUtility.UrlEncode(PageModel.PhoneToSms), e.ItemData.ToString());
+                Plugin.Messaging.CrossMessaging.Current.SmsMessenger.SendSms(PageModel.PhoneToSms, e.ItemData.ToString());
             else if (PageModel.MessageType == Enums.MessageType.Whatsapp)
             {
                 string number = await Shared.Globals.MyUtils.NumberTrimForWhatsapp(PageModel.PhoneToSms);
@@ -114,6 +114,7 @@ namespace EldaVio.Pages
             // Hidden only after sending, so an early return on empty item data leaves the overlay
             // showing.
             PageModel.IsShowingSmsTemplates = false;
+            smsTemplatesList.IsEnabled = true;
         }
 
         void SmsTemplatesOuterFrameTapped(object s, System.EventArgs e)
