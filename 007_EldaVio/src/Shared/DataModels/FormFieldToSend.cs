@@ -538,9 +538,9 @@ namespace EldaVio.Shared.DataModels
             else if (Value.Length == 8)
               Value = $"{Value}{_Date:HHmm}";
             else
-              Value = _Date.ToString("ddMMyyyyHHmm");
+              Value = _Date.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
           } else {
-            Value = _Date.ToString("ddMMyyyyHHmm");
+            Value = _Date.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
           }
         }
       }
@@ -592,15 +592,15 @@ namespace EldaVio.Shared.DataModels
               // prefixed, giving 12 characters.
               if (Value == null || Value.Length == 8) {
                 if (SubTypeAsEnum == FormFieldSubType.DateTimeSubType_Time) {
-                  Value = _Date.ToString("ddMMyyyy");
+                  Value = _Date.ToString("ddMMyyyy", CultureInfo.InvariantCulture);
                 }
               } else if (Value.Length == 4) {
                 Value = $"{_Date:ddMMyyyy}{Value}";
               } else {
-                Value = _Date.ToString("ddMMyyyyHHmm");
+                Value = _Date.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
               }
             } else {
-              Value = _Date.ToString("ddMMyyyyHHmm");
+              Value = _Date.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
             }
 
             _setCurrentRowIsDirtyAction?.Invoke(true);
