@@ -120,7 +120,7 @@ namespace EldaVio.Shared.DataModels
         case FormFieldType.DateTime:
           if (InitialValueDate != null) {
             UpdateDateTimeFromData(InitialValueDate.Value.Date, InitialValueDate.Value.TimeOfDay);
-            Value = InitialValueDate.Value.ToString("ddMMyyyyHHmm");
+            Value = InitialValueDate.Value.ToString("ddMMyyyyHHmm", System.Globalization.CultureInfo.InvariantCulture);
           } else {
             // An untouched date stays empty; its pickers show a day and time just before now.
             SetFieldTimeDate(this, DateTime.Now, true);
