@@ -483,7 +483,7 @@ namespace EldaVio.Shared.DataModels
                                         switch (format)
                                         {
                                             case "FormatDDMMYYYY":
-                                                ffts.Value = dateValue.ToString("ddMMyyyy");
+                                                ffts.Value = dateValue.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                                                 break;
                                         }
                                     }
