@@ -1041,7 +1041,7 @@ namespace EldaVio.Shared.DataModels
                             }
                             else if (formFieldToSend.Value.Length == 4)
                             {
-                                strValueToSave = DateTime.Now.ToString("ddMMyyyy") + formFieldToSend.Value;
+                                strValueToSave = DateTime.Now.ToString("ddMMyyyy", CultureInfo.InvariantCulture) + formFieldToSend.Value;
                                 EldaVio.Globals.Logger.GetLogger().Information("Date wasnt set by the resource, It will be automatically set to device current date.");
                             }
                             else if (formFieldToSend.Value.Length == 8)
