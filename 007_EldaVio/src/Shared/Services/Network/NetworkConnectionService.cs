@@ -187,7 +187,7 @@ namespace EldaVio.Shared.Services.Network
 				{ "userName", Config.AttendanceReportUserName },
 				{ "password", Config.AttendanceReportPassword },
 				{ "employeeGuid", guid.ToString() },
-				{ "timeSheetDateAsString", date.ToString("yyyyMMddHHmm") },
+				{ "timeSheetDateAsString", date.ToString("yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture) },
 			};
 
 			try
