@@ -29,6 +29,23 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
+        /// A duration of half an hour goes out as it was typed.
+        /// </summary>
+        [Fact]
+        public void AHalfHourDurationIsSentAsTyped()
+        {
+            using (var session = new DeviceSession())
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "tap menu.png", "select MenuListView \"Add task\"",
+                    "type Description/entry \"Check the boiler\"", "type \"Duration hours/entry\" 0.5",
+                    "tap \"Select value\"", "select ListViewParentPois Customers", "select ListViewPois \"Harbor Cafe\"", "tap _imgSend", "wait 1");
+
+                var entry = Assert.Single(session.Entries("CreateTask"));
+                Assert.Contains("<Duration>0.5</Duration>", entry.Payload);
+            }
+        }
+
+        /// <summary>
         /// Route optimization from a chosen POI (OptimizeTaskRoute), polled until the job is
         /// complete (QueryRouteOptimizeStatus), is followed by a sync that brings the new order:
         /// the task at the departure comes first.
