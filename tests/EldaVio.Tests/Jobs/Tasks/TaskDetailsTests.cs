@@ -25,6 +25,24 @@ namespace EldaVio.Tests.Jobs.Tasks
         }
 
         /// <summary>
+        /// A discount past the item's limit, refused while editing an item already added, is not
+        /// kept on the item once the edit is left: the close entry sends the item as it was.
+        /// </summary>
+        [Fact]
+        public void ARefusedEditOfAnAddedCatalogItemLeavesItAsItWas()
+        {
+            using (var session = new DeviceSession())
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "select listView Install", "select MenuListView Close", "tap barcode_scanner_white.png",
+                    "select ListViewCatalogCategoriesAndItems \"Water filter\"", "type Quantity/entry 3", "tap _imgOK",
+                    "hold 0 \"Swipe right\"", "type Discount/entry 50", "tap _imgOK", "answer OK", "tap _imgBack", "back", "tap _imgSend", "wait 1");
+
+                var close = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("<Quantity>3</Quantity><CatalogNumber>WF-10</CatalogNumber><Price>45.5</Price><Discount>0</Discount>", close.Payload);
+            }
+        }
+
+        /// <summary>
         /// A task counted item by item: its task item is counted by the camera reading its catalog
         /// number, and the count goes out as the close entry's item after its form.
         /// </summary>
