@@ -153,10 +153,10 @@ namespace EldaVio.Tests.Jobs.Start
             using (var server = DeviceProcess.StartServer())
             {
                 var screens = DeviceProcess.Run(folder, new[] { "--directory", server.Url }, SignIn, "type txtPassword SMPL1003", "tap btnLogin",
-                    "type \"User name\" 103", "type Password 4321", "tap \"Sign in\"");
+                    "type \"User name\" 103", "type Password 4321", "tap \"Sign in\"", "wait 6");
 
                 Assert.Contains("== SignInPage \"Sign in\"  (modal over AuthenticationPage)", screens[3]);
-                Assert.Contains("== MainMenuPage", screens[6]);
+                Assert.Contains("== MainMenuPage", screens[7]);
             }
             using (var database = new SQLiteConnection(Path.Combine(folder, "files", "EldaVio.db")))
             {
