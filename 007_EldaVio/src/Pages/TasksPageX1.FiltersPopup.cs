@@ -7,7 +7,7 @@ namespace EldaVio.Pages
 {
 	public partial class TasksPageX1 : global::Xamarin.Forms.ContentPage
 	{
-		private sealed partial class fk
+		private sealed partial class PopupContentTemplateBuilder
 		{
 			internal object LoadDataTemplate ()
 			{

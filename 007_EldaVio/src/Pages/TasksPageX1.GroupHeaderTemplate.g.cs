@@ -4,7 +4,7 @@ using Xamarin.Forms.Internals;
 
 namespace EldaVio.Pages {
     public partial class TasksPageX1 {
-        private sealed partial class fi {
+        private sealed partial class GroupHeaderTemplateBuilder {
             internal object LoadDataTemplate() {
                 var groupFrame = new Frame();
                 var headerGrid = new Grid();

@@ -21,19 +21,19 @@ namespace EldaVio.Pages
         private Syncfusion.XForms.PopupLayout.SfPopupLayout popupLayout, MeterSelectPopup;
 
         // The template builders look names and resources up from the page.
-        private sealed partial class fh
+        private sealed partial class TaskItemTemplateBuilder
         {
             internal object[] parentValues;
             internal TasksPageX1 root;
         }
 
-        private sealed partial class fi
+        private sealed partial class GroupHeaderTemplateBuilder
         {
             internal object[] parentValues;
             internal TasksPageX1 root;
         }
 
-        private sealed partial class fk
+        private sealed partial class PopupContentTemplateBuilder
         {
             internal object[] parentValues;
             internal TasksPageX1 root;
@@ -56,11 +56,11 @@ namespace EldaVio.Pages
 
         private object LoadLeftSwipeTemplate() => CreateTaskCommandSwipeView();
 
-        private object LoadTaskItemTemplate() => new fh { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadTaskItemTemplate() => new TaskItemTemplateBuilder { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private object LoadGroupHeaderTemplate() => new fi { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadGroupHeaderTemplate() => new GroupHeaderTemplateBuilder { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private object LoadPopupContentTemplate() => new fk { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadPopupContentTemplate() => new PopupContentTemplateBuilder { root = this, parentValues = new object[] { this } }.LoadDataTemplate();
 
         private object LoadMeterSelectHeaderTemplate() => CreateMetersPopupHeaderView();
 

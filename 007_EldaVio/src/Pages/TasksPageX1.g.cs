@@ -7,7 +7,7 @@ using Xamarin.Forms.Internals;
 
 namespace EldaVio.Pages {
     public partial class TasksPageX1 : ContentPage {
-        private sealed partial class fh {
+        private sealed partial class TaskItemTemplateBuilder {
             internal object LoadDataTemplate() {
                 var viewCell = new ViewCell();
                 INameScope nameScope = new NameScope();
