@@ -108,7 +108,7 @@ namespace EldaVio.Pages
             return base.OnBackButtonPressed();
         }
 
-        private sealed partial class em
+        private sealed partial class ItemRowTemplateBuilder
         {
             /// <summary>
             /// Builds one row with both a quantity layout and a checkmark layout; the parent page's
