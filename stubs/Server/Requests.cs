@@ -116,11 +116,14 @@ namespace EldaVio.Server
                         return Wire.Reply(hex, TaskReport(Find("Tasks", "Guid", Wire.Tag(p, "TaskGuid"))));
                     case "ReviewAndSignPDF":
                         // Only the document to sign: the entry itself (acknowledged then) follows once signed.
-                        // The form's ReviewAndSignPDF field says how many signatures the document takes.
+                        // The form's ReviewAndSignPDF field says how many signatures the document takes,
+                        // and how many links (to the terms) it carries.
                         var formGuid = Wire.Tag(Wire.Tag(p, "Form"), "Guid");
                         var signatures = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
                             .Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
-                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures));
+                        var links = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
+                            .Sum(f => int.TryParse(Str(f, "Links"), out var n) ? n : 0);
+                        return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures, links));
                     case "RequestChatSettings":
                         // The company's chat settings (XML content); CC: the company has no chat.
                         var chat = Str(Data["Company"], "ChatSettings");
@@ -564,10 +567,10 @@ namespace EldaVio.Server
             return Wire.Tags(Wire.Tag(payload, "Fields"), "Field").Select(f => $"{Wire.Tag(f, "Id")}: {System.Net.WebUtility.HtmlDecode(Wire.Tag(f, "Value"))}");
         }
 
-        string Report(string title, IEnumerable<string> lines, int signatureFields = 0)
+        string Report(string title, IEnumerable<string> lines, int signatureFields = 0, int links = 0)
         {
             var guid = Guid.NewGuid().ToString();
-            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines, signatureFields), Time = Wire.Now() };
+            Files[guid] = new StoredFile { Name = "report.pdf", Bytes = Pdf.Write(title, lines, signatureFields, links), Time = Wire.Now() };
             return Wire.Element("DownloadGuid", PrepareDownload(guid));
         }
 

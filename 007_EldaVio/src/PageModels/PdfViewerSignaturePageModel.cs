@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
@@ -145,10 +146,11 @@ namespace EldaVio.PageModels
                                 // Adjust the required signatures count by the number of placed signatures
                                 foreach (PdfLoadedPage page in doc.Pages)
                                 {
-                                    // Example: 2 signature fields and 2 annotations across the
-                                    // pages give 0, so saving goes ahead. Every annotation on a
-                                    // page is subtracted, whatever its kind.
-                                    requiredSignatures -= page.Annotations?.Count ?? 0;
+                                    // A placed signature is saved as an ink annotation, so only
+                                    // those are subtracted; links and other annotations are not.
+                                    // Example: 2 signature fields and 2 ink annotations across the
+                                    // pages give 0, so saving goes ahead.
+                                    requiredSignatures -= page.Annotations?.OfType<PdfLoadedInkAnnotation>().Count() ?? 0;
                                     // Flattening draws the placed annotations into the page
                                     // content of the saved file.
                                     page.Annotations.Flatten = true;

@@ -77,6 +77,15 @@ namespace Syncfusion.Pdf.Interactive
     {
         internal PdfAcroField Field { get; set; }
     }
+
+    public class PdfLoadedAnnotation
+    {
+    }
+
+    /// <summary>An ink annotation: what a signature placed on the viewer is saved as.</summary>
+    public class PdfLoadedInkAnnotation : PdfLoadedAnnotation
+    {
+    }
 }
 
 namespace Syncfusion.Pdf.Parsing
@@ -105,7 +114,7 @@ namespace Syncfusion.Pdf.Parsing
         public PdfLoadedAnnotationCollection Annotations { get; }
     }
 
-    public class PdfLoadedAnnotationCollection
+    public class PdfLoadedAnnotationCollection : IEnumerable
     {
         readonly PdfPage _page;
 
@@ -117,6 +126,10 @@ namespace Syncfusion.Pdf.Parsing
         public bool Flatten { get; set; }
 
         internal void Remove(PdfItem annotation) => _page.Annotations.Elements.Remove(annotation);
+
+        /// <summary>The page's annotations, an ink one as a PdfLoadedInkAnnotation.</summary>
+        public IEnumerator GetEnumerator() => Enumerable.Range(0, Count)
+            .Select(i => _page.Annotations[i].Elements.GetName("/Subtype") == "/Ink" ? new PdfLoadedInkAnnotation() : new PdfLoadedAnnotation()).GetEnumerator();
     }
 
     public class PdfLoadedForm

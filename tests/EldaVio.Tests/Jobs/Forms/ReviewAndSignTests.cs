@@ -42,6 +42,27 @@ namespace EldaVio.Tests.Jobs.Forms
         }
 
         /// <summary>
+        /// A link in the document does not stand for a signature: with its one signature field
+        /// left unsigned, the app says the signature is missing and sends nothing.
+        /// </summary>
+        [Fact]
+        public void ALinkInTheDocumentDoesNotStandForTheMissingSignature()
+        {
+            using (var session = new DeviceSession(data =>
+            {
+                var agreement = data["FormFields"].AsArray().OfType<JsonObject>().Single(f => (string)f["Id"] == "Agreement");
+                agreement["SignatureFields"] = 1;
+                agreement["Links"] = 1;
+            }))
+            {
+                var screens = session.Run(OpenAgreement.Concat(new[] { "tap imgSend", "wait 2" }).ToArray());
+
+                Assert.Contains("alert   \"\" Missing signature", screens[6]);
+                Assert.Empty(session.Entries("FormFilled"));
+            }
+        }
+
+        /// <summary>
         /// A document without signature fields is sent as it was reviewed, as a file of the
         /// entry.
         /// </summary>
