@@ -15,6 +15,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using Xamarin.Forms;
@@ -72,7 +74,7 @@ namespace EldaVio.Shared.Services
                     throw new AllowWorkingInOfflineModeException();
                 }
                 if (Config.CheckPermissions2(Permissions2.RequireLoginToClient) &&
-                    (Config.LastLoginEmployeeNumber == null || employeeNumberAndPassword == null || !Config.LastLoginEmployeeNumber.Equals(employeeNumberAndPassword.Item1) || !Config.LastLoginEmployeePassword.Equals(employeeNumberAndPassword.Item2)))
+                    (Config.LastLoginEmployeeNumber == null || employeeNumberAndPassword == null || !Config.LastLoginEmployeeNumber.Equals(employeeNumberAndPassword.Item1) || !Config.LastLoginEmployeePassword.Equals(HashPassword(employeeNumberAndPassword))))
                 {
                     throw new LoginNeededException();
                 }
@@ -155,9 +157,9 @@ namespace EldaVio.Shared.Services
                 // this will be skipped in cases he was using default config and sending default config again
                 _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_LastTimeTransactionsUpdated, Value = Config.LastTimeTransactionsUpdated.ToString() });
                 _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_LastEmployeeNumber, Value = employeeNumberAndPassword.Item1 });
-                _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_LastEmployeePassword, Value = employeeNumberAndPassword.Item2 });
+                _keyValuePairsRepository.InsertOrReplace(new KeyValuePair { Key = KeyValuePair.Key_LastEmployeePassword, Value = HashPassword(employeeNumberAndPassword) });
                 Config.LastLoginEmployeeNumber = employeeNumberAndPassword.Item1;
-                Config.LastLoginEmployeePassword = employeeNumberAndPassword.Item2;
+                Config.LastLoginEmployeePassword = HashPassword(employeeNumberAndPassword);
 
                 if (Config.NumberOfTasksToDisplay != -1)
                 {
@@ -167,6 +169,15 @@ namespace EldaVio.Shared.Services
             }
         }
 
+
+        // SHA-256 of the password salted with the employee number
+        private static string HashPassword(Tuple<string, string> employeeNumberAndPassword)
+        {
+            using (var sha256 = SHA256.Create())
+            {
+                return Convert.ToBase64String(sha256.ComputeHash(Encoding.UTF8.GetBytes($"{employeeNumberAndPassword.Item1}:{employeeNumberAndPassword.Item2}")));
+            }
+        }
 
         // ReSharper disable once SuggestBaseTypeForParameter
         private async Task ParseConfig(string response)

@@ -164,5 +164,28 @@ namespace EldaVio.Tests.Jobs.Start
             }
             Directory.Delete(folder, true);
         }
+
+        /// <summary>
+        /// The device keeps no clear copy of the manager's password; with the server gone, the
+        /// right password still logs him in on the stored config and a wrong one does not.
+        /// </summary>
+        [Fact]
+        public void TheManagersPasswordIsNotStoredInClearAndStillLogsHimInOffline()
+        {
+            var folder = DeviceProcess.NewFolder();
+            using (var server = DeviceProcess.StartServer())
+                DeviceProcess.Run(folder, new[] { "--directory", server.Url },
+                    SignIn, "type txtPassword SMPL1002", "tap btnLogin", "type _entryEmployeeNumber 102", "type _entryEmployeePassword 5678", "tap OK");
+            using (var database = new SQLiteConnection(Path.Combine(folder, "files", "EldaVio.db")))
+                Assert.NotEqual("5678", database.ExecuteScalar<string>("select Value from KeyValuePair where Key = ?", "LastEmployeePassword"));
+
+            var offline = DeviceProcess.Run(folder, new string[0], "wait 5",
+                "type _entryEmployeeNumber 102", "type _entryEmployeePassword 9999", "tap OK", "wait 5",
+                "type _entryEmployeeNumber 102", "type _entryEmployeePassword 5678", "tap OK", "wait 5");
+
+            Assert.Contains("== LoginPage", offline[5]);
+            Assert.Contains("link    TASKS OTHERS", offline[9]);
+            Directory.Delete(folder, true);
+        }
     }
 }
