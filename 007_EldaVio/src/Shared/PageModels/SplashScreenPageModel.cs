@@ -226,14 +226,16 @@ namespace EldaVio.Shared.PageModels
 		{
 			Logger.GetLogger().Information("DownloadAndParseProviderURLsAsync: OLD URL: {URL}, {URL2}",Config.Provider.URL,Config.Provider.URL2);
 			var newURLs = await _providersService.GetURLsByProviderNameAsync(Config.Provider.Name);
+			if (newURLs == null)
+				return;
 			// Empty URLs are only logged. They are still stored below, replacing the old ones.
 			if (string.IsNullOrEmpty(newURLs[0]) && string.IsNullOrEmpty(newURLs[1]))
 			{
 				Logger.GetLogger().Information("Both URLs are empty for provider: {ProviferName}", Config.Provider.Name);
 			}
-			// The refresh time and version are saved only after the download returns. An exception
-			// from the providers service leaves the old values, so the refresh is tried again next
-			// time.
+			// The refresh time and version are saved only after the download returns. No answer
+			// from the providers service (null above) leaves the old values, so the refresh is
+			// tried again next time.
 			Config.Provider.SetUrls(newURLs[0], newURLs[1]);
 			Logger.GetLogger().Information("DownloadAndParseProviderURLsAsync: NEW URL: {URL}, {URL2}", Config.Provider.URL, Config.Provider.URL2);
 			Config.Provider.SetLastTimeRefreshProviderURLs(MyUtils.CurrentUTCTimeInMillisFromEpoch);

@@ -79,6 +79,27 @@ namespace EldaVio.Tests.Jobs.Start
             Assert.Contains("link    TASKS", offline[1]);
             Directory.Delete(folder, true);
         }
+
+        /// <summary>
+        /// After an app update the provider's URLs are asked for again; with no server answering,
+        /// the start keeps the stored URLs and runs on the stored config.
+        /// </summary>
+        [Fact]
+        public void AStartAfterAnUpdateWithoutTheServerRunsOnTheStoredConfig()
+        {
+            var folder = DeviceProcess.NewFolder();
+            var data = Path.Combine(folder, "device");
+            using (var server = DeviceProcess.StartServer())
+                DeviceProcess.Run(data, new[] { "--open", DeviceProcess.WriteOtconfig(server, folder) });
+            using (var database = new SQLiteConnection(Path.Combine(data, "files", "EldaVio.db")))
+                database.Execute("update KeyValuePair set Value = ? where Key = ?", "0.9", "LastVersion");
+
+            var offline = DeviceProcess.Run(data, new string[0], "wait 3");
+
+            Assert.Contains("link    TASKS", offline[1]);
+            Directory.Delete(folder, true);
+        }
+
         /// <summary>
         /// The number's code comes by SMS (the server prints it); the directory knows the number at
         /// two providers, and the one chosen from the list gives the connection code.
