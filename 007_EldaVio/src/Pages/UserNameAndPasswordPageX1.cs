@@ -28,9 +28,10 @@ namespace EldaVio.Pages
             if (frame == null)
                 return;
 
-            // Disabling the button keeps a second tap from calling SetResult again on the already
-            // completed source, which would throw.
+            // Disabling both buttons keeps a second tap, on either, from calling SetResult again on
+            // the already completed source, which would throw.
             btnLogin.IsEnabled = false;
+            btnConnectWithoutConnectionCode.IsEnabled = false;
 
             MyUtils.ViewsClickEffect(frame);
 
@@ -48,6 +49,7 @@ namespace EldaVio.Pages
             if (frame == null)
                 return;
             btnConnectWithoutConnectionCode.IsEnabled = false;
+            btnLogin.IsEnabled = false;
 
             MyUtils.ViewsClickEffect(frame);
 
