@@ -508,9 +508,8 @@ namespace EldaVio.Shared.PageModels
 
                     if (_task.CheckFlags(TaskFlags.UseQuantityOnlyCatalogItemEntryForm))
                     {
-                        _hasTaskItems = true;
-
                         var taskItems = _taskItemsService.GetTaskItems(_task.Guid, _entryType);
+                        _hasTaskItems = taskItems.Any();
 
                         // Stored task items take priority. Otherwise the category and
                         // catalog-number limits build the list, with each item starting at its

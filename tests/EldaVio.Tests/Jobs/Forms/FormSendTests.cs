@@ -80,5 +80,28 @@ namespace EldaVio.Tests.Jobs.Forms
                 Assert.Single(entry.Files);
             }
         }
+
+        /// <summary>
+        /// A quantity-only task with no stored items lists its catalog numbers' items; closing it
+        /// leaves out the items still at a zero quantity.
+        /// </summary>
+        [Fact]
+        public void ClosingAQuantityOnlyTaskWithoutStoredItemsLeavesOutItemsAtZero()
+        {
+            using (var session = new DeviceSession(data =>
+            {
+                data["TaskItems"].AsArray().Clear();
+                data["Tasks"][1]["LimitCatalogItemsSelectionToCatalogNumbers"] = "PV-2,WF-10";
+                data["CatalogItems"][1]["defaultQuantity"] = "0";
+            }))
+            {
+                session.Run("tap TASKS", "tap filter.png", "tap Clear", "tap \"Repair pressure valve\"", "tap Close",
+                    "type \"Hours worked/entry\" 3", "tap \"Customer signature/button\"", "sign", "tap OK", "tap _imgSend", "wait 2");
+
+                var entry = Assert.Single(session.Entries("CloseTask"));
+                Assert.Contains("<CatalogNumber>WF-10</CatalogNumber>", entry.Payload);
+                Assert.DoesNotContain("<CatalogNumber>PV-2</CatalogNumber>", entry.Payload);
+            }
+        }
     }
 }
