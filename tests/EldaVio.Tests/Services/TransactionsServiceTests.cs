@@ -133,5 +133,21 @@ namespace EldaVio.Tests.Services
             Assert.Equal(-43.1729, stored.Longitude);
             Assert.Equal(-22.9068, stored.Latitude);
         }
+
+        /// <summary>
+        /// A first batch that does not say how many records the server holds is still applied,
+        /// with a total of 0.
+        /// </summary>
+        [Fact]
+        public void AFirstBatchWithoutATotalIsAppliedWithATotalOfZero()
+        {
+            ServiceFixture.UseProvider(DeviceProcess.FreePort());
+            var transactionsService = DatabaseFixture.Resolve<ITransactionsService>();
+            var parse = transactionsService.GetType().GetMethod("ParseTransactions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Config.TransactionsToDownloadTotal = Config.DEFAULT_TransactionsToDownload;
+
+            Assert.True((bool)parse.Invoke(transactionsService, new object[] { "<Transactions><BusyStatus>Free</BusyStatus></Transactions>" }));
+            Assert.Equal(0, Config.TransactionsToDownloadTotal);
+        }
     }
 }

@@ -48,7 +48,7 @@ namespace EldaVio.Shared.Services
 					int totalTransactionsInDB;
 					// A missing or non-numeric TotalTransactionsInDB gives a total of 0. A missing
 					// Transactions root throws instead and ends the whole batch with false.
-					if (!int.TryParse(xdocument.Element("Transactions").Element("TotalTransactionsInDB").Value, out totalTransactionsInDB))
+					if (!int.TryParse(xdocument.Element("Transactions").Element("TotalTransactionsInDB")?.Value, out totalTransactionsInDB))
 					{
 						totalTransactionsInDB = 0;
 					}
