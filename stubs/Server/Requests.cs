@@ -119,10 +119,9 @@ namespace EldaVio.Server
                         // The form's ReviewAndSignPDF field says how many signatures the document takes,
                         // and how many links (to the terms) it carries.
                         var formGuid = Wire.Tag(Wire.Tag(p, "Form"), "Guid");
-                        var signatures = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
-                            .Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
-                        var links = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF")
-                            .Sum(f => int.TryParse(Str(f, "Links"), out var n) ? n : 0);
+                        var reviewFields = Col("FormFields").OfType<JsonObject>().Where(f => Str(f, "FormGuid") == formGuid && Str(f, "Type") == "ReviewAndSignPDF").ToList();
+                        var signatures = reviewFields.Sum(f => int.TryParse(Str(f, "SignatureFields"), out var n) ? n : 0);
+                        var links = reviewFields.Sum(f => int.TryParse(Str(f, "Links"), out var n) ? n : 0);
                         return Wire.Reply(hex, Report("Review " + Str(Find("Forms", "Guid", formGuid), "Name"), FieldLines(p), signatures, links));
                     case "RequestChatSettings":
                         // The company's chat settings (XML content); CC: the company has no chat.
